@@ -225,6 +225,15 @@ namespace FenlaRex.PCL
 
 			[System.Runtime.Serialization.DataMemberAttribute()]
 			public string message_body { get; set; }
+
+			/// <summary>
+			/// ボタンの文言。ok_button がなければ "OK"、cancel_button がなければキャンセルボタンなし
+			/// </summary>
+			[System.Runtime.Serialization.DataMemberAttribute()]
+			public string ok_button { get; set; }
+
+			[System.Runtime.Serialization.DataMemberAttribute()]
+			public string cancel_button { get; set; }
 		}
 
 		/// <summary>
@@ -674,6 +683,7 @@ namespace FenlaRex.PCL
 				/// <summary>
 				/// 文書オブジェクトを一意に識別するためのキー
 				/// </summary>
+				[System.Runtime.Serialization.DataMemberAttribute()]
 				public string id{ get; set; }
 
 				/// <summary>
@@ -750,6 +760,7 @@ namespace FenlaRex.PCL
 						/// <summary>
 						/// 文書オブジェクトを一意に識別するためのキー
 						/// </summary>
+						[System.Runtime.Serialization.DataMemberAttribute()]
 						public string id{ get; set; }
 
 						/// <summary>
@@ -1520,14 +1531,12 @@ namespace FenlaRex.PCL
             public class InputList
 			{
 				/// <summary>
-				/// Backing field for id. It has no DataMember, so JSON reading never sets it.
+				/// Backing field for id, read from the "id" key.
 				/// </summary>
+				[System.Runtime.Serialization.DataMemberAttribute(Name = "id")]
 				private string inputId;
 				/// <summary>
-				/// Getter-only and outside the data contract, so an "id" key in the file is ignored
-				/// for this type. The F020 and F010 InputList types differ here: F020's id is a
-				/// DataMember and is read from the file, while F010's id has no DataMember and,
-				/// like this one, is not.
+				/// Getter-only; the value comes through inputId.
 				/// </summary>
 				public string id { get { return this.inputId; } }
 				/// <summary>
@@ -1731,6 +1740,7 @@ namespace FenlaRex.PCL
 				/// <summary>
 				/// id定義部分
 				/// </summary>
+				[System.Runtime.Serialization.DataMemberAttribute()]
 				public string id{ get; set; }
 
 				/// <summary>
