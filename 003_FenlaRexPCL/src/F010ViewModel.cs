@@ -6,7 +6,7 @@ using System.Linq;
 using Xamarin.Essentials;
 namespace FenlaRex.PCL
 {
-	public class F010ViewModel : BaseViewModel
+	public partial class F010ViewModel : BaseViewModel
 	{
 		/// <summary>
 		/// 入力情報情報
@@ -574,7 +574,7 @@ namespace FenlaRex.PCL
             }
 		}
 
-		public class InputItem
+		public partial class InputItem
 		{
 			public string Id;
 			public string Title;
@@ -604,7 +604,7 @@ namespace FenlaRex.PCL
 				TextViewDescriptionNotice = textViewDescriptionNotice;
 				this.HelpLink = helpLink;
 			}
-			public class InputDetail
+			public partial class InputDetail
 			{
 				public string Id;
 				public string Title;
@@ -684,7 +684,7 @@ namespace FenlaRex.PCL
 			}
 		}
 
-		public class PostcodeEventArgs : EventArgs
+		public partial class PostcodeEventArgs : EventArgs
 		{
 			public Dictionary<string, object> DataDic;
 

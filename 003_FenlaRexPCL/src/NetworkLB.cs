@@ -33,7 +33,16 @@ namespace NetworkLB
 	{
 		private static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
 
-		public static async Task<RequestEventArgs> PostAsync<T>(string url, object request)
+		/// <summary>
+		/// The request always runs in the background, so the caller's handler is never called
+		/// before the caller has returned.
+		/// </summary>
+		public static Task<RequestEventArgs> PostAsync<T>(string url, object request)
+		{
+			return Task.Run(() => Post<T>(url, request));
+		}
+
+		private static async Task<RequestEventArgs> Post<T>(string url, object request)
 		{
 			if (string.IsNullOrEmpty(url))
 			{

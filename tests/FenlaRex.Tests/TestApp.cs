@@ -60,6 +60,17 @@ namespace FenlaRex.Tests
             return info;
         }
 
+        /// <summary>
+        /// The device with the app: its launcher activity started and settled.
+        /// </summary>
+        public static void StartDevice()
+        {
+            global::Android.App.Host.Reset();
+            global::Android.App.Host.StartUiThread();
+            global::Android.App.Host.StartMainLauncher(typeof(FenlaRex.Android.Pages.A000Activity).Assembly);
+            global::Android.App.Host.Settle();
+        }
+
         public static StandInServer.StandInServer StartServer()
         {
             if (Server == null)

@@ -12,6 +12,7 @@ using AndroidX.Core.Widget;
 using Android.Views.InputMethods;
 using Android.Text;
 using FenlaRex.Android.Views;
+using EditText = Android.Widget.EditText;
 using FenlaRex.Android.Utility;
 using Android.Graphics;
 using Android.Content.Res;
@@ -172,7 +173,7 @@ namespace FenlaRex.Android.Pages
 
             // Layout and view setup are skipped entirely in this state. Nothing after this line
             // runs.
-            if (_IsObdeTor) return;
+            if (_IsWinDeth) return;
 
             SetContentView(Resource.Layout.activity_b021);
 
@@ -254,7 +255,7 @@ namespace FenlaRex.Android.Pages
                 FindViewById<EditText>(Resource.Id.editText4)
             };
 
-            MyFocusChangeListener myFocusChangeListener = new MyFocusChangeListener(_editTextsArray, new B021Activity());
+            MyFocusChangeListener myFocusChangeListener = new MyFocusChangeListener(_editTextsArray, this);
 
             foreach (EditText editText in _editTextsArray)
             {

@@ -114,7 +114,7 @@ namespace FenlaRex.Android.Pages
             // type. The thickness and special permanent resident cases set no screen name.
             switch (_vm.Guide)
             {
-                case ShootingDetail.GuideType.eFront:
+                case ShootingDetail.GuideType.MNFront:
                     imgHead.SetImageResource(Resource.Drawable.head_my_aa);
                     imgPic.SetImageResource(Resource.Drawable.guide_myno);
                     txtFindHeader.Text = "マイナンバーカード(表面)";
@@ -124,7 +124,7 @@ namespace FenlaRex.Android.Pages
                     mFirebaseAnalytics.SetCurrentScreen(this, "E020", null);
                     fBalloon = true;
                     break;
-                case ShootingDetail.GuideType.eRear:
+                case ShootingDetail.GuideType.MNBack:
                     imgHead.SetImageResource(Resource.Drawable.head_my_ura);
                     imgPic.SetImageResource(Resource.Drawable.guide_myno2);
                     txtFindHeader.Text = "マイナンバーカード(裏面)";
@@ -134,7 +134,7 @@ namespace FenlaRex.Android.Pages
                     mFirebaseAnalytics.SetCurrentScreen(this, "E022", null);
                     fBalloon = true;
                     break;
-                case ShootingDetail.GuideType.eThickMyno:
+                case ShootingDetail.GuideType.MNTrapezoid:
                     imgHead.SetImageResource(Resource.Drawable.head_thic_my);
                     imgPic.SetImageResource(Resource.Drawable.guide_thic_my);
                     txtFindHeader.Text = "マイナンバーカード(厚み)";
@@ -143,7 +143,7 @@ namespace FenlaRex.Android.Pages
                     txtGuide.Text += "\n● ピントが合わない場合は、スマートフォンを券面より少し離して、ピントが合う位置で撮影ください。";
                     fBalloon = true;
                     break;
-                case ShootingDetail.GuideType.eNotifyFront:
+                case ShootingDetail.GuideType.NotifFront:
                     imgHead.SetImageResource(Resource.Drawable.head_tsuchi_aa);
                     imgPic.SetImageResource(Resource.Drawable.guide_tsuchi);
                     txtFindHeader.Text = "マイナンバー通知カード(表面)";
@@ -153,7 +153,7 @@ namespace FenlaRex.Android.Pages
                     txtGuide.Text += "\n● ピントが合わない場合は、スマートフォンを券面より少し離して、ピントが合う位置で撮影ください。";
                     mFirebaseAnalytics.SetCurrentScreen(this, "E060", null);
                     break;
-                case ShootingDetail.GuideType.eNotifyRear:
+                case ShootingDetail.GuideType.NotifBack:
                     imgHead.SetImageResource(Resource.Drawable.head_tsuchi_ura);
                     imgPic.SetImageResource(Resource.Drawable.guide_tsuchi2);
                     txtFindHeader.Text = "マイナンバー通知カード(裏面)";
@@ -163,7 +163,7 @@ namespace FenlaRex.Android.Pages
                     txtGuide.Text += "\n● ピントが合わない場合は、スマートフォンを券面より少し離して、ピントが合う位置で撮影ください。";
                     mFirebaseAnalytics.SetCurrentScreen(this, "E062", null);
                     break;
-                case ShootingDetail.GuideType.eResFront:
+                case ShootingDetail.GuideType.ResidenceFront:
                     imgHead.SetImageResource(Resource.Drawable.head_zairyu_aa);
                     imgPic.SetImageResource(Resource.Drawable.guide_zairyu);
                     txtFindHeader.Text = "在留カード(表面)";
@@ -171,7 +171,7 @@ namespace FenlaRex.Android.Pages
                     txtGuide.Text = "在留カードの表面を、青枠内に収めて撮影してください。";
                     mFirebaseAnalytics.SetCurrentScreen(this, "E050", null);
                     break;
-                case ShootingDetail.GuideType.eResRear:
+                case ShootingDetail.GuideType.ResidenceBack:
                     imgHead.SetImageResource(Resource.Drawable.head_zairyu_ura);
                     imgPic.SetImageResource(Resource.Drawable.guide_zairyu2);
                     txtFindHeader.Text = "在留カード(裏面)";
@@ -179,14 +179,14 @@ namespace FenlaRex.Android.Pages
                     txtGuide.Text = "在留カードの裏面を、青枠内に収めて撮影してください。";
                     mFirebaseAnalytics.SetCurrentScreen(this, "E052", null);
                     break;
-                case ShootingDetail.GuideType.eThickRes:
+                case ShootingDetail.GuideType.ResidenceTrapezoid:
                     imgHead.SetImageResource(Resource.Drawable.head_thic_my);
                     imgPic.SetImageResource(Resource.Drawable.guide_thic_zairyu);
                     txtFindHeader.Text = "在留カード(厚み)";
                     txtTitlte.Text = "を撮影します。";
                     txtGuide.Text = "表面が見えるように在留カードを傾け、青枠内に収めて撮影してください。";
                     break;
-                case ShootingDetail.GuideType.eDLFront:
+                case ShootingDetail.GuideType.LicenseFront:
                     imgHead.SetImageResource(Resource.Drawable.head_untenmenkyo_aa);
                     imgPic.SetImageResource(Resource.Drawable.guide_untenmenkyo);
                     txtFindHeader.Text = "運転免許証(表面)";
@@ -194,7 +194,7 @@ namespace FenlaRex.Android.Pages
                     txtGuide.Text = "運転免許証の表面を、青枠内に収めて撮影してください。";
                     mFirebaseAnalytics.SetCurrentScreen(this, "E010", null);
                     break;
-                case ShootingDetail.GuideType.eDLRear:
+                case ShootingDetail.GuideType.LicenseBack:
                     imgHead.SetImageResource(Resource.Drawable.head_untenmenkyo_ura);
                     imgPic.SetImageResource(Resource.Drawable.guide_untenmenkyo2);
                     txtFindHeader.Text = "運転免許証(裏面)";
@@ -202,28 +202,28 @@ namespace FenlaRex.Android.Pages
                     txtGuide.Text = "運転免許証の裏面を、青枠内に収めて撮影してください。";
                     mFirebaseAnalytics.SetCurrentScreen(this, "E012", null);
                     break;
-                case ShootingDetail.GuideType.eThickDL:
+                case ShootingDetail.GuideType.LicenseTrapezoid:
                     imgHead.SetImageResource(Resource.Drawable.head_thic_ud);
                     imgPic.SetImageResource(Resource.Drawable.guide_thic_untenmenkyo);
                     txtFindHeader.Text = "運転免許証(厚み)";
                     txtTitlte.Text = "を撮影します。";
                     txtGuide.Text = "表面が見えるように運転免許証を傾け、青枠内に収めて撮影してください。";
                     break;
-                case ShootingDetail.GuideType.ePermanentFront:
+                case ShootingDetail.GuideType.SpecialPermanentResidenceCertificateFront:
                     imgHead.SetImageResource(Resource.Drawable.head_zairyu_aa);
                     imgPic.SetImageResource(Resource.Drawable.guide_electronic_registration_certificate);
                     txtFindHeader.Text = "特別永住者証明書(表面)";
                     txtTitlte.Text = "を撮影します。";
                     txtGuide.Text = "特別永住者証明書の表面を、青枠内に収めて撮影してください。";
                     break;
-                case ShootingDetail.GuideType.ePermanentRear:
+                case ShootingDetail.GuideType.SpecialPermanentResidenceCertificateBack:
                     imgHead.SetImageResource(Resource.Drawable.head_special_ura);
                     imgPic.SetImageResource(Resource.Drawable.guide_electronic_registration_certificate2);
                     txtFindHeader.Text = "特別永住者証明書(裏面)";
                     txtTitlte.Text = "を撮影します。";
                     txtGuide.Text = "特別永住者証明書の裏面を、青枠内に収めて撮影してください。";
                     break;
-                case ShootingDetail.GuideType.eThickPermanent:
+                case ShootingDetail.GuideType.SpecialPermanentResidenceCertificateTrapezoid:
                     imgHead.SetImageResource(Resource.Drawable.head_thic_my);
                     imgPic.SetImageResource(Resource.Drawable.guide_thic_electronic_registration_certificate);
                     txtFindHeader.Text = "特別永住者証明書(厚み)";
@@ -234,9 +234,9 @@ namespace FenlaRex.Android.Pages
                 // shown only for the two passport types. Without a sample image, the picture view
                 // is hidden.
                 default:
-                    if (_vm.Guide == ShootingDetail.GuideType.eSDPass)
+                    if (_vm.Guide == ShootingDetail.GuideType.PassportFront)
                         imgHead.SetImageResource(Resource.Drawable.head_passport);
-                    else if (_vm.Guide == ShootingDetail.GuideType.eIDPass)
+                    else if (_vm.Guide == ShootingDetail.GuideType.PassportBack)
                         imgHead.SetImageResource(Resource.Drawable.head_passport_id);
                     else
                     {

@@ -368,34 +368,34 @@ namespace FenlaRex.Android.Pages
             // listed here logs nothing.
             switch (_vm.Guide)
             {
-                case ShootingDetail.GuideType.MY_HEAD:
+                case ShootingDetail.GuideType.MNFront:
                     mFirebaseAnalytics.SetCurrentScreen(this, "E024", null);
                     break;
-                case ShootingDetail.GuideType.MY_BACK_HEAD:
+                case ShootingDetail.GuideType.MNBack:
                     mFirebaseAnalytics.SetCurrentScreen(this, "E024", null);
                     break;
-                case ShootingDetail.GuideType.MYN_BACK_WITHOUT_ADDRESS:
+                case ShootingDetail.GuideType.NotifFront:
                     mFirebaseAnalytics.SetCurrentScreen(this, "E064", null);
                     break;
-                case ShootingDetail.GuideType.MYN_BACK_WITH_ADDRESS:
+                case ShootingDetail.GuideType.NotifBack:
                     mFirebaseAnalytics.SetCurrentScreen(this, "E064", null);
                     break;
-                case ShootingDetail.GuideType.DL_HEAD:
+                case ShootingDetail.GuideType.LicenseFront:
                     mFirebaseAnalytics.SetCurrentScreen(this, "E014", null);
                     break;
-                case ShootingDetail.GuideType.DL_BACK_HEAD:
+                case ShootingDetail.GuideType.LicenseBack:
                     mFirebaseAnalytics.SetCurrentScreen(this, "E014", null);
                     break;
-                case ShootingDetail.GuideType.P_HEAD:
+                case ShootingDetail.GuideType.PassportFront:
                     mFirebaseAnalytics.SetCurrentScreen(this, "E034", null);
                     break;
-                case ShootingDetail.GuideType.P_HEAD_2:
+                case ShootingDetail.GuideType.PassportBack:
                     mFirebaseAnalytics.SetCurrentScreen(this, "E034", null);
                     break;
-                case ShootingDetail.GuideType.RC_HEAD:
+                case ShootingDetail.GuideType.ResidenceFront:
                     mFirebaseAnalytics.SetCurrentScreen(this, "E054", null);
                     break;
-                case ShootingDetail.GuideType.RC_BACK_HEAD:
+                case ShootingDetail.GuideType.ResidenceBack:
                     mFirebaseAnalytics.SetCurrentScreen(this, "E054", null);
                     break;
             }

@@ -11,7 +11,6 @@ using Android.Text;
 using Android.Text.Style;
 using Android.Views;
 using Android.Widget;
-using FenlaRex.Android.Activities;
 using FenlaRex.Android.Views;
 using FenlaRex.Android.Utility;
 using FenlaRex.PCL;
@@ -38,6 +37,7 @@ namespace FenlaRex.Android.Pages
 						var vh = holder as ViewHolder;
 						vh._a = _a;
                         F010ViewModel.InputItem item = _a.viewModel.InputItemList[position];
+						vh.inputItem = item;
 						// The check icon shows as checked on every row except the one being
 						// edited.
 						vh._CheckIcon.Checked = (position != _a.EditingIndex);
@@ -203,7 +203,7 @@ namespace FenlaRex.Android.Pages
 
                     #region フォーマット
 
-                    var rv = _a.FindViewById<RecyclerView>(Resource.Id.recyclerView);
+                    var rv = _a.FindViewById<RecyclerView>(Resource.Id.lvBankList);
                     // This holder can be null if the row is off screen, and the loop below reads
                     // its nested RecyclerView without a check.
                     ViewHolder vh = rv.FindViewHolderForAdapterPosition(index) as ViewHolder;
@@ -274,6 +274,7 @@ namespace FenlaRex.Android.Pages
 			public class ViewHolder : RecyclerView.ViewHolder
 			{
 				public F010Activity _a;
+				public F010ViewModel.InputItem inputItem;
 
 				public CheckIcon _CheckIcon;
 				public TextView _Title;

@@ -22,14 +22,9 @@ using static FenlaRex.PCL.F010ViewModel.InputItem;
 using AndroidX.RecyclerView.Widget;
 using AndroidX.Core.Widget;
 using AndroidX.RecyclerView.Widget.Helper;
-using FenlaRex.Android.Barcodes;
 
-using FenlaRex.Android.Entities;
 using Android.Text.Method;
-using GoogleMobileVision.Barcodes.Detect;
 using static FenlaRex.PCL.SmsCodeLoginInformation;
-using FenlaRex.Android.Pages.Surveyee;
-using FenlaRex.Android.DatePicker;
 using Android.Text;
 using Android.Content.Res;
 using AndroidScrollView = AndroidX.Core.Widget.NestedScrollView;
@@ -97,7 +92,7 @@ namespace FenlaRex.Android.Pages
                     if (item.TypeString == F010ViewModel.InputItem.TYPE_STRING_NESTED)
                     {
                         bool found = false;
-                        foreach (F010ViewModel.InputItem.InputDetail iItem in item.Details)
+                        foreach (F010ViewModel.InputItem.InputDetail iItem in item.InputDetailList)
                         {
                             // The zip-code detail only counts when the row right after the nested
                             // item is one of the full-address rows, so that row index must sit
@@ -148,7 +143,7 @@ namespace FenlaRex.Android.Pages
                     } 
                     else if (f010Activity.viewModel.ResidentStatus.Equals("0"))
                     {
-                        RecyclerView mRecyclerViewLeft = f010Activity.FindViewById<RecyclerView>(Resource.Id.recycler_left);
+                        RecyclerView mRecyclerViewLeft = f010Activity.FindViewById<RecyclerView>(Resource.Id.lvBankList);
                         var mAdapter = mRecyclerViewLeft.GetAdapter() as RecyclerAdapter;
 
                         int _IndexLeft = f010Activity.viewModel.InputItemList.FindIndex(e => "f010id_work_addr_prefecture_".Equals(e.Id));

@@ -103,11 +103,11 @@ namespace FenlaRex.Android.Pages
                 {
                     RunOnUiThread(() =>
                     {
-                        RecyclerView recyclerView = FindViewById<RecyclerView>(Resource.Id.listView);
+                        RecyclerView recyclerView = FindViewById<RecyclerView>(Resource.Id.lvBankList);
                         // FindViewHolderForAdapterPosition returns only holders that are currently
                         // laid out. A row scrolled out of view yields null here.
                         RecyclerAdapter.ViewHolder holder = recyclerView.FindViewHolderForAdapterPosition(this.EditingIndex) as RecyclerAdapter.ViewHolder;
-                        RecyclerView detailList = holder._RecyclerView.FindViewById<RecyclerView>(Resource.Id.detailListView);
+                        RecyclerView detailList = holder._RecyclerView.FindViewById<RecyclerView>(Resource.Id.radiobuttonList);
                         RecyclerAdapterRadio.ViewHolder detailHolder = detailList.FindViewHolderForAdapterPosition(this.SelectedIndex) as RecyclerAdapterRadio.ViewHolder;
                         detailHolder._RadioButton.Checked = false;
                     });
@@ -123,7 +123,7 @@ namespace FenlaRex.Android.Pages
             {
                 // The next button follows the view model's CanNext flag. The update is posted to
                 // the UI thread because the event may be raised on a worker thread.
-                FindViewById<Button>(Resource.Id.btn_next).Enabled = args.CanNext;
+                FindViewById<Button>(Resource.Id.ButtonCommit).Enabled = args.CanNext;
             });
         }
 
@@ -136,7 +136,7 @@ namespace FenlaRex.Android.Pages
         {
             RunOnUiThread(() =>
             {
-                RecyclerView recyclerView = FindViewById<RecyclerView>(Resource.Id.listView);
+                RecyclerView recyclerView = FindViewById<RecyclerView>(Resource.Id.lvBankList);
                 // Only rows that are currently on screen are refreshed. Rows off screen pick up
                 // the values from ClientInfoDic when they are bound again.
                 if (recyclerView.FindViewHolderForAdapterPosition(args._InvokerIndex) is RecyclerAdapter.ViewHolder holder)
@@ -146,7 +146,7 @@ namespace FenlaRex.Android.Pages
                         var itemList = viewModel.InputItemList[args._InvokerIndex];
                         if (itemList.SubItems != null)
                         {
-                            RecyclerView detailRecyclerView = holder._RecyclerView.FindViewById<RecyclerView>(Resource.Id.detailListView);
+                            RecyclerView detailRecyclerView = holder._RecyclerView.FindViewById<RecyclerView>(Resource.Id.recyclerView_detail);
                             for (int detailIndex = 0; detailIndex < itemList.SubItems.Count; detailIndex++)
                             {
                                 var detailItem = itemList.SubItems[detailIndex];
@@ -158,7 +158,11 @@ namespace FenlaRex.Android.Pages
                                         switch (detailItem.item)
                                         {
                                             case FenlaRex.PCL.F010ViewModel.InputItem.EnumItemTag.LastName:
-                                                if (detailRecyclerView.FindViewHolderForAdapterPosition(detailIndex) is RecyclerAdapterDetail.ViewHolderDetail detilHolderLN)
+                                                // Only a field whose text differs from the stored
+                                                // value is refreshed, so the TextChanged that the
+                                                // refresh raises finds them equal and stops there.
+                                                if (detailRecyclerView.FindViewHolderForAdapterPosition(detailIndex) is RecyclerAdapterDetail.ViewHolderDetail detilHolderLN
+                                                    && detilHolderLN._Value.Text != (this.viewModel.ClientInfoDic.ContainsKey("last_name") ? this.viewModel.ClientInfoDic["last_name"] : ""))
                                                 {
                                                     // A missing key shows an empty field instead of
                                                     // throwing. The error marker and icon are cleared
@@ -173,7 +177,8 @@ namespace FenlaRex.Android.Pages
                                                 }
                                                 break;
                                             case FenlaRex.PCL.F010ViewModel.InputItem.EnumItemTag.FirstName:
-                                                if (detailRecyclerView.FindViewHolderForAdapterPosition(detailIndex) is RecyclerAdapterDetail.ViewHolderDetail detilHolderFN)
+                                                if (detailRecyclerView.FindViewHolderForAdapterPosition(detailIndex) is RecyclerAdapterDetail.ViewHolderDetail detilHolderFN
+                                                    && detilHolderFN._Value.Text != (this.viewModel.ClientInfoDic.ContainsKey("first_name") ? this.viewModel.ClientInfoDic["first_name"] : ""))
                                                 {
                                                     detilHolderFN._Value.Text = this.viewModel.ClientInfoDic.ContainsKey("first_name") ? this.viewModel.ClientInfoDic["first_name"] : "";
                                                     detilHolderFN._Value.SetCompoundDrawablesWithIntrinsicBounds(0, 0, 0, 0);
@@ -183,9 +188,10 @@ namespace FenlaRex.Android.Pages
                                                 break;
                                             case FenlaRex.PCL.F010ViewModel.InputItem.EnumItemTag.Address:
                                                 Log.Debug("key calender", detailItem.item.ToString());
-                                                if (detailRecyclerView.FindViewHolderForAdapterPosition(detailIndex) is RecyclerAdapterDetail.ViewHolderDetail detilHolderAn)
+                                                if (detailRecyclerView.FindViewHolderForAdapterPosition(detailIndex) is RecyclerAdapterDetail.ViewHolderDetail detilHolderAn
+                                                    && detilHolderAn._ZipCode.Text != (this.viewModel.ClientInfoDic.ContainsKey("addr_postal_code") ? this.viewModel.ClientInfoDic["addr_postal_code"] : ""))
                                                 {
-                                                    detilHolderAn._ZipCode.Text = this.viewModel.ClientInfoDic.ContainsKey("postal_code") ? this.viewModel.ClientInfoDic["postal_code"] : "";
+                                                    detilHolderAn._ZipCode.Text = this.viewModel.ClientInfoDic.ContainsKey("addr_postal_code") ? this.viewModel.ClientInfoDic["addr_postal_code"] : "";
                                                     detilHolderAn._Value.SetHasErrorState(false);
                                                     detilHolderAn._ZipCode.SetCompoundDrawablesWithIntrinsicBounds(0, 0, 0, 0);
                                                     detilHolderAn._ZipCode.SetHasErrorState(false);
@@ -321,7 +327,7 @@ namespace FenlaRex.Android.Pages
                             {
                                 int index = viewModel.InputItemList.FindIndex(i => i.Tag == PCL.F010ViewModel.InputItem.EnumItemTag.PontaCard.ToString());
 
-                                RecyclerView recyclerView = FindViewById<RecyclerView>(Resource.Id.listView);
+                                RecyclerView recyclerView = FindViewById<RecyclerView>(Resource.Id.lvBankList);
                                 if (recyclerView.FindViewHolderForAdapterPosition(index) is RecyclerAdapter.ViewHolder holder)
                                 {
                                     if (((RecyclerView)holder._RecyclerView).FindViewHolderForAdapterPosition(0) is RecyclerAdapterDetail.ViewHolderDetail detailHolder)
@@ -387,7 +393,7 @@ namespace FenlaRex.Android.Pages
                             }
 
                             string message;
-                            if (ApplicationInformation.instance().TryGetError(item.Key, out message))
+                            if (ApplicationInformation.instance().TryGetError(item.Key, out message, "required"))
                             {
                                 item.Value._Error.Text = message;
                                 item.Value._Error.Visibility = ViewStates.Visible;
@@ -405,7 +411,7 @@ namespace FenlaRex.Android.Pages
                             {
                                 int index = viewModel.InputItemList.FindIndex(i => i.Tag == PCL.F010ViewModel.InputItem.EnumItemTag.PontaCard.ToString());
 
-                                RecyclerView recyclerView = FindViewById<RecyclerView>(Resource.Id.listView);
+                                RecyclerView recyclerView = FindViewById<RecyclerView>(Resource.Id.lvBankList);
                                 if (recyclerView.FindViewHolderForAdapterPosition(index) is RecyclerAdapter.ViewHolder holder)
                                 {
                                     if (((RecyclerView)holder._RecyclerView).FindViewHolderForAdapterPosition(0) is RecyclerAdapterDetail.ViewHolderDetail detailHolder)
@@ -438,7 +444,7 @@ namespace FenlaRex.Android.Pages
                 }
             }
 
-            RecyclerView listView = FindViewById<RecyclerView>(Resource.Id.listView);
+            RecyclerView listView = FindViewById<RecyclerView>(Resource.Id.lvBankList);
             // The check icons are recalculated from the view model for every row up to
             // EditingSequence. Rows not on screen are skipped and are recalculated when shown
             // again.

@@ -10,7 +10,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.Core.Widget;
 using AndroidX.RecyclerView.Widget;
-using Com.AppsFlyer;
 using Firebase.Analytics;
 using FenlaRex.Android.Utility;
 using FenlaRex.PCL;
@@ -20,7 +19,7 @@ namespace FenlaRex.Android.Pages
     /// <summary>
     /// Portrait only, and not exported, so other apps cannot start this screen.
     /// </summary>
-    [Activity(Label = "F020Activity", Theme = "@style/AppTheme.NoActionBar", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait, Exported = false)]
+    [Activity(Label = "F020Activity", Theme = "@style/AppTheme.NoActionBar", ScreenOrientation = global::Android.Content.PM.ScreenOrientation.Portrait, Exported = false)]
     public class F020Activity : BaseActivity, ViewControllerInterface
     {
         F020ViewModel ViewModel;
@@ -277,7 +276,7 @@ namespace FenlaRex.Android.Pages
                         recyclerView.SetLayoutManager(new LinearLayoutManager(_activity));
                         // A divider is added on every bind, so binding the same row again adds
                         // more dividers.
-                        recyclerView.AddItemDecoration(new DividerItemDecoration(_activity));
+                        recyclerView.AddItemDecoration(new FenlaRex.Android.Utility.DividerItemDecoration(_activity));
                         var items = new RecyclerAdapterInputList(_activity, _block.InputItemsList);
                         recyclerView.SetAdapter(items);
                     }

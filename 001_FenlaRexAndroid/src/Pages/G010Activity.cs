@@ -7,7 +7,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using Com.AppsFlyer;
 using Firebase.Analytics;
 using FenlaRex.Android.Utility;
 using FenlaRex.PCL;
@@ -17,7 +16,7 @@ namespace FenlaRex.Android.Pages
     /// <summary>
     /// AdjustPan pans the window over the content instead of resizing it when the keyboard opens.
     /// </summary>
-    [Activity(Label = "G010Activity", Theme = "@style/AppTheme.NoActionBar", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait, WindowSoftInputMode = SoftInput.AdjustPan, Exported = false)]
+    [Activity(Label = "G010Activity", Theme = "@style/AppTheme.NoActionBar", ScreenOrientation = global::Android.Content.PM.ScreenOrientation.Portrait, WindowSoftInputMode = SoftInput.AdjustPan, Exported = false)]
     public class G010Activity : BaseActivity, ViewControllerInterface
     {
         G010ViewModel _vm;
@@ -150,7 +149,7 @@ namespace FenlaRex.Android.Pages
             var call_phone = "tel:" + PhoneNo.Text;
             PhoneNo.Click += (a, b) =>
             {
-                var uri = Android.Net.Uri.Parse(call_phone);
+                var uri = global::Android.Net.Uri.Parse(call_phone);
                 var intent = new Intent(Intent.ActionDial, uri);
                 StartActivity(intent);
             };

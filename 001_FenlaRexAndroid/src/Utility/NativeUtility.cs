@@ -564,11 +564,11 @@ namespace FenlaRex.Android.Utility
         {
             switch (t)
             {
-                case LBConstant.KeybordType.DEFAULT:
+                case LBConstant.KeybordType.NormalKeybord:
                     return global::Android.Text.InputTypes.ClassText;
-                case LBConstant.KeybordType.DIGIT:
+                case LBConstant.KeybordType.NumberKeybord:
                     return global::Android.Text.InputTypes.ClassNumber;
-                case LBConstant.KeybordType.EMAIL:
+                case LBConstant.KeybordType.MailKeybord:
                     return global::Android.Text.InputTypes.ClassText | global::Android.Text.InputTypes.TextVariationEmailAddress;
                 default:
                     return global::Android.Text.InputTypes.ClassText;

@@ -58,7 +58,7 @@ namespace JP.Pelvitia.Finplex.Com.Model
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2026:RequiresUnreferencedCode",
 		                                                          Justification = "jnimember:instance constructor")]
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public BaseModel () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe BaseModel () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means the Java peer already exists, so creating another one would
 			// leave two objects.

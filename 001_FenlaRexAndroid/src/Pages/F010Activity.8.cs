@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+using Android.Graphics;
+using Android.Views;
+using Android.Widget;
+
+using AndroidX.RecyclerView.Widget;
+
+using FenlaRex.Android.Utility;
+using FenlaRex.PCL;
+
+namespace FenlaRex.Android.Pages
+{
+    public partial class F010Activity
+    {
+        /// <summary>
+        /// The result area under the form list; focus changes in the fields hide it.
+        /// </summary>
+        private View result_view
+        {
+            get
+            {
+                return FindViewById<View>(Resource.Id.result_view);
+            }
+        }
+
+        /// <summary>
+        /// Confirms the step at index as a tap on its arrow does: the inputs are normalised and
+        /// checked, and editing moves on only if they pass. Only the step being edited is
+        /// confirmed.
+        /// </summary>
+        private void ValidateData(int index)
+        {
+            if (index != EditingIndex)
+                return;
+
+            RecyclerView recyclerView = FindViewById<RecyclerView>(Resource.Id.lvBankList);
+            if (recyclerView.FindViewHolderForAdapterPosition(index) is RecyclerAdapter.ViewHolder holder)
+            {
+                ((RecyclerAdapter)recyclerView.GetAdapter())._ImageView_Click(holder._ImageView, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Lists the choices of a pulldown in a dialog. The chosen value is stored and its label
+        /// shown on the button; cancel changes nothing.
+        /// </summary>
+        private async void ShowPopupGroup(F010ViewModel.InputItem.InputDetail item)
+        {
+            string value = viewModel.ClientInfoDic.ContainsKey(item.Id) ? viewModel.ClientInfoDic[item.Id] : "";
+            int index = await NativeUtility.ShowAlert(this, item.Title, item.SelectList, Array.IndexOf(item.SelectValue, value));
+            if (index < 0)
+                return;
+
+            viewModel.InputValue(item.Id, item.SelectValue[index]);
+            if (_DictDetail.ContainsKey(item.Id))
+            {
+                _DictDetail[item.Id]._ButtonPulldown.Text = item.SelectList[index];
+                _DictDetail[item.Id]._ButtonPulldown.SetTextColor(Color.Black);
+            }
+            DisplayValidateError(true, item.Id);
+        }
+
+        /// <summary>
+        /// The date picker opens at the stored date, and dates from 1900/01/01 to today can be
+        /// picked. The chosen date ("yyyy/MM/dd") is stored and shown on the button; cancel
+        /// changes nothing.
+        /// </summary>
+        private async void ShowDatePickerPopupGroup(F010ViewModel.InputItem.InputDetail item)
+        {
+            string value = viewModel.ClientInfoDic.ContainsKey(item.Id) ? viewModel.ClientInfoDic[item.Id] : "";
+            string date = await NativeUtility.ShowDatePicker(this, item.Title, value, "19000101", null, item.Id);
+            if (date == null)
+                return;
+
+            viewModel.InputValue(item.Id, date);
+            if (_DictDetail.ContainsKey(item.Id))
+            {
+                _DictDetail[item.Id]._ButtonCalender.Text = date;
+                _DictDetail[item.Id]._ButtonCalender.SetTextColor(Color.Black);
+            }
+            DisplayValidateError(true, item.Id);
+        }
+
+        /// <summary>
+        /// Opens a help link (a PDF) in the app that handles its URL.
+        /// </summary>
+        private void ViewPdf(string url)
+        {
+            OpenURL(url);
+        }
+
+        #region チェックボックス（InputType.CheckBoxes）
+        private class RecyclerAdapterReason : RecyclerView.Adapter
+        {
+            F010Activity _a;
+            List<F010ViewModel.ReasonData> _ReasonList;
+
+            public RecyclerAdapterReason(F010Activity a, List<F010ViewModel.ReasonData> reasonList)
+            {
+                _a = a;
+                _ReasonList = reasonList;
+                // 選択リスト
+                _a._ReasonString = _ReasonList.Count > 0 ? _a.viewModel.GetValueOfField(_ReasonList[0].Id) : "";
+            }
+
+            public override int ItemCount
+            {
+                get
+                {
+                    return _ReasonList.Count;
+                }
+            }
+
+            public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+            {
+                var vh = holder as ViewHolder;
+                var reasonData = _ReasonList[position];
+                vh._Checkbox.Text = reasonData.Title;
+                // The position travels in Tag, and the handler is removed before the stored state is
+                // set, so binding stores nothing.
+                vh._Checkbox.Tag = position;
+                vh._Checkbox.CheckedChange -= Checkbox_CheckedChange;
+                vh._Checkbox.Checked = _a._ReasonString.Split(',').Contains(reasonData.Value);
+                vh._Checkbox.CheckedChange += Checkbox_CheckedChange;
+            }
+
+            /// <summary>
+            /// The checked values are stored joined with "," in the order of the choices, for
+            /// example "1,3".
+            /// </summary>
+            private void Checkbox_CheckedChange(object sender, CompoundButton.CheckedChangeEventArgs e)
+            {
+                var reasonData = _ReasonList[(int)(sender as CheckBox).Tag];
+                var selected = _a._ReasonString.Split(',').ToList();
+                selected.Remove(reasonData.Value);
+                if (e.IsChecked)
+                    selected.Add(reasonData.Value);
+
+                var values = _ReasonList.Select(r => r.Value).Where(v => selected.Contains(v)).ToList();
+                _a._ReasonString = string.Join(",", values);
+                _a._ReasonSelectedIndex = values.Count;
+                _a.viewModel.InputValue(reasonData.Id, _a._ReasonString);
+            }
+
+            public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
+            {
+                return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.RowF010Checkbox, parent, false));
+            }
+
+            public class ViewHolder : RecyclerView.ViewHolder
+            {
+                public Views.CheckBox _Checkbox;
+
+                public ViewHolder(View itemView) : base(itemView)
+                {
+                    _Checkbox = itemView.FindViewById<Views.CheckBox>(Resource.Id.checkbox);
+                }
+            }
+        }
+        #endregion
+
+        #region ラジオボタン（InputType.Switch）
+        private class RecyclerAdapterRadio : RecyclerView.Adapter
+        {
+            F010Activity _a;
+            List<F010ViewModel.RadioData> _RadioList;
+
+            public RecyclerAdapterRadio(F010Activity a, List<F010ViewModel.RadioData> radioList)
+            {
+                _a = a;
+                _RadioList = radioList;
+            }
+
+            public override int ItemCount
+            {
+                get
+                {
+                    return _RadioList.Count;
+                }
+            }
+
+            /// <summary>
+            /// The choice whose value is stored is shown checked and becomes the selected index, so
+            /// a stored choice counts as made when the form is shown again.
+            /// </summary>
+            public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+            {
+                var vh = holder as ViewHolder;
+                var radioData = _RadioList[position];
+                vh._RadioButton.Text = radioData.Title;
+                vh._RadioButton.Tag = position;
+                vh._RadioButton.CheckedChange -= RadioButton_CheckedChange;
+                vh._RadioButton.Checked = radioData.Value.Equals(_a.viewModel.GetValueOfField(radioData.Id));
+                if (vh._RadioButton.Checked)
+                    _a._SelectedIndex = position;
+                vh._RadioButton.CheckedChange += RadioButton_CheckedChange;
+            }
+
+            /// <summary>
+            /// Checking a choice unchecks the previous one through SelectedIndex and stores the value.
+            /// </summary>
+            private void RadioButton_CheckedChange(object sender, CompoundButton.CheckedChangeEventArgs e)
+            {
+                int position = (int)(sender as RadioButton).Tag;
+                if (!e.IsChecked || position == _a.SelectedIndex)
+                    return;
+
+                _a.SelectedIndex = position;
+                _a.viewModel.InputValue(_RadioList[position].Id, _RadioList[position].Value);
+            }
+
+            public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
+            {
+                return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.RowF010Radio, parent, false));
+            }
+
+            public class ViewHolder : RecyclerView.ViewHolder
+            {
+                public RadioButton _RadioButton;
+
+                public ViewHolder(View itemView) : base(itemView)
+                {
+                    _RadioButton = itemView.FindViewById<RadioButton>(Resource.Id.radiobutton);
+                }
+            }
+        }
+        #endregion
+    }
+}

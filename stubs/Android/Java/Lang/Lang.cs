@@ -1,0 +1,45 @@
+// Stand-in for Mono.Android's java.lang types that the app uses besides Object/Enum/Integer
+// (those are in Jni/): String, ICharSequence, Thread with its uncaught-exception handler, Throwable.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Android.Runtime;
+
+namespace Java.Lang;
+
+public interface ICharSequence : IJavaObject
+{
+}
+
+public class String : Object, ICharSequence
+{
+    readonly string value;
+
+    public String(string value) => this.value = value ?? "";
+
+    public override string ToString() => value;
+}
+
+public class Throwable : System.Exception, IJavaObject
+{
+    public Throwable() { }
+
+    public Throwable(string? message) : base(message) { }
+
+    public nint Handle => 0;
+
+    public void Dispose() { }
+}
+
+public class Thread : Object
+{
+    public interface IUncaughtExceptionHandler : IJavaObject
+    {
+        void UncaughtException(Thread t, Throwable e);
+    }
+
+    // Kept only: the host records uncaught exceptions (Android.App.Host.Errors) instead of
+    // calling this handler, since no Java thread dies here.
+    public static IUncaughtExceptionHandler? DefaultUncaughtExceptionHandler { get; set; }
+}

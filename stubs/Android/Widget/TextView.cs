@@ -1,0 +1,248 @@
+// Stand-in for Android's android.widget.TextView, EditText and Button (Mono.Android): text that
+// raises TextChanged on every set (programmatic ones too), input filters applied to each set,
+// hint, input type, IME options and editor actions, error text, selection; colours and sizes
+// are stored, not drawn.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.Content.Res;
+using Android.Graphics;
+using Android.Runtime;
+using Android.Text;
+using Android.Text.Method;
+using Android.Util;
+using Android.Views;
+using Android.Views.InputMethods;
+
+namespace Android.Widget;
+
+public class TextView : View
+{
+    string text = "";
+    IInputFilter[] filters = System.Array.Empty<IInputFilter>();
+    float textSizePx = 14 * DisplayMetrics.DefaultDensity;
+
+    public TextView(Context? context) : base(context) { }
+
+    public TextView(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
+
+    public TextView(Context? context, IAttributeSet? attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+
+    public event EventHandler<TextChangedEventArgs>? TextChanged;
+
+    public event EventHandler<EditorActionEventArgs>? EditorAction;
+
+    public string? Text
+    {
+        get => text;
+        set
+        {
+            string before = text;
+            string s = value ?? "";
+            foreach (var f in filters)
+                if (f.FilterFormatted(new Java.Lang.String(s), 0, s.Length, new SpannableString(""), 0, 0) is Java.Lang.ICharSequence r)
+                    s = r.ToString() ?? "";
+            text = s;
+            FormattedText = null;
+            TextChanged?.Invoke(this, new TextChangedEventArgs(s, 0, before.Length, s.Length));
+        }
+    }
+
+    // The spans of the last SetText(ICharSequence, ...), kept with the text.
+    internal Java.Lang.ICharSequence? FormattedText { get; private set; }
+
+    public void SetText(Java.Lang.ICharSequence? text, BufferType type)
+    {
+        Text = text?.ToString();
+        FormattedText = text;
+    }
+
+    public void SetText(int resid) => Text = Context!.Resources!.GetString(resid);
+
+    public enum BufferType
+    {
+        Normal = 0,
+        Spannable = 1,
+        Editable = 2,
+    }
+
+    // In pixels; the setter, like Android's setTextSize(float), takes scaled pixels.
+    public virtual float TextSize
+    {
+        get => textSizePx;
+        set => textSizePx = value * DisplayMetrics.DefaultDensity;
+    }
+
+    public virtual void SetTextSize(ComplexUnitType unit, float size)
+        => textSizePx = unit == ComplexUnitType.Px ? size : size * DisplayMetrics.DefaultDensity;
+
+    internal int TextColor { get; set; } = Color.Black;
+    internal int HintTextColor { get; private set; }
+    internal Typeface? Typeface { get; private set; }
+    internal TypefaceStyle TypefaceStyle { get; private set; }
+    internal int[] CompoundDrawables { get; private set; } = new int[4];
+    internal bool SingleLine { get; private set; }
+
+    public virtual void SetTextColor(Color color) => TextColor = color;
+
+    public void SetHintTextColor(Color color) => HintTextColor = color;
+
+    public virtual void SetTypeface(Typeface? tf, TypefaceStyle style) => (Typeface, TypefaceStyle) = (tf, style);
+
+    public virtual void SetHeight(int pixels) => fixedHeight = pixels;
+
+    public virtual void SetWidth(int pixels) => fixedWidth = pixels;
+
+    public virtual void SetSingleLine(bool singleLine) => SingleLine = singleLine;
+
+    public virtual void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom)
+        => CompoundDrawables = new[] { left, top, right, bottom };
+
+    public string? Hint { get; set; }
+
+    public virtual InputTypes InputType { get; set; } = InputTypes.Null;
+
+    public virtual ImeAction ImeOptions { get; set; }
+
+    public ITransformationMethod? TransformationMethod { get; set; }
+
+    public virtual void SetFilters(IInputFilter[]? filters) => this.filters = filters ?? System.Array.Empty<IInputFilter>();
+
+    // The error text shown beside the field (null: none).
+    public string? Error { get; set; }
+
+    public void SetError(string? error) => Error = error;
+
+    internal override int ContentHeight()
+    {
+        int lines = SingleLine ? 1 : text.Split('\n').Length;
+        return (int)(lines * textSizePx * 1.2f);
+    }
+
+    // The IME's action key: raises EditorAction; if no handler handled it, Next moves the focus
+    // to the following text field and Done/Go hide the keyboard.
+    public virtual void OnEditorAction(ImeAction actionCode)
+    {
+        var args = new EditorActionEventArgs(true, actionCode, null);
+        bool handled = false;
+        if (EditorAction != null)
+        {
+            EditorAction(this, args);
+            handled = args.Handled;
+        }
+        if (handled)
+            return;
+        if (actionCode == ImeAction.Next)
+            NextTextField()?.RequestFocus();
+        else
+            Host.KeyboardShown = false;
+    }
+
+    EditText? NextTextField()
+    {
+        var all = new List<EditText>();
+        void Walk(View v)
+        {
+            if (v is EditText e && e.IsShown && e.Enabled)
+                all.Add(e);
+            if (v is ViewGroup g)
+                foreach (var c in g.Children)
+                    Walk(c);
+        }
+        if (Root is View root)
+            Walk(root);
+        int i = all.IndexOf(this as EditText ?? null!);
+        return i >= 0 && i + 1 < all.Count ? all[i + 1] : null;
+    }
+
+    public class EditorActionEventArgs : EventArgs
+    {
+        public EditorActionEventArgs(bool handled, ImeAction actionId, KeyEvent? e)
+        {
+            Handled = handled;
+            ActionId = actionId;
+            Event = e;
+        }
+
+        public ImeAction ActionId { get; }
+
+        public KeyEvent? Event { get; }
+
+        public bool Handled { get; set; }
+    }
+
+    internal override void ApplyXml(XmlAttributeSet a, ResourceTable table)
+    {
+        base.ApplyXml(a, table);
+        if (a.Get("maxLength") is string max && int.TryParse(max, out var n))
+            filters = new IInputFilter[] { new InputFilterLengthFilter(n) };
+        if (a.Get("text") is string t)
+            Text = ResourceTable.Unescape(table.ResolveValue(t)) ?? "";
+        if (a.Get("hint") is string h)
+            Hint = ResourceTable.Unescape(table.ResolveValue(h));
+        if (a.Get("inputType") is string it)
+            InputType = ParseInputType(it);
+        if (a.Get("imeOptions") is string ime)
+            ImeOptions = ime.Contains("actionDone") ? ImeAction.Done : ime.Contains("actionNext") ? ImeAction.Next : ime.Contains("actionGo") ? ImeAction.Go : ImeOptions;
+        if (table.ParseDimension(a.Get("textSize")) is float size)
+            textSizePx = size;
+        if (table.ResolveValue(a.Get("textColor")) is string c && c.StartsWith('#'))
+            TextColor = Color.ParseColor(c);
+        if (a.Get("singleLine") == "true" || a.Get("maxLines") == "1")
+            SingleLine = true;
+    }
+
+    static InputTypes ParseInputType(string value)
+    {
+        InputTypes r = InputTypes.Null;
+        foreach (var part in value.Split('|'))
+            r |= part.Trim() switch
+            {
+                "text" => InputTypes.ClassText,
+                "textEmailAddress" => InputTypes.ClassText | InputTypes.TextVariationEmailAddress,
+                "textPassword" => InputTypes.ClassText | InputTypes.TextVariationPassword,
+                "number" => InputTypes.ClassNumber,
+                "numberPassword" => InputTypes.ClassNumber | InputTypes.NumberVariationPassword,
+                "phone" => InputTypes.ClassPhone,
+                "date" or "datetime" => InputTypes.ClassDatetime,
+                _ => InputTypes.Null,
+            };
+        return r;
+    }
+}
+
+public class EditText : TextView
+{
+    public EditText(Context? context) : base(context) => Focusable = true;
+
+    public EditText(Context? context, IAttributeSet? attrs) : base(context, attrs) => Focusable = true;
+
+    public EditText(Context? context, IAttributeSet? attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) => Focusable = true;
+
+    internal int SelectionStart { get; private set; }
+    internal int SelectionEnd { get; private set; }
+
+    public virtual void SetSelection(int index) => SetSelection(index, index);
+
+    public virtual void SetSelection(int start, int stop)
+    {
+        int len = Text!.Length;
+        SelectionStart = Math.Clamp(start, 0, len);
+        SelectionEnd = Math.Clamp(stop, 0, len);
+    }
+
+    internal override int ContentHeight() => Math.Max(base.ContentHeight(), (int)(48 * DisplayMetrics.DefaultDensity));
+}
+
+public class Button : TextView
+{
+    public Button(Context? context) : base(context) { }
+
+    public Button(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
+
+    public Button(Context? context, IAttributeSet? attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+
+    internal override int ContentHeight() => Math.Max(base.ContentHeight(), (int)(48 * DisplayMetrics.DefaultDensity));
+}

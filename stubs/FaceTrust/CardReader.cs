@@ -1,0 +1,142 @@
+// Stands in for what the SDK's camera and IC-chip reader read from an ID document, and for the
+// VERFY_DATA it fills from that (jp/pelvitia/finplex/model/VERFY_DATA). The document is a JSON
+// file of the card's fields:
+//   {
+//     "doc_type": "2",             1 driving licence, 2 My Number card, 4 residence card,
+//                                  5 special permanent resident certificate
+//     "gain_type": "1",            optional: 1 read by camera (default), 2 read from the IC chip
+//     "family_name": "山田", "given_name": "太郎",
+//     "family_name_kana": "ヤマダ", "given_name_kana": "タロウ",
+//     "birth": "1985-04-01",       dates as yyyy-MM-dd, yyyy/M/d or yyyyMMdd
+//     "gender": "男",
+//     "address": "東京都千代田区千代田1-1",
+//     "expiration": "2030-04-01",
+//     "date_of_expiration": "2030-04-01",   optional: defaults to expiration
+//     "number": "123456789012",
+//     "face_image": "face.jpg"     optional: a JPEG, relative to the card file
+//   }
+// Each field is filled only when its StartConfig flag is ON (NAME_FLG, KANA_FLG, BIRTH_FLG,
+// SEX_FLG → GENDER, ADDRESS_FLG, EXPIRATION_FLG, DATE_OF_EXPIRATION_FLG, NUMBER_FLG); NAME and
+// KANA join family and given name with U+3000; dates become yyyyMMdd digits. DOC_TYPE,
+// GAIN_TYPE, PROCESS_ID_LIST and RESULT "OK" are always set, and CAMERA_IMG (the face image as
+// Base64 JPEG) when IMAGE_TYPE is JPEG64. Without a card, or with one that cannot be read, the
+// result has RESULT "NG", ERROR_CODE and ERROR_INFO.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+using Java.Interop;
+
+namespace FenlaRex.Stubs.FaceTrust;
+
+static class CardReader
+{
+    const string Str = ".Ljava/lang/String;";
+
+    public static JavaInstance Read(string? cardFile, JavaInstance? config)
+    {
+        var data = ObjectTable.New(Model.VerfyData);
+        if (string.IsNullOrEmpty(cardFile))
+            return Error(data, "IC99_001", "No ID document was held to the reader.");
+
+        JsonElement card;
+        try
+        {
+            using var doc = JsonDocument.Parse(File.ReadAllText(cardFile));
+            card = doc.RootElement.Clone();
+            if (card.ValueKind != JsonValueKind.Object)
+                throw new JsonException("not a JSON object");
+        }
+        catch (Exception e) when (e is IOException or UnauthorizedAccessException or JsonException)
+        {
+            return Error(data, "IC00_001", "The ID document could not be read: " + e.Message);
+        }
+
+        string? Field(string name) => card.TryGetProperty(name, out var v)
+            ? v.ValueKind == JsonValueKind.String ? v.GetString() : v.ValueKind == JsonValueKind.Number ? v.GetRawText() : null
+            : null;
+
+        var docType = Field("doc_type");
+        if (docType is not ("1" or "2" or "4" or "5"))
+            return Error(data, "IC00_002", "The ID document is of no known type: " + (docType ?? "(none)"));
+
+        data["DOC_TYPE" + Str] = docType;
+        data["GAIN_TYPE" + Str] = Field("gain_type") ?? "1";
+        if (IsOn(config, "NAME_FLG"))
+            data["NAME" + Str] = JoinName(Field("family_name"), Field("given_name"));
+        if (IsOn(config, "KANA_FLG"))
+            data["KANA" + Str] = JoinName(Field("family_name_kana"), Field("given_name_kana"));
+        if (IsOn(config, "BIRTH_FLG"))
+            data["BIRTH" + Str] = Digits(Field("birth"));
+        if (IsOn(config, "SEX_FLG"))
+            data["GENDER" + Str] = Field("gender");
+        if (IsOn(config, "ADDRESS_FLG"))
+            data["ADDRESS" + Str] = Field("address");
+        if (IsOn(config, "EXPIRATION_FLG"))
+            data["EXPIRATION" + Str] = Digits(Field("expiration"));
+        if (IsOn(config, "DATE_OF_EXPIRATION_FLG"))
+            data["DATE_OF_EXPIRATION" + Str] = Digits(Field("date_of_expiration") ?? Field("expiration"));
+        if (IsOn(config, "NUMBER_FLG"))
+            data["NUMBER" + Str] = Field("number");
+
+        if (config?["IMAGE_TYPE.L" + Model.ImageTypeEnum + ";"] == Model.Constant(Model.ImageTypeEnum, "JPEG64"))
+        {
+            var face = Field("face_image");
+            var jpeg = face == null ? BlankJpeg() : File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(cardFile))!, face));
+            data["CAMERA_IMG" + Str] = Convert.ToBase64String(jpeg);
+        }
+
+        // one process for the document read, one for the face match
+        data["PROCESS_ID_LIST.Ljava/util/ArrayList;"] = new List<object?> { NewId(), NewId() };
+        data["RESULT" + Str] = "OK";
+        return data;
+    }
+
+    static JavaInstance Error(JavaInstance data, string code, string info)
+    {
+        data["RESULT" + Str] = "NG";
+        data["ERROR_CODE" + Str] = code;
+        data["ERROR_INFO" + Str] = info;
+        return data;
+    }
+
+    static bool IsOn(JavaInstance? config, string flag)
+        => config?[flag + ".L" + Model.FlgEnum + ";"] == Model.Constant(Model.FlgEnum, "ON");
+
+    static string? JoinName(string? family, string? given)
+        => family == null ? given : string.IsNullOrEmpty(given) ? family : family + "\u3000" + given;
+
+    // "1985-04-01", "1985/4/1" → "19850401"; digits only stay as they are
+    static string? Digits(string? date)
+    {
+        if (date == null)
+            return null;
+        var parts = date.Split('-', '/', '.', ' ');
+        if (parts.Length != 3)
+            return new string(date.Where(char.IsAsciiDigit).ToArray());
+        return parts[0] + parts[1].PadLeft(2, '0') + parts[2].PadLeft(2, '0');
+    }
+
+    static string NewId() => Guid.NewGuid().ToString("N");
+
+    // An 8x8 grey baseline JPEG: one 8x8 block whose DC difference and AC coefficients are all
+    // zero, coded with one-symbol Huffman tables (code "0" for DC category 0 and for EOB).
+    static byte[] BlankJpeg()
+    {
+        var b = new List<byte> { 0xFF, 0xD8 };                               // SOI
+        b.AddRange(new byte[] { 0xFF, 0xDB, 0x00, 0x43, 0x00 });             // DQT, table 0
+        b.AddRange(Enumerable.Repeat((byte)1, 64));
+        b.AddRange(new byte[] { 0xFF, 0xC0, 0x00, 0x0B, 0x08, 0x00, 0x08, 0x00, 0x08, 0x01, 0x01, 0x11, 0x00 }); // SOF0 8x8, 1 component
+        foreach (byte tableClass in new byte[] { 0x00, 0x10 })               // DHT: DC 0, AC 0
+        {
+            b.AddRange(new byte[] { 0xFF, 0xC4, 0x00, 0x14, tableClass, 0x01 });
+            b.AddRange(new byte[15]);
+            b.Add(0x00);                                                     // the one symbol
+        }
+        b.AddRange(new byte[] { 0xFF, 0xDA, 0x00, 0x08, 0x01, 0x01, 0x00, 0x00, 0x3F, 0x00 }); // SOS
+        b.Add(0x3F);                                                         // bits 0 (DC) 0 (EOB), padded with 1s
+        b.AddRange(new byte[] { 0xFF, 0xD9 });                               // EOI
+        return b.ToArray();
+    }
+}

@@ -1,0 +1,166 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using FenlaRex.Android.Pages;
+using FenlaRex.PCL;
+using Xunit;
+
+namespace FenlaRex.Tests
+{
+    /// <summary>
+    /// The start and the e-mail check as a person does them on the device: A000 → A010 (e-mail)
+    /// → B021 (mailed code) → C010_LB, against the stand-in server.
+    /// </summary>
+    public class DeviceTests : IDisposable
+    {
+        private readonly StandInServer.StandInServer server;
+
+        public DeviceTests()
+        {
+            server = TestApp.StartServer();
+            TestApp.StartDevice();
+        }
+
+        public void Dispose()
+        {
+            TestApp.StartServer();
+        }
+
+        private static string Text(string id)
+        {
+            return Host.RunOnUi(() => Host.FindView<TextView>(id).Text);
+        }
+
+        private static int OutboxLines()
+        {
+            return File.Exists(TestApp.Outbox) ? File.ReadAllLines(TestApp.Outbox).Length : 0;
+        }
+
+        /// <summary>
+        /// A010: the address typed, 次へ tapped and the confirmation (MSG896) answered 送信.
+        /// </summary>
+        private static void AskForCode(string email)
+        {
+            Host.Type("recycler_x004_mail_et", email);
+            Assert.True(Host.Tap("start_bt"));
+            Host.Settle();
+            Assert.Contains(ApplicationInformation.instance().GetMessage("MSG896").Message, Host.Screen());
+            Host.PressDialogButton("送信");
+            Host.Settle();
+        }
+
+        private static void TypeCode(string code)
+        {
+            for (int i = 0; i < 4; i++)
+            {
+                Host.Type("editText" + (i + 1), code.Substring(i, 1));
+            }
+            Host.Tap("nextButton");
+            Host.Settle();
+        }
+
+        [Fact]
+        public void StartOpensA010WithItsTextsAndEmailField()
+        {
+            var a010 = ApplicationInformation.instance().settingJson.a010;
+
+            Assert.IsType<A010Activity>(Host.CurrentActivity);
+            Assert.Equal(a010.description1, Text("description1_tv"));
+            Assert.Equal(a010.email_list[0].placeholder, Host.RunOnUi(() => Host.FindView<EditText>("recycler_x004_mail_et").Hint));
+            Assert.Equal(a010.start_button, Text("start_bt"));
+        }
+
+        [Fact]
+        public void AddressIsMailedACodeAndB021Opens()
+        {
+            AskForCode("taro@example.jp");
+
+            Assert.Matches("^[0-9]{4}$", TestApp.MailedCode("taro@example.jp"));
+            Assert.IsType<B021Activity>(Host.CurrentActivity);
+        }
+
+        [Theory]
+        [InlineData("", "required")]
+        [InlineData("abc", "range")]
+        [InlineData("taro@example", "character")]
+        public void WrongAddressShowsTheSettingsErrorAndSendsNothing(string email, string kind)
+        {
+            string message;
+            ApplicationInformation.instance().TryGetError("email", out message, kind);
+            int sent = OutboxLines();
+
+            Host.Type("recycler_x004_mail_et", email);
+
+            Assert.Equal(message, Text("recycler_x004_error_tv"));
+            Assert.False(Host.Tap("start_bt"));
+            Assert.Equal(sent, OutboxLines());
+            Assert.IsType<A010Activity>(Host.CurrentActivity);
+        }
+
+        [Fact]
+        public void MailedCodeIsAcceptedAndC010LBOpens()
+        {
+            AskForCode("hanako@example.jp");
+
+            TypeCode(TestApp.MailedCode("hanako@example.jp"));
+            Assert.Contains("メールアドレスの認証が完了しました。", Host.Screen());
+            Host.PressDialogButton("OK");
+            Host.Settle();
+
+            Assert.IsType<C010LBActivity>(Host.CurrentActivity);
+        }
+
+        [Fact]
+        public void WrongCodeShowsB021sError()
+        {
+            AskForCode("jiro@example.jp");
+            string code = TestApp.MailedCode("jiro@example.jp");
+
+            TypeCode(code == "0000" ? "1111" : "0000");
+
+            Assert.Equal(ViewStates.Visible, Host.RunOnUi(() => Host.FindView("errorContainer").Visibility));
+            Assert.IsType<B021Activity>(Host.CurrentActivity);
+        }
+
+        [Theory]
+        [InlineData("expired")]
+        [InlineData("too many")]
+        public void ExpiredOrOverusedCodeGoesBackToA010(string scenario)
+        {
+            AskForCode("saburo@example.jp");
+            string code = TestApp.MailedCode("saburo@example.jp");
+            string wrong = code == "0000" ? "1111" : "0000";
+            if (scenario == "expired")
+            {
+                server.CodeLifetime = TimeSpan.Zero;
+                Thread.Sleep(10);
+            }
+            for (int i = 0; scenario == "too many" && i < StandInServer.StandInServer.MaxTries - 1; i++)
+            {
+                TypeCode(wrong);
+            }
+
+            TypeCode(scenario == "expired" ? code : wrong);
+            Assert.IsType<B021Activity>(Host.CurrentActivity);
+            Host.PressDialogButton("OK");
+            Host.Settle();
+
+            Assert.IsType<A010Activity>(Host.CurrentActivity);
+        }
+
+        [Fact]
+        public void StoppedServerShowsNoConnection()
+        {
+            TestApp.StopServer();
+
+            AskForCode("shiro@example.jp");
+
+            Assert.Contains(ApplicationInformation.instance().GetMessage("MSG901").Message, Host.Screen());
+            Assert.IsType<A010Activity>(Host.CurrentActivity);
+        }
+    }
+}
