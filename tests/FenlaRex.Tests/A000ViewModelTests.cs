@@ -27,6 +27,7 @@ namespace FenlaRex.Tests
 
         private static Screen Start(string json, string version)
         {
+            TestApp.Start();
             var screen = new Screen();
             var vm = new A000ViewModel(screen);
             vm.ClearClientData();

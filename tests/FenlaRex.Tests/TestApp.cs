@@ -54,6 +54,7 @@ namespace FenlaRex.Tests
 
         public static ApplicationInformation Start()
         {
+            Forget();
             var info = ApplicationInformation.instance();
             new A000ViewModel(new NoSettingScreen()).InitApp(ReadPCLResource.GetJsonFile(typeof(A000ViewModel).Assembly), ApplicationInformation.TYPE_ANDROID, "1.0.0", "test-phone");
             info.ClearClientSaveData();
@@ -65,10 +66,22 @@ namespace FenlaRex.Tests
         /// </summary>
         public static void StartDevice()
         {
-            global::Android.App.Host.Reset();
+            Forget();
             global::Android.App.Host.StartUiThread();
             global::Android.App.Host.StartMainLauncher(typeof(FenlaRex.Android.Pages.A000Activity).Assembly);
             global::Android.App.Host.Settle();
+        }
+
+        /// <summary>
+        /// Ends what earlier tests started: the device's activities, and the start screens whose
+        /// view models still listen to the settings events until they are collected.
+        /// </summary>
+        private static void Forget()
+        {
+            global::Android.App.Host.StartUiThread();
+            global::Android.App.Host.Reset();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         public static StandInServer.StandInServer StartServer()

@@ -18,14 +18,13 @@ namespace FenlaRex.Android.Pages
 	)]
 	public class A000Activity : BaseActivity, SettingReadInterface
 	{
-		private A000ViewModel _vm;
-
 		protected override void OnCreate(Bundle savedInstanceState)
 		{
 			base.OnCreate(savedInstanceState);
 
-			_vm = new A000ViewModel(this);
-			_vm.InitApp(ReadPCLResource.GetJsonFile(typeof(A000ViewModel).Assembly),
+			// The view model is not kept: its finalizer detaches this screen from the settings
+			// events once it is collected.
+			new A000ViewModel(this).InitApp(ReadPCLResource.GetJsonFile(typeof(A000ViewModel).Assembly),
 				ApplicationInformation.TYPE_ANDROID,
 				typeof(A000Activity).Assembly.GetName().Version.ToString(3),
 				Build.Model);
