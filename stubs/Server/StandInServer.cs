@@ -375,7 +375,12 @@ namespace FenlaRex.StandInServer
         /// </summary>
         private ReceiveOCR Ocr(byte[] jpeg)
         {
+            // Every field is in the reply, empty where the photo gives no value for it.
             var response = new ReceiveOCR.Response();
+            foreach (var field in typeof(ReceiveOCR.Response).GetProperties())
+            {
+                field.SetValue(response, "");
+            }
             bool found = false;
             foreach (string line in JpegComment(jpeg).Split('\n'))
             {

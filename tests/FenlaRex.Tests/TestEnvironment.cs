@@ -9,8 +9,8 @@ using Xunit;
 namespace FenlaRex.Tests
 {
     /// <summary>
-    /// The app keeps its files (client data, log) in the personal folder, HOME here: each test
-    /// run gets an empty one.
+    /// The app keeps its files (client data, log) in the personal folder, HOME/Documents here:
+    /// each test run gets an empty one.
     /// </summary>
     internal static class TestEnvironment
     {
@@ -18,7 +18,7 @@ namespace FenlaRex.Tests
         internal static void Init()
         {
             string home = Path.Combine(Path.GetTempPath(), "fenlarex-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(home);
+            Directory.CreateDirectory(Path.Combine(home, "Documents"));
             Environment.SetEnvironmentVariable("HOME", home);
         }
     }

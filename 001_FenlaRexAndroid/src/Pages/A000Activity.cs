@@ -21,6 +21,7 @@ namespace FenlaRex.Android.Pages
 		protected override void OnCreate(Bundle savedInstanceState)
 		{
 			base.OnCreate(savedInstanceState);
+			AndroidImageSizeChange.Init();
 
 			// The view model is not kept: its finalizer detaches this screen from the settings
 			// events once it is collected.

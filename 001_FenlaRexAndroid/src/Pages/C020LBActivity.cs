@@ -1,5 +1,13 @@
+using System;
+using System.Linq;
 using Android.App;
 using Android.Content.PM;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using AndroidX.RecyclerView.Widget;
+using FenlaRex.Android.Utility;
+using FenlaRex.PCL;
 
 namespace FenlaRex.Android.Pages
 {
@@ -11,7 +19,165 @@ namespace FenlaRex.Android.Pages
 		, ScreenOrientation = ScreenOrientation.Portrait
 		, Exported = false
 	)]
-	public class C020LBActivity : BaseActivity
+	public class C020LBActivity : BaseActivity, ViewControllerInterface
 	{
+		private C020LBViewModel _vm;
+
+		// 戻るは C010_LB へ
+		protected override void CommandBack()
+		{
+			if (_vm.CanGoBack())
+			{
+				base.CommandBack();
+			}
+		}
+
+		public override void OnUserInteraction()
+		{
+			SetSession(GetType().Name);
+		}
+
+		// 次へボタンは常に押せる。未選択は PushNextButton がエラーで知らせる
+		public void CanNext(object sender, BaseViewModel.CanNextEventArgs args)
+		{
+		}
+
+		public void ChangeValue(object sender, BaseViewModel.ChangeValueEventArgs args)
+		{
+		}
+
+		public void ValidateError(object sender, BaseViewModel.ErrorEventArgs args)
+		{
+		}
+
+		public void EventDidHappen(string eventName, object args)
+		{
+		}
+
+		public void NextPageReady(object sender, EventArgs args)
+		{
+			DismissProgress();
+			NativeUtility.NavigateTo(this, "EKYC", NativeUtility.DIRECTION.FORWARD);
+		}
+
+		public async void PageError(object sender, BaseViewModel.PageErrorEventArgs args)
+		{
+			DismissProgress();
+			if (await NativeUtility.ShowAlert(this, args.Message) && args.SessionTimeout)
+			{
+				// 保存データ全破棄
+				ApplicationInformation.instance().ClearClientSaveData();
+				NativeUtility.NavigateTo(this, "A010", NativeUtility.DIRECTION.FORWARD);
+			}
+		}
+
+		protected override void OnCreate(Bundle savedInstanceState)
+		{
+			SetSession(GetType().Name);
+			base.OnCreate(savedInstanceState);
+
+			mFirebaseAnalytics.SetCurrentScreen(this, "C020", null);
+
+			if (_IsWinDeth)
+			{
+				return;
+			}
+
+			SetContentView(Resource.Layout.activity_c020_lb);
+
+			_vm = new C020LBViewModel(this);
+			// ラジオの状態をクライアントデータから読む
+			_vm.CheckCanExecute();
+
+			FindViewById<TextView>(Resource.Id.TextViewTitle).Text = _vm.DescriptionHeader;
+			SetBreadCramb(1);
+			SetCopyright(_vm.Copyright);
+
+			FindViewById<TextView>(Resource.Id.TextViewDescription).Text = _vm.Description1;
+			FindViewById<TextView>(Resource.Id.text_block_header).Text = _vm.Block.Header;
+			var content = FindViewById<TextView>(Resource.Id.text_block_content);
+			if (_vm.Block.ContentList == null || _vm.Block.ContentList.Length == 0)
+			{
+				content.Visibility = ViewStates.Gone;
+			}
+			else
+			{
+				content.Text = string.Join("\n", _vm.Block.ContentList.Select(c => "・" + c));
+			}
+
+			var radio = FindViewById<RecyclerView>(Resource.Id.recycler_radio);
+			radio.SetLayoutManager(new LinearLayoutManager(this));
+			radio.SetAdapter(new RecyclerAdapterRadio(this));
+
+			var button = FindViewById<Button>(Resource.Id.ButtonNext);
+			button.Text = _vm.NextButton;
+			button.Click += (s, e) =>
+			{
+				if (!_IsRunning)
+				{
+					return;
+				}
+				// 未選択のときは PageError（ERR015）が来る
+				if (_vm.PushNextButton())
+				{
+					AppsflyerTrackEvent("C020");
+					NativeUtility.NavigateTo(this, "EKYC", NativeUtility.DIRECTION.FORWARD);
+				}
+			};
+		}
+
+		private class RecyclerAdapterRadio : RecyclerView.Adapter
+		{
+			private C020LBActivity _a;
+
+			public RecyclerAdapterRadio(C020LBActivity a)
+			{
+				_a = a;
+			}
+
+			public override int ItemCount { get => _a._vm.Block.RadioList.Count; }
+
+			public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+			{
+				var item = _a._vm.Block.RadioList[position];
+				var view = holder as ViewHolder;
+				view._RadioButton.Text = item.Title;
+				view._TextSub.Visibility = ViewStates.Gone;
+				view._RadioButton.Checked = _a._vm.Radios[item.Id];
+				view._RadioButton.CheckedChange += (s, e) =>
+				{
+					_a._vm.InputValue(item.Id, e.IsChecked);
+					// 行ごとのラジオボタンなので、ほかの行は自分で外す
+					if (e.IsChecked)
+					{
+						var rc = _a.FindViewById<RecyclerView>(Resource.Id.recycler_radio);
+						for (int i = 0; i < ItemCount; i++)
+						{
+							if (i != position && rc.FindViewHolderForAdapterPosition(i) is ViewHolder other)
+							{
+								other._RadioButton.Checked = false;
+							}
+						}
+					}
+				};
+			}
+
+			public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
+			{
+				return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.list_item_lb_radio, parent, false));
+			}
+
+			private class ViewHolder : RecyclerView.ViewHolder
+			{
+				public RadioButton _RadioButton;
+				public TextView _TextSub;
+
+				public ViewHolder(View itemView) : base(itemView)
+				{
+					_RadioButton = itemView.FindViewById<RadioButton>(Resource.Id.radio_item);
+					_TextSub = itemView.FindViewById<TextView>(Resource.Id.text_radio_sub);
+				}
+			}
+		}
 	}
 }

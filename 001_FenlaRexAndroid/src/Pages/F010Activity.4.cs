@@ -117,7 +117,8 @@ namespace FenlaRex.Android.Pages
                                 // earlier binds of this holder.
                                 viewHolder._Value.Text = f010Activity.viewModel.GetValueOfField(item.Id);
 
-                                // These three ids always stay read-only whatever value they hold.
+                                // These three ids start read-only; ShowPopupGroup opens them when
+                                // "other" is picked in the same step.
                                 if (item.Id.Equals("other_career", StringComparison.OrdinalIgnoreCase) ||
                                     item.Id.Equals("other_citizenship", StringComparison.OrdinalIgnoreCase) ||
                                     item.Id.Equals("other_status_of_residence", StringComparison.OrdinalIgnoreCase))
@@ -676,7 +677,7 @@ namespace FenlaRex.Android.Pages
 
                                     int selectedPosition = -1;
                                     // The last step whose id matches wins; selectedPosition stays
-                                    // -1 when none match, and then the validate and error-clear
+                                    // -1 when none match, and then the stop point and error-clear
                                     // steps are skipped.
                                     for (int indexForm = 0; indexForm < zipCodeInputItemList.Count; indexForm++)
                                     {
@@ -688,11 +689,12 @@ namespace FenlaRex.Android.Pages
                                     if (selectedPosition != -1)
                                     {
 
-                                        // The step is validated only when it is the one now shown.
-                                        if (f010Activity.EditingIndex == selectedPosition)
-                                        {
-                                            f010Activity.ValidateData(selectedPosition);
-                                        }
+                                        // The step is confirmed only once the lookup has ended
+                                        // (OnZipCodeApiInvocationFinished), so the address rows are
+                                        // shown with the address found, and the scan stops at the
+                                        // row after this step.
+                                        f010Activity.viewModel.ResidentStatus = item.Id.StartsWith("work_") ? "0" : "1";
+                                        f010Activity.forceStopAt = selectedPosition + 1;
 
                                         // Clears this field's saved error before the lookup
                                         // starts, so an old error does not stay while the address
@@ -702,9 +704,9 @@ namespace FenlaRex.Android.Pages
                                             f010Activity._SavedErrorArgs.ErrorDic.Remove(item.Id);
                                         }
                                     }
-                                    // Only the progress indicator is started here; the lookup goes
-                                    // on past this handler.
-                                    OnZipCodeApiInvocationStart(f010Activity, EventArgs.Empty);
+                                    // The lookup runs past this handler; it starts the progress
+                                    // indicator and hands its result to the handlers below.
+                                    f010Activity.viewModel.ReadAddressFromPostCode(item.Id, OnZipCodeApiInvocationStart, OnZipCodeApiMultipleAddressReturned, OnZipCodeApiInvocationFinished);
                                     
                                 };
                             }

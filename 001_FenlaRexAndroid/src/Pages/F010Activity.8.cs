@@ -60,6 +60,11 @@ namespace FenlaRex.Android.Pages
                 _DictDetail[item.Id]._ButtonPulldown.Text = item.SelectList[index];
                 _DictDetail[item.Id]._ButtonPulldown.SetTextColor(Color.Black);
             }
+            // Only "other" (career 115 or 199, citizenship 999, status 199) opens the free-text
+            // field of the same step, e.g. career_cd opens other_career.
+            string otherId = "other_" + item.Id.Replace("_cd", "");
+            if (_DictDetail.ContainsKey(otherId))
+                _DictDetail[otherId]._Value.Enabled = new[] { "115", "199", "999" }.Contains(item.SelectValue[index]);
             DisplayValidateError(true, item.Id);
         }
 

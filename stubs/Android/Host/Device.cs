@@ -22,6 +22,10 @@ public static class Device
 {
     public static int Run(Assembly app, TextReader input, TextWriter output, bool prompt)
     {
+        // The phone's storage: the app's files folder (SpecialFolder.Personal) lies in the device's
+        // own folder and lasts from one run to the next, as on a phone.
+        Environment.SetEnvironmentVariable("HOME", Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "fenlarex-device"));
+        Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
         Host.StartUiThread();
         Host.RegisterAppAssembly(app);
         Host.StartMainLauncher(app);

@@ -127,6 +127,8 @@ public static partial class Host
             if (!string.IsNullOrEmpty(t.Error))
                 sb.Append(" error=\"").Append(Clip(t.Error)).Append('"');
         }
+        if (v is Android.Webkit.WebView web && web.Url != null)
+            sb.Append(" url=").Append(web.Url);
         if (v is ImageView img)
         {
             if (img.ImageBitmap is { } bm)
