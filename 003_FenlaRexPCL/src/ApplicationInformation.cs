@@ -401,7 +401,7 @@ namespace FenlaRex.PCL
 		}
 
 		/// <summary>
-		/// 入力データと保存ファイルを消して、最初の状態に戻す
+		/// 入力データ、画面のメタデータと保存ファイルを消して、最初の状態に戻す
 		/// </summary>
 		public void ClearClientSaveData()
 		{
@@ -412,6 +412,7 @@ namespace FenlaRex.PCL
 			}
 			InputOcrData.Clear();
 			OcrData.Clear();
+			AppMetaData.Clear();
 			adminNo = null;
 			emailAddress = null;
 			SetDefaultClientData();

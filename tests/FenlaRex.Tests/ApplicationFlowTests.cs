@@ -55,9 +55,10 @@ namespace FenlaRex.Tests
             new C010LBViewModel(c010).PushNextButton();
             Assert.Equal("next", c010.Outcome());
             // as the eKYC screen leaves it for a document read by the camera: no licence to confirm
-            // and nothing read from an IC chip
+            // and nothing read from an IC chip; no postcode searched yet
             info.isDriverLicense = false;
             info.ClearSDKData();
+            info.isZipcodeHasPerformSearch = false;
             info.SDKResult = !withSdkResult ? new Dictionary<string, object>()
                 : new Dictionary<string, object> { { "PROCESS_ID_LIST", new[] { "P1" } }, { "GAIN_TYPE", "1" }, { "DOC_TYPE", "101" } };
         }
@@ -185,7 +186,7 @@ namespace FenlaRex.Tests
             Register("zip@example.jp");
             OpenForm(Customer.Take(6), 4);
             // the postcode row opens once the rows before it are confirmed
-            Assert.True(System.Threading.SpinWait.SpinUntil(() => Host.FindView("zipcode") != null, 10000));
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => Host.FindView("zipcode") != null, 10000), Host.Screen());
 
             Host.Type("zipcode", postcode);
             Tap("button_zipcode");

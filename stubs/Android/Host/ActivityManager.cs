@@ -132,15 +132,6 @@ internal static class ActivityManager
         InBackground = true;
     });
 
-    // Back from the background: the top activity resumes.
-    public static void ReturnToApp()
-    {
-        if (!InBackground)
-            return;
-        InBackground = false;
-        ResumeTop();
-    }
-
     // Every activity is destroyed (Host.Reset).
     public static void Clear()
     {

@@ -9,8 +9,9 @@
 //   StartActivity(type) / StartActivity<T>() / StartMainLauncher(asm)
 //                                   starts an activity (OnCreate, OnResume) and returns it
 //   CurrentActivity, BackStack      the top activity; all created activities, bottom to top
-//   InBackground, ReturnToApp()     after MoveTaskToBack; bring the task back
-//   Settle(quiet, timeout)          waits until the UI queue is empty and has stayed quiet
+//   InBackground                    after MoveTaskToBack
+//   Settle(quiet, timeout)          waits until the UI queue is empty and has stayed quiet, and no
+//                                   progress dialog is shown
 //   RunOnUi(action) / RunOnUi(func) runs on the UI thread and waits
 //   FindView(id[, n]) / FindView<T>  a shown view by id name in the top dialog or the current
 //                                   activity; n: the n-th match, or item n of a list (RecyclerView,
@@ -19,9 +20,7 @@
 //                                   (on the view, or the nearest ancestor that has a click handler)
 //   Type(view|id[, n], text)        focus the field, set its text, then take the focus away
 //   Check(view|id[, n], value?)     tap a compound button (toggle), or set it to value
-//   EditorAction(view|id, action)   the IME action key (Next, Done, Go) on a text field
-//   ShowPage(view|id, n)            a ViewPager swiped to page n
-//   Dialogs, PressDialogButton(text), PickDialogItem(n), SetDialogDate(y, m, d)
+//   Dialogs, PressDialogButton(text), PickDialogItem(n)
 //                                   the shown dialogs (top last) and what a user can do with them
 //   PressBack()                     hardware Back: to the top dialog, else the soft keyboard (the
 //                                   focused view's OnKeyPreIme), else Activity.OnKeyDown
@@ -84,8 +83,6 @@ public static partial class Host
 
     public static bool InBackground => ActivityManager.InBackground;
 
-    public static void ReturnToApp() => UiLooper.Main.Invoke(() => { ActivityManager.ReturnToApp(); return 0; });
-
     // ---- threads -------------------------------------------------------------------------------
 
     // Waits until the UI queue is empty (no message due within 2 s) and nothing ran for
@@ -101,7 +98,8 @@ public static partial class Host
             int ops = looper.OutstandingOperations;
             if (ops < stuckOperations)
                 stuckOperations = ops;
-            if (looper.IsBusy(2000, out long quiet) || ThreadPool.PendingWorkItemCount > 0)
+            // A progress dialog on the screen: the app is still waiting for its answer.
+            if (looper.IsBusy(2000, out long quiet) || ThreadPool.PendingWorkItemCount > 0 || Dialogs.Any(d => d is ProgressDialog))
                 continue;
             if (ops > stuckOperations && !Dialogs.Any(d => d is not ProgressDialog))
             {
@@ -239,24 +237,6 @@ public static partial class Host
         return b.PerformClick();
     });
 
-    public static void EditorAction(string idName, ImeAction action) => EditorAction(Need(idName, null), action);
-
-    public static void EditorAction(View view, ImeAction action) => RunOnUi(() =>
-    {
-        UserInteraction(view);
-        ((TextView)view).OnEditorAction(action);
-        return 0;
-    });
-
-    public static void ShowPage(string idName, int page) => ShowPage(Need(idName, null), page);
-
-    public static void ShowPage(View pager, int page) => RunOnUi(() =>
-    {
-        UserInteraction(pager);
-        ((AndroidX.ViewPager.Widget.ViewPager)pager).SetCurrentItem(page, true);
-        return 0;
-    });
-
     // ---- dialogs --------------------------------------------------------------------------------
 
     // The shown dialogs of the current activity, oldest first.
@@ -292,15 +272,6 @@ public static partial class Host
         if (TopDialog() is not AlertDialog a || a.Items == null)
             throw new InvalidOperationException("The dialog has no items");
         a.PickItem(index);
-        return 0;
-    });
-
-    // The date (month 1-12) on the top date picker dialog.
-    public static void SetDialogDate(int year, int month, int day) => RunOnUi(() =>
-    {
-        if (TopDialog() is not DatePickerDialog d)
-            throw new InvalidOperationException("No date picker is shown");
-        d.DatePicker.UpdateDate(year, month - 1, day);
         return 0;
     });
 

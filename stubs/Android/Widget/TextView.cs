@@ -121,42 +121,6 @@ public class TextView : View
         return (int)(lines * textSizePx * 1.2f);
     }
 
-    // The IME's action key: raises EditorAction; if no handler handled it, Next moves the focus
-    // to the following text field and Done/Go hide the keyboard.
-    public virtual void OnEditorAction(ImeAction actionCode)
-    {
-        var args = new EditorActionEventArgs(true, actionCode, null);
-        bool handled = false;
-        if (EditorAction != null)
-        {
-            EditorAction(this, args);
-            handled = args.Handled;
-        }
-        if (handled)
-            return;
-        if (actionCode == ImeAction.Next)
-            NextTextField()?.RequestFocus();
-        else
-            Host.KeyboardShown = false;
-    }
-
-    EditText? NextTextField()
-    {
-        var all = new List<EditText>();
-        void Walk(View v)
-        {
-            if (v is EditText e && e.IsShown && e.Enabled)
-                all.Add(e);
-            if (v is ViewGroup g)
-                foreach (var c in g.Children)
-                    Walk(c);
-        }
-        if (Root is View root)
-            Walk(root);
-        int i = all.IndexOf(this as EditText ?? null!);
-        return i >= 0 && i + 1 < all.Count ? all[i + 1] : null;
-    }
-
     public class EditorActionEventArgs : EventArgs
     {
         public EditorActionEventArgs(bool handled, ImeAction actionId, KeyEvent? e)
