@@ -64,8 +64,7 @@ namespace FenlaRex.PCL
 
 			foreach (var email in a010.email_list)
 			{
-				int maxLength = email.input_length_max >= email.input_length_min ? email.input_length_max : 0;
-				EmailList.Add(new Email(email.id, email.title, email.placeholder, maxLength, info.GetKeybordType(email.id)));
+				EmailList.Add(new Email(email.id, email.title, email.placeholder, info.GetValidate(email.id)?.MaxLength ?? 0, info.GetKeybordType(email.id)));
 			}
 		}
 

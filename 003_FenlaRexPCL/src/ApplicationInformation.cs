@@ -295,7 +295,7 @@ namespace FenlaRex.PCL
 		/// 項目の設定にある種類 kind（"required", "range", "character", "incorrect", "match" など）
 		/// のエラーメッセージ。なければ項目の error_message
 		/// </summary>
-		public bool TryGetError(string id, out string msg, string kind)
+		public bool TryGetError(string id, out string msg, string kind = "required")
 		{
 			msg = null;
 			InputSetting setting;
@@ -339,8 +339,7 @@ namespace FenlaRex.PCL
 			Clipboard.GetTextAsync().ContinueWith(t =>
 			{
 				string text = t.Result ?? "";
-				string converted = new string(text.Select(c => c >= '０' && c <= '９' ? (char)(c - '０' + '0') : c)
-					.Where(c => !digitsOnly || (c >= '0' && c <= '9')).ToArray());
+				string converted = new string(Utility.ToHankakuDigits(text).Where(c => !digitsOnly || (c >= '0' && c <= '9')).ToArray());
 				if (converted != text)
 				{
 					Clipboard.SetTextAsync(converted);
@@ -417,6 +416,10 @@ namespace FenlaRex.PCL
 			emailAddress = null;
 			SetDefaultClientData();
 			File.Delete(ClientDataPath());
+			foreach (string photo in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "photo_*.jpg"))
+			{
+				File.Delete(photo);
+			}
 		}
 
 		private static string ClientDataPath()

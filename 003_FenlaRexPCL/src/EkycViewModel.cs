@@ -13,6 +13,9 @@ namespace FenlaRex.PCL
         private ApplicationInformation appInfo;
         public SettingJSON.EkycSettings configSettings = ApplicationInformation.instance().settingJson.ekyc_settings;
 
+        /// <summary>
+        /// Codes listed here are only declared in this class; nothing shown reads them.
+        /// </summary>
         public string[] C021_BACK = new[] { "IC00_001","IC00_002","IC00_003","IC00_004","IC00_005","IC00_006","IC00_007","IC00_008","IC00_009","IC00_010","IC00_011","IC00_012","IC00_013","IC00_014" };
 
         public string[] C020_CLOSE = new[] { "IC99_001", "IC99_002", "IC99_003", "IC99_004", "EC00_002" };

@@ -62,8 +62,10 @@ namespace FenlaRex.PCL
             return path;
         }
 
+        private const string WAREKI_ERA = "^(明治|大正|昭和|平成|令和|[MTSHR])";
+
         /// <summary>
-        /// yyyy/MM/dd, yyyy-MM-dd, yyyyMMdd, yyyy年M月d日、和暦を解析する。失敗時は null
+        /// yyyy/M/d, yyyy-M-d, yyyyMMdd, yyyy年M月d日、和暦を解析する。失敗時は null
         /// </summary>
         public static DateTime? TryParseDate(string s)
         {
@@ -71,14 +73,13 @@ namespace FenlaRex.PCL
             {
                 return null;
             }
-            // 全角数字を半角にする
-            s = new string(s.Trim().Select(c => c >= '０' && c <= '９' ? (char)(c - '０' + '0') : c).ToArray());
-            if (Regex.IsMatch(s, "^(明治|大正|昭和|平成|令和|[MTSHR])"))
+            s = ToHankakuDigits(s.Trim());
+            if (Regex.IsMatch(s, WAREKI_ERA))
             {
                 return TryParseWarekiDate(s);
             }
             DateTime date;
-            if (DateTime.TryParseExact(s, new[] { "yyyy/MM/dd", "yyyy-MM-dd", "yyyyMMdd", "yyyy年M月d日" },
+            if (DateTime.TryParseExact(s, new[] { "yyyy/M/d", "yyyy-M-d", "yyyyMMdd", "yyyy年M月d日" },
                     CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
             {
                 return date;
@@ -95,8 +96,7 @@ namespace FenlaRex.PCL
             {
                 return null;
             }
-            // 全角数字を半角にする
-            s = new string(s.Trim().Select(c => c >= '０' && c <= '９' ? (char)(c - '０' + '0') : c).ToArray());
+            s = ToHankakuDigits(s.Trim());
             var match = Regex.Match(s, "^(明治|大正|昭和|平成|令和|[MTSHR])(元|[0-9]{1,2})[年.]([0-9]{1,2})[月.]([0-9]{1,2})日?$");
             if (!match.Success)
             {
@@ -136,21 +136,19 @@ namespace FenlaRex.PCL
         }
 
         /// <summary>
-        /// 西暦（yyyy年M月d日, yyyy/M/d, yyyyMMdd）を解析する。失敗時は null
+        /// 西暦（yyyy年M月d日, yyyy/M/d, yyyy-M-d, yyyyMMdd）を解析する。和暦や失敗時は null
         /// </summary>
         public static DateTime? TryParseSeirekiDate(string s)
         {
-            if (s == null)
-            {
-                return null;
-            }
-            DateTime date;
-            if (DateTime.TryParseExact(s.Trim(), new[] { "yyyy年M月d日", "yyyy/M/d", "yyyyMMdd" },
-                    CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
-            {
-                return date;
-            }
-            return null;
+            return s == null || Regex.IsMatch(s.Trim(), WAREKI_ERA) ? null : TryParseDate(s);
+        }
+
+        /// <summary>
+        /// 全角数字を半角にする
+        /// </summary>
+        public static string ToHankakuDigits(string s)
+        {
+            return new string(s.Select(c => c >= '０' && c <= '９' ? (char)(c - '０' + '0') : c).ToArray());
         }
 
         /// <summary>

@@ -15,6 +15,7 @@ namespace AndroidX.RecyclerView.Widget.Helper { public class ItemTouchHelper : J
 namespace Google.Android.Material.BottomSheet { public class BottomSheetDialog : global::Android.App.Dialog { public BottomSheetDialog(global::Android.Content.Context context) : base(context) { } } }
 namespace Google.Android.Material.Button { public class MaterialButton : global::Android.Widget.Button { public MaterialButton(global::Android.Content.Context context) : base(context) { } } }
 namespace Google.Android.Material.TabLayout { public class TabItem : global::Android.Views.View { public TabItem(global::Android.Content.Context context) : base(context) { } } }
+namespace Android.Text.Method { public class PasswordTransformationMethod : Java.Lang.Object { } }
 namespace Java.Net { public class InetAddress : Java.Lang.Object { } }
 namespace Java.Util { public class UUID : Java.Lang.Object { } }
 namespace Org.Json { public class JSONObject : Java.Lang.Object { } }
@@ -23,7 +24,6 @@ namespace Android.Webkit
 {
     public class WebView : global::Android.Views.View
     {
-        public WebView(global::Android.Content.Context? context) : base(context) { }
 
         public WebView(global::Android.Content.Context? context, global::Android.Util.IAttributeSet? attrs) : base(context, attrs) { }
 

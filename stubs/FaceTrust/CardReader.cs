@@ -18,8 +18,8 @@
 // Each field is filled only when its StartConfig flag is ON (NAME_FLG, KANA_FLG, BIRTH_FLG,
 // SEX_FLG → GENDER, ADDRESS_FLG, EXPIRATION_FLG, DATE_OF_EXPIRATION_FLG, NUMBER_FLG); NAME and
 // KANA join family and given name with U+3000; dates become yyyyMMdd digits. DOC_TYPE,
-// GAIN_TYPE, PROCESS_ID_LIST and RESULT "OK" are always set, and CAMERA_IMG (the face image as
-// Base64 JPEG) when IMAGE_TYPE is JPEG64. Without a card, or with one that cannot be read, the
+// GAIN_TYPE, PROCESS_ID_LIST and RESULT "OK" are always set, and CAMERA_IMG (the card's face image as
+// Base64 JPEG) when IMAGE_TYPE is JPEG64 and the card names one. Without a card, or with one that cannot be read, the
 // result has RESULT "NG", ERROR_CODE and ERROR_INFO.
 using System;
 using System.Collections.Generic;
@@ -82,9 +82,8 @@ static class CardReader
 
         if (config?["IMAGE_TYPE.L" + Model.ImageTypeEnum + ";"] == Model.Constant(Model.ImageTypeEnum, "JPEG64"))
         {
-            var face = Field("face_image");
-            var jpeg = face == null ? BlankJpeg() : File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(cardFile))!, face));
-            data["CAMERA_IMG" + Str] = Convert.ToBase64String(jpeg);
+            if (Field("face_image") is string face)
+                data["CAMERA_IMG" + Str] = Convert.ToBase64String(File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(cardFile))!, face)));
         }
 
         // one process for the document read, one for the face match
@@ -119,24 +118,4 @@ static class CardReader
     }
 
     static string NewId() => Guid.NewGuid().ToString("N");
-
-    // An 8x8 grey baseline JPEG: one 8x8 block whose DC difference and AC coefficients are all
-    // zero, coded with one-symbol Huffman tables (code "0" for DC category 0 and for EOB).
-    static byte[] BlankJpeg()
-    {
-        var b = new List<byte> { 0xFF, 0xD8 };                               // SOI
-        b.AddRange(new byte[] { 0xFF, 0xDB, 0x00, 0x43, 0x00 });             // DQT, table 0
-        b.AddRange(Enumerable.Repeat((byte)1, 64));
-        b.AddRange(new byte[] { 0xFF, 0xC0, 0x00, 0x0B, 0x08, 0x00, 0x08, 0x00, 0x08, 0x01, 0x01, 0x11, 0x00 }); // SOF0 8x8, 1 component
-        foreach (byte tableClass in new byte[] { 0x00, 0x10 })               // DHT: DC 0, AC 0
-        {
-            b.AddRange(new byte[] { 0xFF, 0xC4, 0x00, 0x14, tableClass, 0x01 });
-            b.AddRange(new byte[15]);
-            b.Add(0x00);                                                     // the one symbol
-        }
-        b.AddRange(new byte[] { 0xFF, 0xDA, 0x00, 0x08, 0x01, 0x01, 0x00, 0x00, 0x3F, 0x00 }); // SOS
-        b.Add(0x3F);                                                         // bits 0 (DC) 0 (EOB), padded with 1s
-        b.AddRange(new byte[] { 0xFF, 0xD9 });                               // EOI
-        return b.ToArray();
-    }
 }

@@ -1,9 +1,8 @@
 // Stands in for the SDK's model classes (jp/pelvitia/finplex/com/model/BaseModel,
-// jp/pelvitia/finplex/model/StartConfig with its enums FLG_ENUM, IMAGE_TYPE_ENUM and
-// THREHOLDS_LEVEL_ENUM, VERFY_DATA and FaceTrustResult): the Java classes whose fields and
-// methods 002's binding reaches through JNI. Fields need no definition (each object's field
-// store takes any "NAME.descriptor"); what is defined here is the classes and the enums'
-// constants and methods (values, valueOf, toNumber).
+// jp/pelvitia/finplex/model/StartConfig with its enums FLG_ENUM and IMAGE_TYPE_ENUM, VERFY_DATA
+// and FaceTrustResult): the Java classes whose fields and methods 002's binding reaches through
+// JNI. Fields need no definition (each object's field store takes any "NAME.descriptor"); what
+// is defined here is the classes and the enums' constants and methods (values, valueOf).
 using Java.Interop;
 
 namespace FenlaRex.Stubs.FaceTrust;
@@ -14,7 +13,6 @@ static class Model
     public const string StartConfig = "jp/pelvitia/finplex/model/StartConfig";
     public const string FlgEnum = StartConfig + "$FLG_ENUM";
     public const string ImageTypeEnum = StartConfig + "$IMAGE_TYPE_ENUM";
-    public const string ThresholdsLevelEnum = StartConfig + "$THREHOLDS_LEVEL_ENUM";
     public const string VerfyData = "jp/pelvitia/finplex/model/VERFY_DATA";
     public const string FaceTrustResult = "jp/pelvitia/finplex/model/FaceTrustResult";
 
@@ -22,19 +20,10 @@ static class Model
     {
         ObjectTable.DefineClass(BaseModel, "java/lang/Object", "java/io/Serializable");
         ObjectTable.DefineClass(StartConfig, BaseModel);
-        DefineEnum(FlgEnum, 0, "OFF", "ON");
-        DefineEnum(ImageTypeEnum, 0, "JPEG", "JPEG64");
-        DefineEnum(ThresholdsLevelEnum, 1, "ONE", "TWO", "THREE", "FOUR");
+        ObjectTable.DefineClass(FlgEnum, "java/lang/Enum").DefineEnum("OFF", "ON");
+        ObjectTable.DefineClass(ImageTypeEnum, "java/lang/Enum").DefineEnum("JPEG", "JPEG64");
         ObjectTable.DefineClass(VerfyData);
         ObjectTable.DefineClass(FaceTrustResult, BaseModel);
-    }
-
-    // toNumber(): the constant's ordinal plus first (OFF 0, ON 1; JPEG 0, JPEG64 1; ONE 1 .. FOUR 4).
-    static void DefineEnum(string name, int first, params string[] constants)
-    {
-        var c = ObjectTable.DefineClass(name, "java/lang/Enum");
-        c.DefineEnum(constants);
-        c.Method("toNumber.()I", (self, _) => (int)self!["ordinal.I"]! + first);
     }
 
     /// <summary>The constant NAME of an enum class.</summary>

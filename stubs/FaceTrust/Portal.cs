@@ -1,10 +1,9 @@
 // Stands in for the SDK's entry point jp/pelvitia/finplex/portal/FaceTrustManager and its
 // callback interface jp/pelvitia/finplex/portal/FaceTrustCallback. getInstance() gives one
 // manager; startFaceTrust(Context, StartConfig, FaceTrustCallback) reads the ID document given
-// to the device (CardReader) and hands the result to returnResult, which passes it to the
-// callback as Java would: a virtual call of FaceTrustCallback.returnResult on the callback
-// object, which for an app-made callback runs its managed ReturnResult through the interface's
-// [Register] connector. When the calling thread has a SynchronizationContext (the app's UI
+// to the device (CardReader) and passes the result to the callback as Java would: a virtual
+// call of FaceTrustCallback.returnResult on the callback object, which for an app-made callback
+// runs its managed ReturnResult through the interface's [Register] connector. When the calling thread has a SynchronizationContext (the app's UI
 // thread), the result is posted to it, as the real SDK returns later on the main thread.
 using System.Threading;
 using Java.Interop;
@@ -16,7 +15,6 @@ static class Portal
     public const string FaceTrustCallback = "jp/pelvitia/finplex/portal/FaceTrustCallback";
     public const string FaceTrustManager = "jp/pelvitia/finplex/portal/FaceTrustManager";
     const string ReturnResult = "returnResult.(L" + Model.FaceTrustResult + ";)V";
-    const string CallbackField = "callback.L" + FaceTrustCallback + ";";
 
     static JavaInstance? instance;
 
@@ -26,13 +24,7 @@ static class Portal
         ObjectTable.DefineClass(FaceTrustManager)
             .Method("getInstance.()L" + FaceTrustManager + ";", (_, _) => GetInstance())
             .Method("startFaceTrust.(Landroid/content/Context;L" + Model.StartConfig + ";L" + FaceTrustCallback + ";)V",
-                (self, a) => StartFaceTrust(self!, a[1] as JavaInstance, a[2] as JavaInstance))
-            .Method(ReturnResult, (self, a) =>
-            {
-                if (self![CallbackField] is JavaInstance callback)
-                    ObjectTable.Call(callback, ReturnResult, a[0]);
-                return null;
-            });
+                (_, a) => StartFaceTrust(a[1] as JavaInstance, a[2] as JavaInstance));
     }
 
     static JavaInstance GetInstance()
@@ -41,12 +33,11 @@ static class Portal
             return instance ??= ObjectTable.New(FaceTrustManager);
     }
 
-    static object? StartFaceTrust(JavaInstance manager, JavaInstance? config, JavaInstance? callback)
+    static object? StartFaceTrust(JavaInstance? config, JavaInstance? callback)
     {
-        manager[CallbackField] = callback;
         var result = ObjectTable.New(Model.FaceTrustResult);
         result["VERFY_DATA.L" + Model.VerfyData + ";"] = CardReader.Read(global::Android.App.Host.CardFile, config);
-        void Deliver() => ObjectTable.Call(manager, ReturnResult, result);
+        void Deliver() => ObjectTable.Call(callback!, ReturnResult, result);
         var ui = SynchronizationContext.Current;
         if (ui != null)
             ui.Post(_ => Deliver(), null);

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
@@ -183,9 +182,9 @@ namespace FenlaRex.StandInServer
             Stored[key].Add(body);
         }
 
-        private static ReceiveBase.ErrorInfo[] Error(string field, string code, string message)
+        private static ReceiveBase.ErrorInfo[] Error(string field, string message)
         {
-            return new[] { new ReceiveBase.ErrorInfo { field_id = field, err_code = code, err_msg = message } };
+            return new[] { new ReceiveBase.ErrorInfo { field_id = field, err_msg = message } };
         }
 
         /// <summary>
@@ -197,7 +196,7 @@ namespace FenlaRex.StandInServer
             if (email == null || !Regex.IsMatch(email, @"^[^@\s]+@[^@\s]+\.[^@\s]+$"))
             {
                 reply.status = "2";
-                reply.error_info = Error("email_address", "E101", "メールアドレスが正しくありません。");
+                reply.error_info = Error("email_address", "メールアドレスが正しくありません。");
                 return reply;
             }
             if (applied.Contains(email))
@@ -212,7 +211,6 @@ namespace FenlaRex.StandInServer
             Console.WriteLine(line);
             File.AppendAllText(OutboxPath, line + Environment.NewLine);
             reply.status = "1";
-            reply.response.result = "OK";
             return reply;
         }
 
@@ -226,22 +224,20 @@ namespace FenlaRex.StandInServer
             if (email == null || !codes.TryGetValue(email, out sent))
             {
                 reply.status = "5";
-                reply.error_info = Error("check_no", "E201", "認証コードが送信されていません。再度認証コードを送信してください。");
+                reply.error_info = Error("check_no", "認証コードが送信されていません。再度認証コードを送信してください。");
             }
             else if (DateTime.Now - sent.Issued > CodeLifetime)
             {
                 codes.Remove(email);
                 reply.status = "3";
             }
-            else if (sent.Tries >= MaxTries)
-            {
-                codes.Remove(email);
-                reply.status = "4";
-            }
             else if (sent.Code != code)
             {
-                sent.Tries++;
-                reply.status = sent.Tries >= MaxTries ? "4" : "2";
+                reply.status = ++sent.Tries >= MaxTries ? "4" : "2";
+                if (reply.status == "4")
+                {
+                    codes.Remove(email);
+                }
             }
             else
             {
@@ -269,12 +265,12 @@ namespace FenlaRex.StandInServer
             {
                 if (!flags[i])
                 {
-                    errors.AddRange(Error("block" + (i + 1), "E30" + (i + 1), "同意が必要です。"));
+                    errors.AddRange(Error("block" + (i + 1), "同意が必要です。"));
                 }
             }
             if (string.IsNullOrEmpty(data.nationality))
             {
-                errors.AddRange(Error("block5", "E305", "国籍を選択してください。"));
+                errors.AddRange(Error("block5", "国籍を選択してください。"));
             }
             if (errors.Count > 0)
             {
@@ -332,7 +328,7 @@ namespace FenlaRex.StandInServer
             applied.Add(email);
             reply.result.success = true;
             reply.result.code = 200;
-            reply.data = new ReceiveEntryDetails.Data { admin_no = adminNo, email_address = email, receipt_no = ReceiptNumber() };
+            reply.data = new ReceiveEntryDetails.Data { receipt_no = ReceiptNumber() };
             return reply;
         }
 

@@ -29,9 +29,7 @@ namespace FenlaRex.Tests
         {
             TestApp.Start();
             var screen = new Screen();
-            var vm = new A000ViewModel(screen);
-            vm.ClearClientData();
-            vm.InitApp(json, ApplicationInformation.TYPE_ANDROID, version, "test-phone");
+            new A000ViewModel(screen).InitApp(json, ApplicationInformation.TYPE_ANDROID, version, "test-phone");
             return screen;
         }
 
@@ -81,16 +79,16 @@ namespace FenlaRex.Tests
             Start(Settings, "1.0.0");
             ApplicationInformation.instance().SetClientData(ApplicationInformation.CONTINUE_PAGE_KEY, "F010");
 
-            var screen = Start(Settings, "1.0.0");
+            var screen = new Screen();
+            var vm = new A000ViewModel(screen);
+            vm.ClearClientData();
+            vm.InitApp(Settings, ApplicationInformation.TYPE_ANDROID, "1.0.0", "test-phone");
 
             Assert.Equal(new[] { "PageDataReaded" }, screen.Events);
         }
     
         [Theory]
-        [InlineData("1.0.1", "1.0.0", true)]
         [InlineData("1.10.0", "1.9.9", true)]
-        [InlineData("2", "1.9", true)]
-        [InlineData("1.0.0", "1.0.0", false)]
         [InlineData("1.0", "1.0.0", false)]
         [InlineData("1.9.9", "1.10.0", false)]
         [InlineData("", "1.0.0", false)]

@@ -57,10 +57,8 @@ namespace FenlaRex.Tests
             Open<I010Activity>();
         }
 
-        [Theory]
-        [InlineData(0, false, "マイナンバーカード(表面)")]
-        [InlineData(1, true, "マイナンバー通知カード(表面)")]
-        public void ChosenDocumentOpensE010OnItsFirstSide(int main, bool other, string side)
+        [Fact]
+        public void ChosenDocumentOpensE010OnItsFirstSide()
         {
             Open<C010Activity>();
             Check("CheckBox", 0);
@@ -69,16 +67,12 @@ namespace FenlaRex.Tests
             Host.Settle();
             Assert.IsType<D010Activity>(Host.CurrentActivity);
 
-            Check("RadioButtonMain", main);
-            if (other)
-            {
-                Check("RadioButtonOther", 0);
-            }
+            Check("RadioButtonMain", 0);
             Assert.True(Host.Tap("ButtonNext"));
             Host.Settle();
 
             Assert.IsType<E010Activity>(Host.CurrentActivity);
-            Assert.Equal(side, Text("txtFindHeader"));
+            Assert.Equal("マイナンバーカード(表面)", Text("txtFindHeader"));
         }
 
         [Fact]

@@ -6,7 +6,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using FenlaRex.PCL;
-using FenlaRex.StandInServer;
 using Xunit;
 
 namespace FenlaRex.Tests
@@ -18,11 +17,8 @@ namespace FenlaRex.Tests
     internal class Screen : ViewControllerInterface
     {
         private readonly TaskCompletionSource<object> outcome = new TaskCompletionSource<object>(TaskCreationOptions.RunContinuationsAsynchronously);
-        public Dictionary<string, string> Errors = new Dictionary<string, string>();
-        public bool CanGoNext;
-
-        public void ValidateError(object sender, BaseViewModel.ErrorEventArgs args) { Errors = new Dictionary<string, string>(args.ErrorDic); }
-        public void CanNext(object sender, BaseViewModel.CanNextEventArgs args) { CanGoNext = args.CanNext; }
+        public void ValidateError(object sender, BaseViewModel.ErrorEventArgs args) { }
+        public void CanNext(object sender, BaseViewModel.CanNextEventArgs args) { }
         public void ChangeValue(object sender, BaseViewModel.ChangeValueEventArgs args) { }
         public void NextPageReady(object sender, EventArgs args) { outcome.TrySetResult("next"); }
         public void PageError(object sender, BaseViewModel.PageErrorEventArgs args) { outcome.TrySetResult(args); }

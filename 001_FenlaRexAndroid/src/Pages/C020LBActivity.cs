@@ -54,10 +54,9 @@ namespace FenlaRex.Android.Pages
 		{
 		}
 
+		// C020LBViewModel raises none: the next button's handler goes on to EKYC
 		public void NextPageReady(object sender, EventArgs args)
 		{
-			DismissProgress();
-			NativeUtility.NavigateTo(this, "EKYC", NativeUtility.DIRECTION.FORWARD);
 		}
 
 		public async void PageError(object sender, BaseViewModel.PageErrorEventArgs args)

@@ -159,20 +159,13 @@ namespace FenlaRex.Android.Pages
 		{
 		}
 
+		// EkycViewModel raises neither: ReturnResult goes on and SdkError shows the errors
 		public void NextPageReady(object sender, EventArgs args)
 		{
-			DismissProgress();
-			NativeUtility.NavigateTo(this, _vm.GetNextScreen(), NativeUtility.DIRECTION.FORWARD);
 		}
 
-		public async void PageError(object sender, BaseViewModel.PageErrorEventArgs args)
+		public void PageError(object sender, BaseViewModel.PageErrorEventArgs args)
 		{
-			DismissProgress();
-			if (await NativeUtility.ShowAlert(this, args.Message) && args.SessionTimeout)
-			{
-				ApplicationInformation.instance().ClearClientSaveData();
-				NativeUtility.NavigateTo(this, "A010", NativeUtility.DIRECTION.FORWARD);
-			}
 		}
 
 		public void ValidateError(object sender, BaseViewModel.ErrorEventArgs args)

@@ -21,7 +21,7 @@ namespace FenlaRex.Android.Pages
             // Scrolls so the row being edited sits just below the description text and the footer,
             // then raises the keyboard for some text fields. The 300 ms delay lets the list lay
             // out first, so the view holder and screen positions below exist.
-            var scrollView = FindViewById<NestedScrollView>(Resource.Id.ScrollView01);
+            var scrollView = FindViewById<NestedScrollView>(Resource.Id.layout);
             scrollView.PostDelayed(() =>
             {
                 // Resetting to the top first makes GetLocationOnScreen give an offset from the top
@@ -30,8 +30,8 @@ namespace FenlaRex.Android.Pages
                 var vh = recyclerView.FindViewHolderForAdapterPosition(EditingIndex) as RecyclerAdapter.ViewHolder;
                 var location = new int[2];
                 vh._LayoutParent.GetLocationOnScreen(location);
-                var description = FindViewById<TextView>(Resource.Id.textView);
-                var footer = FindViewById<View>(Resource.Id.SettingView);
+                var description = FindViewById<TextView>(Resource.Id.desctiption);
+                var footer = FindViewById<View>(Resource.Id.footer);
                 var lp = (LinearLayout.LayoutParams)description.LayoutParameters;
                 // Screen Y of the row minus the space taken by the description (height plus both
                 // margins) and the footer. For example, a row at 900 with a description 120 high,

@@ -393,7 +393,7 @@ namespace FenlaRex.Android.Pages
                             }
 
                             string message;
-                            if (ApplicationInformation.instance().TryGetError(item.Key, out message, "required"))
+                            if (ApplicationInformation.instance().TryGetError(item.Key, out message))
                             {
                                 item.Value._Error.Text = message;
                                 item.Value._Error.Visibility = ViewStates.Visible;

@@ -276,7 +276,7 @@ namespace FenlaRex.Android.Pages
                         recyclerView.SetLayoutManager(new LinearLayoutManager(_activity));
                         // A divider is added on every bind, so binding the same row again adds
                         // more dividers.
-                        recyclerView.AddItemDecoration(new FenlaRex.Android.Utility.DividerItemDecoration(_activity));
+                        recyclerView.AddItemDecoration(new DividerItemDecoration(_activity));
                         var items = new RecyclerAdapterInputList(_activity, _block.InputItemsList);
                         recyclerView.SetAdapter(items);
                     }

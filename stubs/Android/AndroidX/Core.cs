@@ -31,7 +31,7 @@ namespace AndroidX.Core.Content
         public const int PermissionDenied = -1;
 
         public static int CheckSelfPermission(Context context, string permission)
-            => Host.PermissionsGranted ? PermissionGranted : PermissionDenied;
+            => PermissionGranted;
     }
 }
 
@@ -49,7 +49,6 @@ namespace AndroidX.Core.Widget
 {
     public class NestedScrollView : FrameLayout
     {
-        public NestedScrollView(Context? context) : base(context) { }
 
         public NestedScrollView(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
 

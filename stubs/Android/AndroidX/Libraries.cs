@@ -15,7 +15,6 @@ namespace Google.Android.Material.AppBar
 {
     public class AppBarLayout : LinearLayout
     {
-        public AppBarLayout(Context context) : base(context) => Orientation = Orientation.Vertical;
 
         public AppBarLayout(Context context, IAttributeSet? attrs) : base(context, attrs) => Orientation = Orientation.Vertical;
 
@@ -26,7 +25,6 @@ namespace Google.Android.Material.AppBar
 
     public class CollapsingToolbarLayout : FrameLayout
     {
-        public CollapsingToolbarLayout(Context context) : base(context) { }
 
         public CollapsingToolbarLayout(Context context, IAttributeSet? attrs) : base(context, attrs) { }
 

@@ -23,7 +23,6 @@ public class RecyclerView : ViewGroup
     readonly List<ViewHolder?> holders = new();
     bool layoutPosted;
 
-    public RecyclerView(Context context) : base(context) { }
 
     public RecyclerView(Context context, IAttributeSet? attrs) : base(context, attrs) { }
 

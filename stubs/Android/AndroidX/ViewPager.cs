@@ -17,7 +17,6 @@ public class ViewPager : ViewGroup
     readonly List<Java.Lang.Object> pages = new();
     bool populatePosted;
 
-    public ViewPager(Context context) : base(context) { }
 
     public ViewPager(Context context, IAttributeSet? attrs) : base(context, attrs) { }
 

@@ -135,10 +135,10 @@ public class Activity : Context
 
     // ---- permissions --------------------------------------------------------------------------
 
-    // Answered on the UI thread with the host's grant (Android.App.Host.PermissionsGranted).
+    // Answered on the UI thread: the user grants every permission.
     public void RequestPermissions(string[] permissions, int requestCode)
     {
-        var result = permissions.Select(_ => Host.PermissionsGranted ? Permission.Granted : Permission.Denied).ToArray();
+        var result = permissions.Select(_ => Permission.Granted).ToArray();
         UiLooper.Main.Post(() => OnRequestPermissionsResult(requestCode, permissions, result));
     }
 

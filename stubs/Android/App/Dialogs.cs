@@ -131,7 +131,6 @@ public class AlertDialog : Dialog
 
     readonly List<Button> buttons = new();
 
-    protected AlertDialog(Context context) : base(context) { }
 
     protected AlertDialog(Context context, int themeResId) : base(context, themeResId) { }
 
@@ -247,12 +246,6 @@ public class AlertDialog : Dialog
             return this;
         }
 
-        // A plain list: picking an item runs the handler and dismisses the dialog.
-        public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler)
-        {
-            (this.items, checkedItem, itemHandler, singleChoice) = (items, -1, handler, false);
-            return this;
-        }
 
         public virtual AlertDialog Create()
         {
@@ -285,7 +278,6 @@ public class AlertDialog : Dialog
 
 public class ProgressDialog : AlertDialog
 {
-    public ProgressDialog(Context context) : base(context) { }
 
     public ProgressDialog(Context context, int theme) : base(context, theme) { }
 }

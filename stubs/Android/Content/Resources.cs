@@ -26,7 +26,6 @@ public class Resources : Java.Lang.Object
         this.context = context;
     }
 
-    public static Resources System { get; } = new(null, null);
 
     internal ResourceTable Table => table ?? ResourceTable.For((Context?)null);
 
@@ -57,8 +56,6 @@ public class Resources : Java.Lang.Object
         return px == 0 && f > 0 ? 1 : px;
     }
 
-    public virtual Color GetColor(int id)
-        => Table.GetColor(id) ?? throw new NotFoundException("Color resource ID #0x" + id.ToString("x"));
 
     public string GetString(int id)
         => Table.GetString(id) ?? throw new NotFoundException("String resource ID #0x" + id.ToString("x"));
@@ -140,7 +137,7 @@ internal sealed class ResourceTable
                 values[type + "/" + name] = e.Value;
             }
         }
-        PackageName = ReadPackageName() ?? assembly.GetName().Name!.ToLowerInvariant();
+        PackageName = assembly.GetName().Name!.ToLowerInvariant();
     }
 
     string? ReadPackageName()
@@ -169,13 +166,13 @@ internal sealed class ResourceTable
         try { types = a.GetTypes(); }
         catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray()!; }
         return types.Where(t => t.Name == "Resource" && t.GetNestedType("Layout") != null)
-            .OrderBy(t => t.FullName == "FenlaRex.Android.Resource" ? 0 : 1).FirstOrDefault();
+            .FirstOrDefault();
     }
 
     public static ResourceTable For(Context? context) => For(context?.GetType().Assembly);
 
     // The table of the given assembly if it has a Resource class, else of the registered app
-    // assembly, else of the loaded assembly that has FenlaRex.Android.Resource (or any Resource class).
+    // assembly.
     public static ResourceTable For(Assembly? contextAssembly)
     {
         lock (tables)
@@ -184,8 +181,6 @@ internal sealed class ResourceTable
             if (byContextAssembly.TryGetValue(key, out var known) && known != null)
                 return known;
             Assembly? app = contextAssembly != null && ResourceClassOf(contextAssembly) != null ? contextAssembly : registered;
-            app ??= AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetType("FenlaRex.Android.Resource") != null)
-                ?? AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => !a.GetName().Name!.StartsWith("System") && !a.GetName().Name!.StartsWith("Microsoft") && ResourceClassOf(a) != null);
             if (app == null)
                 throw new InvalidOperationException("No app assembly with a Resource class is loaded; call Android.App.Host.RegisterAppAssembly first.");
             if (!tables.TryGetValue(app, out var table))
@@ -252,7 +247,7 @@ internal sealed class ResourceTable
     public string? GetString(int id)
     {
         var name = NameOf("String", id);
-        return name == null ? null : Unescape(ResolveValue("@string/" + name));
+        return name == null ? null : ResolveValue("@string/" + name);
     }
 
     public float? GetDimension(int id)
@@ -271,7 +266,7 @@ internal sealed class ResourceTable
     public Drawable GetDrawable(int id)
     {
         if (NameOf("Drawable", id) is string name)
-            return new BitmapDrawable(Bitmap.Placeholder(DrawableSize(name))) { ResourceId = id, ResourceName = name };
+            return new BitmapDrawable(Bitmap.Placeholder((300, 300))) { ResourceId = id, ResourceName = name };
         if (GetColor(id) is Color c)
             return new ColorDrawable(c);
         throw new Resources.NotFoundException("Drawable resource ID #0x" + id.ToString("x"));

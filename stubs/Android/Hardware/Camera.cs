@@ -76,12 +76,6 @@ public class Camera : Java.Lang.Object
 
     public void StopPreview() => previewing = false;
 
-    public void AutoFocus(IAutoFocusCallback? cb)
-    {
-        CheckOpen();
-        if (cb != null)
-            UiLooper.Main.Post(() => cb.OnAutoFocus(true, this));
-    }
 
     // Android stops the preview when a picture is taken; the JPEG callback runs on the UI thread.
     public void TakePicture(IShutterCallback? shutter, IPictureCallback? raw, IPictureCallback? jpeg)

@@ -27,7 +27,6 @@ public static class Device
         Environment.SetEnvironmentVariable("HOME", Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "fenlarex-device"));
         Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
         Host.StartUiThread();
-        Host.RegisterAppAssembly(app);
         Host.StartMainLauncher(app);
         Host.Settle();
         output.Write(Host.Screen());

@@ -26,10 +26,9 @@
 //                                   focused view's OnKeyPreIme), else Activity.OnKeyDown
 //   CameraPicture                   the picture (JPEG bytes) the camera sees next
 //   CardFile                        the ID document (JSON file) the eKYC SDK reads next
-//   PermissionsGranted              the user's answer to permission requests (default true)
 //   KeyboardShown                   the soft keyboard, as InputMethodManager left it
-//   OpenedUrls, DialledNumbers, Toasts, Outside  what was sent outside the app
-//   Analytics, LogLines, Errors     Firebase/AppsFlyer calls, Android.Util.Log lines, exceptions
+//   DialledNumbers, Outside         what was sent outside the app (numbers dialled; also URLs, toasts)
+//   Analytics, Errors               Firebase/AppsFlyer calls, exceptions
 //                                   that reached the UI loop (the app would have crashed)
 //   Screen()                        a text dump of the current screen (see Host/Screen.cs)
 //   Reset()                         destroys every activity and forgets dialogs and records
@@ -316,19 +315,15 @@ public static partial class Host
     // The ID document (a JSON file) the eKYC SDK reads next; null when none is held to the reader.
     public static string? CardFile { get; set; }
 
-    public static bool PermissionsGranted { get; set; } = true;
 
     public static bool KeyboardShown { get; internal set; }
 
     // ---- records ------------------------------------------------------------------------------------
 
-    public static RecordList OpenedUrls { get; } = new();
     public static RecordList DialledNumbers { get; } = new();
-    public static RecordList Toasts { get; } = new();
     // Everything sent outside the app, in order: "opened URL u", "dialled n", "toast \"t\"".
     public static RecordList Outside { get; } = new();
     public static RecordList Analytics { get; } = new();
-    public static RecordList LogLines { get; } = new();
 
     static readonly List<Exception> errors = new();
 
@@ -344,8 +339,6 @@ public static partial class Host
     internal static void Record(RecordList list, string text)
     {
         list.Add(text);
-        if (list == Toasts)
-            Outside.Add("toast \"" + text + "\"");
     }
 
     // An intent with an action and no component: the app asked another app to act.
@@ -355,7 +348,6 @@ public static partial class Host
         switch (intent.Action)
         {
             case Intent.ActionView:
-                OpenedUrls.Add(data);
                 Outside.Add("opened URL " + data);
                 break;
             case Intent.ActionDial:
@@ -373,7 +365,6 @@ public static partial class Host
     {
         lock (errors)
             errors.Add(e);
-        LogLines.Add("E/AndroidRuntime: " + e.GetType().Name + ": " + e.Message);
     }
 
     // Destroys every activity, closes dialogs, forgets records and device state.
@@ -388,12 +379,11 @@ public static partial class Host
             UiLooper.Main.Clear();
             return 0;
         });
-        foreach (var l in new[] { OpenedUrls, DialledNumbers, Toasts, Outside, Analytics, LogLines })
+        foreach (var l in new[] { DialledNumbers, Outside, Analytics })
             l.Clear();
         lock (errors)
             errors.Clear();
         CameraPicture = null;
-        PermissionsGranted = true;
         KeyboardShown = false;
         shownOutside = shownErrors = 0;
         stuckOperations = 0;

@@ -116,8 +116,7 @@ public static partial class Host
         bool worth = item || id.Length > 0 || v is RecyclerView || v is ViewPager || v is CompoundButton || v is EditText;
         if (v is TextView t)
         {
-            bool password = (t.InputType & (Text.InputTypes.TextVariationPassword | Text.InputTypes.NumberVariationPassword)) != 0
-                || t.TransformationMethod is Text.Method.PasswordTransformationMethod;
+            bool password = (t.InputType & (Text.InputTypes.TextVariationPassword | Text.InputTypes.NumberVariationPassword)) != 0;
             string text = password ? new string('•', t.Text!.Length) : t.Text!;
             if (text.Length > 0 || v is EditText)
                 sb.Append(" \"").Append(Clip(text)).Append('"');

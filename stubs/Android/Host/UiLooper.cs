@@ -44,7 +44,6 @@ internal sealed class UiLooper : SynchronizationContext
         }
     }
 
-    public static bool IsStarted => main != null;
 
     public static bool OnUiThread => main != null && Thread.CurrentThread == main.thread;
 

@@ -97,14 +97,6 @@ namespace Android.Text
 
 namespace Android.Text.Method
 {
-    public interface ITransformationMethod : IJavaObject
-    {
-    }
-
-    public class PasswordTransformationMethod : Java.Lang.Object, ITransformationMethod
-    {
-        public PasswordTransformationMethod() { }
-    }
 }
 
 namespace Android.Text.Style

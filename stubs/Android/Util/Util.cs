@@ -64,7 +64,6 @@ public sealed class Log : Java.Lang.Object
 {
     public static int Debug(string tag, string msg)
     {
-        Host.Record(Host.LogLines, "D/" + tag + ": " + msg);
         return 0;
     }
 }

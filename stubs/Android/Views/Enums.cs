@@ -51,14 +51,7 @@ public enum SurfaceOrientation
     Rotation270 = 3,
 }
 
-public enum TextAlignment
-{
-    Inherit = 0,
-    Gravity = 1,
-    TextStart = 2,
-    TextEnd = 3,
-    Center = 4,
-}
+
 
 public enum WindowFeatures
 {

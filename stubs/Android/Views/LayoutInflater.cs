@@ -44,13 +44,6 @@ internal sealed class HostLayoutInflater : LayoutInflater
 
     View Inflate(ResourceTable table, XElement element, ViewGroup? root, bool attach)
     {
-        if (element.Name.LocalName == "merge")
-        {
-            if (root == null || !attach)
-                throw new InvalidOperationException("<merge /> can be used only with a valid ViewGroup root and attachToRoot=true");
-            InflateChildren(table, element, root);
-            return root;
-        }
         var attrs = new XmlAttributeSet(element);
         var view = CreateView(table, element, attrs);
         ViewGroup.LayoutParams? lp = root?.GenerateLayoutParams(attrs, table);
@@ -70,52 +63,17 @@ internal sealed class HostLayoutInflater : LayoutInflater
     {
         foreach (var e in parent.Elements())
         {
-            switch (e.Name.LocalName)
-            {
-                case "requestFocus":
-                case "tag":
-                    continue;
-                case "include":
-                    InflateInclude(table, e, group);
-                    continue;
-            }
             Inflate(table, e, group, true);
         }
-    }
-
-    // <include layout="@layout/x"/>: the included root, with the include's id, visibility and layout_*.
-    void InflateInclude(ResourceTable table, XElement include, ViewGroup group)
-    {
-        var layout = (string?)include.Attribute("layout") ?? throw new InvalidOperationException("<include> without layout");
-        int id = table.ResolveId(layout);
-        var included = table.LoadLayout(id);
-        if (included.Name.LocalName == "merge")
-        {
-            InflateChildren(table, included, group);
-            return;
-        }
-        int before = group.ChildCount;
-        Inflate(table, included, group, true);
-        var view = group.GetChildAt(before)!;
-        var attrs = new XmlAttributeSet(include);
-        if (attrs.Get("id") is string idRef)
-            view.Id = table.ResolveId(idRef);
-        if (attrs.Get("visibility") is string vis)
-            view.Visibility = vis == "gone" ? ViewStates.Gone : vis == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
-        if (attrs.Get("layout_width") != null && attrs.Get("layout_height") != null)
-            view.LayoutParameters = group.GenerateLayoutParams(attrs, table);
     }
 
     View CreateView(ResourceTable table, XElement element, XmlAttributeSet attrs)
     {
         string tag = element.Name.LocalName;
-        if (tag == "view")
-            tag = (string?)element.Attribute("class") ?? "View";
         var type = FindViewType(tag);
         if (type == null)
         {
             type = element.HasElements ? typeof(FrameLayout) : typeof(View);
-            Android.App.Host.Record(Android.App.Host.LogLines, "W/LayoutInflater: no view type for <" + tag + ">, a " + type.Name + " stands in");
         }
         View view;
         try

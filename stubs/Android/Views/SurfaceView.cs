@@ -27,7 +27,6 @@ public class SurfaceView : View
 {
     readonly SurfaceHolder holder = new();
 
-    public SurfaceView(Context? context) : base(context) { }
 
     public SurfaceView(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
 

@@ -26,7 +26,6 @@ public class View : Java.Lang.Object
     ViewStates visibility;
     bool enabled = true;
     ViewGroup.LayoutParams? layoutParameters;
-    Dictionary<int, Java.Lang.Object?>? keyedTags;
     bool focused;
     internal ViewGroup? parentGroup;
     internal bool xmlApplied;
@@ -67,7 +66,6 @@ public class View : Java.Lang.Object
 
     public virtual Java.Lang.Object? Tag { get; set; }
 
-    public virtual void SetTag(int key, Java.Lang.Object? tag) => (keyedTags ??= new())[key] = tag;
 
     public virtual float ScaleX { get; set; } = 1;
     public virtual float ScaleY { get; set; } = 1;
@@ -77,7 +75,6 @@ public class View : Java.Lang.Object
     internal float TranslationY { get; set; }
     public virtual bool Focusable { get; set; }
     public virtual bool Clickable { get; set; }
-    public virtual TextAlignment TextAlignment { get; set; }
     public virtual OverScrollMode OverScrollMode { get; set; }
     public virtual bool NestedScrollingEnabled { get; set; } = true;
 
@@ -270,7 +267,6 @@ public class View : Java.Lang.Object
 
     public int Bottom => Top + Height;
 
-    public virtual float GetY() => Top + TranslationY;
 
     // Height; `wrapping` when a wrap_content parent asks, so match_parent counts as wrap_content.
     internal int MeasureHeight(bool wrapping)
@@ -305,11 +301,6 @@ public class View : Java.Lang.Object
         outLocation[1] = y;
     }
 
-    public virtual void GetWindowVisibleDisplayFrame(Rect? outRect)
-    {
-        var w = FindWindow();
-        outRect?.Set(0, 0, w?.Width ?? DisplayMetrics.ScreenShort, w?.ScreenHeight ?? DisplayMetrics.ScreenLong);
-    }
 
     // ---- layout XML -----------------------------------------------------------------------
 
@@ -326,31 +317,10 @@ public class View : Java.Lang.Object
             "invisible" => ViewStates.Invisible,
             _ => Visibility,
         };
-        if (a.Get("enabled") is string en)
-            Enabled = en != "false";
-        if (a.Get("focusable") is string fo)
-            Focusable = fo == "true";
         if (a.Get("clickable") is string cl)
             Clickable = cl == "true";
-        if (a.Get("tag") is string tag)
-            Tag = new Java.Lang.String(table.ResolveValue(tag) ?? tag);
-        if (table.ParseDimension(a.Get("padding")) is float p)
-            paddingLeft = paddingRight = paddingTop = paddingBottom = (int)p;
-        paddingLeft = (int?)table.ParseDimension(a.Get("paddingLeft") ?? a.Get("paddingStart")) ?? paddingLeft;
-        paddingRight = (int?)table.ParseDimension(a.Get("paddingRight") ?? a.Get("paddingEnd")) ?? paddingRight;
-        paddingTop = (int?)table.ParseDimension(a.Get("paddingTop")) ?? paddingTop;
-        paddingBottom = (int?)table.ParseDimension(a.Get("paddingBottom")) ?? paddingBottom;
-        if (a.Get("background") is string bg)
-        {
-            if (bg.StartsWith("@drawable/") || bg.StartsWith("@mipmap/"))
-                BackgroundResource = table.ResolveId(bg);
-            else if (table.ResolveValue(bg) is string c && c.StartsWith('#'))
-                BackgroundColor = Color.ParseColor(c);
-        }
     }
 
-    internal static float? ParseFloat(string? s)
-        => float.TryParse(s, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var f) ? f : null;
 }
 
 public abstract class ViewGroup : View, IViewParent
@@ -361,7 +331,6 @@ public abstract class ViewGroup : View, IViewParent
 
     protected ViewGroup(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
 
-    protected ViewGroup(Context? context, IAttributeSet? attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
 
     internal IReadOnlyList<View> Children => children;
 
@@ -456,22 +425,9 @@ public abstract class ViewGroup : View, IViewParent
             _ => (int)(table.ParseDimension(v) ?? LayoutParams.WrapContent),
         };
         var lp = CreateLayoutParams(Size(a.Get("layout_width")), Size(a.Get("layout_height")));
-        if (lp is MarginLayoutParams m)
-        {
-            int all = (int)(table.ParseDimension(a.Get("layout_margin")) ?? 0);
-            int hor = (int?)table.ParseDimension(a.Get("layout_marginHorizontal")) ?? all;
-            int ver = (int?)table.ParseDimension(a.Get("layout_marginVertical")) ?? all;
-            m.SetMargins(
-                (int?)table.ParseDimension(a.Get("layout_marginLeft") ?? a.Get("layout_marginStart")) ?? hor,
-                (int?)table.ParseDimension(a.Get("layout_marginTop")) ?? ver,
-                (int?)table.ParseDimension(a.Get("layout_marginRight") ?? a.Get("layout_marginEnd")) ?? hor,
-                (int?)table.ParseDimension(a.Get("layout_marginBottom")) ?? ver);
-        }
-        ApplyLayoutXml(lp, a);
         return lp;
     }
 
-    internal virtual void ApplyLayoutXml(LayoutParams lp, XmlAttributeSet a) { }
 
     // ---- geometry ---------------------------------------------------------------------------
 

@@ -58,7 +58,6 @@ internal sealed class HostWindow : Window
 
     DisplayMetrics Metrics => DisplayMetrics.For(activity);
 
-    public int ScreenHeight => Metrics.HeightPixels;
 
     public int Width => LayoutWidth >= 0 ? LayoutWidth : dialog ? Metrics.WidthPixels * 9 / 10 : Metrics.WidthPixels;
 

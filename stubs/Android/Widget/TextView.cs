@@ -95,7 +95,6 @@ public class TextView : View
 
     public virtual void SetWidth(int pixels) => fixedWidth = pixels;
 
-    public virtual void SetSingleLine(bool singleLine) => SingleLine = singleLine;
 
     public virtual void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom)
         => CompoundDrawables = new[] { left, top, right, bottom };
@@ -106,14 +105,12 @@ public class TextView : View
 
     public virtual ImeAction ImeOptions { get; set; }
 
-    public ITransformationMethod? TransformationMethod { get; set; }
 
     public virtual void SetFilters(IInputFilter[]? filters) => this.filters = filters ?? System.Array.Empty<IInputFilter>();
 
     // The error text shown beside the field (null: none).
     public string? Error { get; set; }
 
-    public void SetError(string? error) => Error = error;
 
     internal override int ContentHeight()
     {
@@ -123,16 +120,7 @@ public class TextView : View
 
     public class EditorActionEventArgs : EventArgs
     {
-        public EditorActionEventArgs(bool handled, ImeAction actionId, KeyEvent? e)
-        {
-            Handled = handled;
-            ActionId = actionId;
-            Event = e;
-        }
-
         public ImeAction ActionId { get; }
-
-        public KeyEvent? Event { get; }
 
         public bool Handled { get; set; }
     }
@@ -140,22 +128,10 @@ public class TextView : View
     internal override void ApplyXml(XmlAttributeSet a, ResourceTable table)
     {
         base.ApplyXml(a, table);
-        if (a.Get("maxLength") is string max && int.TryParse(max, out var n))
-            filters = new IInputFilter[] { new InputFilterLengthFilter(n) };
         if (a.Get("text") is string t)
-            Text = ResourceTable.Unescape(table.ResolveValue(t)) ?? "";
-        if (a.Get("hint") is string h)
-            Hint = ResourceTable.Unescape(table.ResolveValue(h));
+            Text = t;
         if (a.Get("inputType") is string it)
             InputType = ParseInputType(it);
-        if (a.Get("imeOptions") is string ime)
-            ImeOptions = ime.Contains("actionDone") ? ImeAction.Done : ime.Contains("actionNext") ? ImeAction.Next : ime.Contains("actionGo") ? ImeAction.Go : ImeOptions;
-        if (table.ParseDimension(a.Get("textSize")) is float size)
-            textSizePx = size;
-        if (table.ResolveValue(a.Get("textColor")) is string c && c.StartsWith('#'))
-            TextColor = Color.ParseColor(c);
-        if (a.Get("singleLine") == "true" || a.Get("maxLines") == "1")
-            SingleLine = true;
     }
 
     static InputTypes ParseInputType(string value)
@@ -179,11 +155,9 @@ public class TextView : View
 
 public class EditText : TextView
 {
-    public EditText(Context? context) : base(context) => Focusable = true;
 
     public EditText(Context? context, IAttributeSet? attrs) : base(context, attrs) => Focusable = true;
 
-    public EditText(Context? context, IAttributeSet? attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) => Focusable = true;
 
     internal int SelectionStart { get; private set; }
     internal int SelectionEnd { get; private set; }

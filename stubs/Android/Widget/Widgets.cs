@@ -22,7 +22,6 @@ public abstract class CompoundButton : Button
 
     protected CompoundButton(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
 
-    protected CompoundButton(Context? context, IAttributeSet? attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
 
     public event EventHandler<CheckedChangeEventArgs>? CheckedChange;
 
@@ -55,12 +54,6 @@ public abstract class CompoundButton : Button
 
     public virtual void SetButtonDrawable(int resId) => ButtonDrawable = resId;
 
-    internal override void ApplyXml(XmlAttributeSet a, ResourceTable table)
-    {
-        base.ApplyXml(a, table);
-        if (a.Get("checked") == "true")
-            isChecked = true;
-    }
 
     public class CheckedChangeEventArgs : EventArgs
     {
@@ -72,11 +65,9 @@ public abstract class CompoundButton : Button
 
 public class CheckBox : CompoundButton
 {
-    public CheckBox(Context? context) : base(context) { }
 
     public CheckBox(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
 
-    public CheckBox(Context? context, IAttributeSet? attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
 }
 
 public class RadioButton : CompoundButton
@@ -105,7 +96,6 @@ public class LinearLayout : ViewGroup
 
     public LinearLayout(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
 
-    public LinearLayout(Context? context, IAttributeSet? attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
 
     public virtual Orientation Orientation { get; set; }
 
@@ -141,11 +131,6 @@ public class RadioGroup : LinearLayout
 
     public RadioGroup(Context? context) : base(context) => Orientation = Orientation.Vertical;
 
-    public RadioGroup(Context? context, IAttributeSet? attrs) : base(context, attrs)
-    {
-        if (!(attrs is XmlAttributeSet x && x.Get("orientation") != null))
-            Orientation = Orientation.Vertical;
-    }
 
     public event EventHandler<CheckedChangeEventArgs>? CheckedChange;
 
@@ -208,29 +193,12 @@ public class FrameLayout : ViewGroup
 
     public FrameLayout(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
 
-    public FrameLayout(Context? context, IAttributeSet? attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
 
     internal override ViewGroup.LayoutParams GenerateDefaultLayoutParams()
         => new LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 
     internal override ViewGroup.LayoutParams CreateLayoutParams(int width, int height) => new LayoutParams(width, height);
 
-    internal override void ApplyLayoutXml(ViewGroup.LayoutParams lp, XmlAttributeSet a)
-    {
-        if (lp is LayoutParams f && a.Get("layout_gravity") is string g)
-            foreach (var part in g.Split('|'))
-                f.Gravity |= part switch
-                {
-                    "center" => GravityFlags.Center,
-                    "center_horizontal" => GravityFlags.CenterHorizontal,
-                    "center_vertical" => GravityFlags.CenterVertical,
-                    "right" or "end" => GravityFlags.Right,
-                    "left" or "start" => GravityFlags.Left,
-                    "bottom" => GravityFlags.Bottom,
-                    "top" => GravityFlags.Top,
-                    _ => GravityFlags.NoGravity,
-                };
-    }
 
     public new class LayoutParams : MarginLayoutParams
     {
@@ -240,16 +208,9 @@ public class FrameLayout : ViewGroup
     }
 }
 
-public class RelativeLayout : ViewGroup
-{
-    public RelativeLayout(Context? context) : base(context) { }
-
-    public RelativeLayout(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
-}
 
 public class ScrollView : FrameLayout
 {
-    public ScrollView(Context? context) : base(context) { }
 
     public ScrollView(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
 
@@ -258,26 +219,13 @@ public class ScrollView : FrameLayout
     public override bool CanScrollVertically(int direction) => ScrollViews.CanScroll(this, direction);
 }
 
-public class HorizontalScrollView : FrameLayout
-{
-    public HorizontalScrollView(Context? context) : base(context) { }
-
-    public HorizontalScrollView(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
-}
 
 public class ProgressBar : View
 {
-    public ProgressBar(Context? context) : base(context) { }
 
     public ProgressBar(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
 }
 
-public class Space : View
-{
-    public Space(Context? context) : base(context) { }
-
-    public Space(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
-}
 
 internal static class ScrollViews
 {
@@ -295,7 +243,6 @@ public class ImageView : View
 
     public ImageView(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
 
-    public ImageView(Context? context, IAttributeSet? attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
 
     // What the view shows: a drawable resource id, a bitmap or a drawable (no pixels).
     internal int ImageResource { get; private set; }
@@ -311,12 +258,6 @@ public class ImageView : View
 
     public virtual void SetScaleType(ScaleType? scaleType) => ImageScaleType = scaleType;
 
-    internal override void ApplyXml(XmlAttributeSet a, ResourceTable table)
-    {
-        base.ApplyXml(a, table);
-        if (a.Get("src") is string src)
-            ImageResource = table.ResolveId(src);
-    }
 
     public sealed class ScaleType : Java.Lang.Enum
     {
@@ -332,11 +273,9 @@ public class ImageView : View
 
 public class ImageButton : ImageView
 {
-    public ImageButton(Context? context) : base(context) { }
 
     public ImageButton(Context? context, IAttributeSet? attrs) : base(context, attrs) { }
 
-    public ImageButton(Context? context, IAttributeSet? attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
 }
 
 public class DatePicker : FrameLayout
@@ -404,7 +343,7 @@ public class Toast : Java.Lang.Object
 
     public static Toast MakeText(Context? context, string text, ToastLength duration) => new(text);
 
-    public virtual void Show() => Host.Record(Host.Toasts, text);
+    public virtual void Show() => Host.Outside.Add("toast \"" + text + "\"");
 }
 
 public class PopupMenu : Java.Lang.Object

@@ -23,9 +23,7 @@ public class String : Object, ICharSequence
 
 public class Throwable : System.Exception, IJavaObject
 {
-    public Throwable() { }
 
-    public Throwable(string? message) : base(message) { }
 
     public nint Handle => 0;
 
