@@ -193,7 +193,7 @@ namespace FenlaRex.PCL
 
 		public SettingJSON.ThemeColor getThemeColor()
 		{
-			return settingJson.theme_color;
+			return settingJson?.theme_color ?? new SettingJSON.ThemeColor();
 		}
 
 		/// <summary>

@@ -61,6 +61,14 @@ namespace FenlaRex.Tests
         }
 
         [Fact]
+        public void ThemeColoursBeforeTheSettingsAreReadAreEmpty()
+        {
+            TestApp.Start().settingJson = null;
+
+            Assert.Null(ApplicationInformation.instance().getThemeColor().navigation);
+        }
+
+        [Fact]
         public void SavedClientDataContinuesWhereTheApplicationWas()
         {
             Start(Settings, "1.0.0");
