@@ -24,7 +24,7 @@ public static class Device
     {
         // The phone's storage: the app's files folder (SpecialFolder.Personal) lies in the device's
         // own folder and lasts from one run to the next, as on a phone.
-        Environment.SetEnvironmentVariable("HOME", Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "fenlarex-device"));
+        Environment.SetEnvironmentVariable("HOME", Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "fenlarex-device"));
         Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
         Host.StartUiThread();
         Host.StartMainLauncher(app);
