@@ -2,8 +2,9 @@
 // service_key of setting.json's url_list. It does the work with the app's own request and reply
 // classes (003_FenlaRexPCL): it mails the authentication code (to its console and an outbox file
 // instead of a mail server), checks the code, registers the entry, stores the application, the
-// logs and error logs, looks postcodes up in postcodes.tsv, and reads the "field=value" text that a
-// document photo carries in its JPEG comment as the OCR result.
+// logs and error logs (each also shown as one line on its console), looks postcodes up in
+// postcodes.tsv, and reads the "field=value" text that a document photo carries in its JPEG
+// comment as the OCR result.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -169,6 +170,7 @@ namespace FenlaRex.StandInServer
                 default:
                     // log, error_log
                     Store(key, body);
+                    Console.WriteLine(key + " " + LogLine(key, body));
                     return new ReceiveLog { result = new ReceiveLog.Result { success = true, code = 200 } };
             }
         }
@@ -180,6 +182,24 @@ namespace FenlaRex.StandInServer
                 Stored[key] = new List<string>();
             }
             Stored[key].Add(body);
+        }
+
+        /// <summary>
+        /// What the console shows of a log or error log: the admin number (of the request, else of
+        /// its last log entry that has one), then the action and page of each log entry, or the
+        /// exception's first line.
+        /// </summary>
+        private static string LogLine(string key, string body)
+        {
+            if (key == ApplicationInformation.SERVICE_ERROR_LOG)
+            {
+                var error = JsonSerializer.Parse<SendErrorLog>(body).data.err_data;
+                return error?.admin_no + ": " + (error?.exception ?? "").Split('\n')[0].TrimEnd();
+            }
+            var log = JsonSerializer.Parse<SendLog>(body).data;
+            var entries = log.log ?? new SendLog.Data.Log[0];
+            string adminNo = string.IsNullOrEmpty(log.admin_no) ? entries.Select(l => l.admin_no).LastOrDefault(a => !string.IsNullOrEmpty(a)) : log.admin_no;
+            return adminNo + ": " + string.Join(", ", entries.Select(l => l.action_type + " " + l.method));
         }
 
         private static ReceiveBase.ErrorInfo[] Error(string field, string message)
@@ -322,6 +342,7 @@ namespace FenlaRex.StandInServer
             {
                 reply.result.code = 401;
                 reply.result.msg = "申込が見つかりません。";
+                Console.WriteLine("entry_details " + adminNo + ": " + reply.result.msg);
                 return reply;
             }
             Store(ApplicationInformation.SERVICE_ENTRY_DETAILS, body);
@@ -329,6 +350,7 @@ namespace FenlaRex.StandInServer
             reply.result.success = true;
             reply.result.code = 200;
             reply.data = new ReceiveEntryDetails.Data { receipt_no = ReceiptNumber() };
+            Console.WriteLine("entry_details " + adminNo + ": receipt " + reply.data.receipt_no);
             return reply;
         }
 
@@ -342,10 +364,12 @@ namespace FenlaRex.StandInServer
             {
                 applied.Add(email);
             }
+            string receipt = ReceiptNumber();
+            Console.WriteLine("application " + Field(body, "admin_no") + ": receipt " + receipt);
             return new ReceiveApplication
             {
                 result = new ReceiveApplication.Result { success = true, code = 200 },
-                data = new ReceiveApplication.Data { disp_receipt_key = ReceiptNumber() },
+                data = new ReceiveApplication.Data { disp_receipt_key = receipt },
             };
         }
 
