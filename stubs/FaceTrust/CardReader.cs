@@ -20,7 +20,8 @@
 // KANA join family and given name with U+3000; dates become yyyyMMdd digits. DOC_TYPE,
 // GAIN_TYPE, PROCESS_ID_LIST and RESULT "OK" are always set, and CAMERA_IMG (the card's face image as
 // Base64 JPEG) when IMAGE_TYPE is JPEG64 and the card names one. Without a card, or with one that cannot be read, the
-// result has RESULT "NG", ERROR_CODE and ERROR_INFO.
+// result has RESULT "NG", ERROR_CODE and ERROR_INFO. There is no face to compare: every readable
+// card passes the face match, the same every time.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,6 +1,7 @@
 // Stand-in for AndroidX AppCompat and Core (Xamarin.AndroidX.*): AppCompatActivity (an Activity),
 // ContextCompat, PermissionChecker (the host's grant), DrawableCompat (tint kept on the drawable),
-// NestedScrollView (ScrollTo/SmoothScrollTo raise ScrollChange).
+// NestedScrollView (ScrollTo/SmoothScrollTo raise ScrollChange). Every permission, the camera's
+// too, is always granted: CheckSelfPermission answers PermissionGranted every time.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,8 @@
 // Stand-in for Android's android.app.Activity and Xamarin's [Activity] attribute (Mono.Android):
 // an activity is made from an Intent by the host (Host/ActivityManager.cs), runs its lifecycle on
 // the UI thread, builds its view tree with SetContentView, and has one window (a DecorView root)
-// holding the focused view.
+// holding the focused view. RequestPermissions grants every permission asked for (the camera's
+// too) every time, with no prompt.
 using System;
 using System.Collections.Generic;
 using System.Linq;
