@@ -22,6 +22,7 @@ namespace FenlaRex.Android.Pages
 		{
 			base.OnCreate(savedInstanceState);
 			AndroidImageSizeChange.Init();
+			AndroidKanjiToKana.Init();
 
 			// The view model is not kept: its finalizer detaches this screen from the settings
 			// events once it is collected.
