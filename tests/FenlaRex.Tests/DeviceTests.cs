@@ -153,6 +153,20 @@ namespace FenlaRex.Tests
         }
 
         [Fact]
+        public void B021sButtonIsDisabledUntilFourDigitsAreTyped()
+        {
+            AskForCode("goro@example.jp");
+            Assert.False(Host.Tap("nextButton"));
+
+            for (int i = 1; i <= 4; i++)
+            {
+                Host.Type("editText" + i, "7");
+            }
+
+            Assert.True(Host.RunOnUi(() => Host.FindView("nextButton").Enabled));
+        }
+
+        [Fact]
         public void StoppedServerShowsNoConnection()
         {
             TestApp.StopServer();

@@ -319,6 +319,8 @@ public class View : Java.Lang.Object
         };
         if (a.Get("clickable") is string cl)
             Clickable = cl == "true";
+        if (a.Get("enabled") is string en)
+            Enabled = en == "true";
     }
 
 }

@@ -132,6 +132,8 @@ public class TextView : View
             Text = t;
         if (a.Get("inputType") is string it)
             InputType = ParseInputType(it);
+        if (a.Get("maxLength") is string ml)
+            SetFilters(new IInputFilter[] { new InputFilterLengthFilter(int.Parse(ml)) });
     }
 
     static InputTypes ParseInputType(string value)
