@@ -167,6 +167,21 @@ namespace FenlaRex.Tests
         }
 
         [Fact]
+        public void CrashInAScreenSendsTheErrorLogAndEndsTheApp()
+        {
+            AskForCode("rokuro@example.jp");
+            TypeCode(TestApp.MailedCode("rokuro@example.jp"));
+            // C010_LB's view model cannot be built without block 2's modal
+            ApplicationInformation.instance().settingJson.c010_lb.block2.modal_details = null;
+
+            Host.PressDialogButton("OK");
+            Host.Settle();
+
+            Assert.Contains(server.Stored["error_log"], log => log.Contains("NullReferenceException"));
+            Assert.Null(Host.CurrentActivity);
+        }
+
+        [Fact]
         public void StoppedServerShowsNoConnection()
         {
             TestApp.StopServer();

@@ -32,6 +32,13 @@ public static class Device
         output.Write(Host.Screen());
         while (true)
         {
+            // An exception escaped the app's code and Android's default handler ended the app: the
+            // device prints it and stops, as a phone closes the app.
+            if (Host.Errors.Count > 0)
+            {
+                output.WriteLine("!! the app stopped: " + Host.Errors[0]);
+                return 1;
+            }
             if (prompt)
                 output.Write("> ");
             string? line = input.ReadLine();

@@ -28,10 +28,12 @@
 //   CardFile                        the ID document (JSON file) the eKYC SDK reads next
 //   KeyboardShown                   the soft keyboard, as InputMethodManager left it
 //   DialledNumbers, Outside         what was sent outside the app (numbers dialled; also URLs, toasts)
-//   Analytics, Errors               Firebase/AppsFlyer calls, exceptions
-//                                   that reached the UI loop (the app would have crashed)
+//   Analytics, Errors               Firebase/AppsFlyer calls, exceptions that ended the app (an
+//                                   exception that escapes the app's code on the UI thread goes to
+//                                   Thread.DefaultUncaughtExceptionHandler, Android's ends the app)
 //   Screen()                        a text dump of the current screen (see Host/Screen.cs)
-//   Reset()                         destroys every activity and forgets dialogs and records
+//   Reset()                         destroys every activity and forgets dialogs and records; Java's
+//                                   default uncaught-exception handler is Android's again
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -120,13 +122,14 @@ public static partial class Host
 
     // ---- finding views --------------------------------------------------------------------------
 
-    // The windows a user sees, top first: the current activity's shown dialogs, then the activity.
+    // The window a user touches: the current activity's top dialog (a dialog takes every touch),
+    // else the activity.
     static IEnumerable<View> Roots()
     {
         var top = CurrentActivity;
-        foreach (var d in Dialogs.Reverse())
+        if (Dialogs.LastOrDefault() is Dialog d)
             yield return d.HostWindow.Decor;
-        if (top != null)
+        else if (top != null)
             yield return top.HostWindow.Decor;
     }
 
@@ -172,9 +175,24 @@ public static partial class Host
     public static T? FindView<T>(string idName, int? n = null) where T : View => FindView(idName, n) as T;
 
     static View Need(string idName, int? n)
-        => FindView(idName, n) ?? throw new InvalidOperationException("No shown view #" + idName + (n != null ? ":" + n : "") + " on " + CurrentActivity?.GetType().Name);
+        => FindView(idName, n) ?? throw new TouchError("No shown view #" + idName + (n != null ? ":" + n : "") + (Dialogs.Count > 0 ? " on the dialog over " : " on ") + CurrentActivity?.GetType().Name);
 
     // ---- touching ------------------------------------------------------------------------------
+
+    // What a person's touch cannot do (no such view, no dialog...): told to the caller.
+    sealed class TouchError(string message) : InvalidOperationException(message);
+
+    // A touch runs on the UI thread as an input event does: what the app's code throws goes to the
+    // uncaught-exception handler (ReportError), and the touch returns `crashed`.
+    static T Touch<T>(Func<T> touch, T crashed = default!) => RunOnUi(() =>
+    {
+        try { return touch(); }
+        catch (Exception e) when (e is not TouchError)
+        {
+            ReportError(e);
+            return crashed;
+        }
+    });
 
     static void UserInteraction(View v)
     {
@@ -185,7 +203,7 @@ public static partial class Host
     public static bool Tap(string idName, int? n = null) => Tap(Need(idName, n));
 
     // False when the view (or the ancestor that handles the tap) is disabled or hidden.
-    public static bool Tap(View view) => RunOnUi(() =>
+    public static bool Tap(View view) => Touch(() =>
     {
         UserInteraction(view);
         View target = view;
@@ -203,17 +221,17 @@ public static partial class Host
         bool reachable = target.Enabled && target.IsShown;
         target.PerformClick();
         return reachable;
-    });
+    }, true);
 
     public static void Type(string idName, string text) => Type(Need(idName, null), text);
 
     public static void Type(string idName, int? n, string text) => Type(Need(idName, n), text);
 
     // Focus, text, focus taken away; throws when the view is not an enabled text field.
-    public static void Type(View view, string text) => RunOnUi(() =>
+    public static void Type(View view, string text) => Touch(() =>
     {
         if (view is not TextView field || !field.Enabled || !field.IsShown)
-            throw new InvalidOperationException($"#{IdName(view)} is not an enabled, shown text field");
+            throw new TouchError($"#{IdName(view)} is not an enabled, shown text field");
         UserInteraction(view);
         field.RequestFocus();
         KeyboardShown = true;
@@ -226,10 +244,10 @@ public static partial class Host
 
     public static bool Check(string idName, int? n = null, bool? value = null) => Check(Need(idName, n), value);
 
-    public static bool Check(View view, bool? value = null) => RunOnUi(() =>
+    public static bool Check(View view, bool? value = null) => Touch(() =>
     {
         if (view is not CompoundButton b)
-            throw new InvalidOperationException($"#{IdName(view)} is not a check box or radio button");
+            throw new TouchError($"#{IdName(view)} is not a check box or radio button");
         if (value == b.Checked)
             return true;
         UserInteraction(view);
@@ -248,11 +266,11 @@ public static partial class Host
         }
     }
 
-    static Dialog TopDialog() => Dialogs.LastOrDefault() ?? throw new InvalidOperationException("No dialog is shown");
+    static Dialog TopDialog() => Dialogs.LastOrDefault() ?? throw new TouchError("No dialog is shown");
 
     // A button of the top dialog by its text (ignoring surrounding spaces): an AlertDialog button,
     // else a shown button of the dialog's own view.
-    public static void PressDialogButton(string text) => RunOnUi(() =>
+    public static void PressDialogButton(string text) => Touch(() =>
     {
         var d = TopDialog();
         if (d is AlertDialog a && a.Buttons.FirstOrDefault(b => b.Text.Trim() == text.Trim()) is AlertDialog.Button button)
@@ -261,15 +279,15 @@ public static partial class Host
             return 0;
         }
         var view = Shown(d.HostWindow.Decor).OfType<TextView>().FirstOrDefault(v => v.Text!.Trim() == text.Trim() && (v.HasOnClickListeners || v is Button))
-            ?? throw new InvalidOperationException("The dialog has no button \"" + text + "\"");
+            ?? throw new TouchError("The dialog has no button \"" + text + "\"");
         view.PerformClick();
         return 0;
     });
 
-    public static void PickDialogItem(int index) => RunOnUi(() =>
+    public static void PickDialogItem(int index) => Touch(() =>
     {
         if (TopDialog() is not AlertDialog a || a.Items == null)
-            throw new InvalidOperationException("The dialog has no items");
+            throw new TouchError("The dialog has no items");
         a.PickItem(index);
         return 0;
     });
@@ -284,7 +302,7 @@ public static partial class Host
         long wait = ActivityManager.LastResumeMillis + 1200 - UiLooper.Clock.ElapsedMilliseconds;
         if (wait > 0)
             Thread.Sleep((int)wait);
-        RunOnUi(() =>
+        Touch(() =>
         {
             var top = CurrentActivity;
             if (top == null)
@@ -361,24 +379,37 @@ public static partial class Host
         }
     }
 
+    // An exception that escaped the app's code on the UI thread goes to Java's default handler, as
+    // on Android (Xamarin wraps it in a Throwable).
     internal static void ReportError(Exception e)
+        => Java.Lang.Thread.DefaultUncaughtExceptionHandler!.UncaughtException(new Java.Lang.Thread(), e as Java.Lang.Throwable ?? new Java.Lang.Throwable(e));
+
+    // Android's own default handler, the one the app saves and hands on to: the app's process ends
+    // (its activities, dialogs and queued work go) and the exception is kept in Errors.
+    internal sealed class EndApp : Java.Lang.Object, Java.Lang.Thread.IUncaughtExceptionHandler
     {
-        lock (errors)
-            errors.Add(e);
+        public void UncaughtException(Java.Lang.Thread t, Java.Lang.Throwable e)
+        {
+            lock (errors)
+                errors.Add(e.InnerException ?? e);
+            EndProcess();
+        }
+    }
+
+    static void EndProcess()
+    {
+        ActivityManager.Clear();
+        foreach (var d in Dialog.Open)
+            d.Dismiss();
+        Hardware.Camera.ReleaseAll();
+        UiLooper.Main.Clear();
     }
 
     // Destroys every activity, closes dialogs, forgets records and device state.
     public static void Reset()
     {
-        RunOnUi(() =>
-        {
-            ActivityManager.Clear();
-            foreach (var d in Dialog.Open)
-                d.Dismiss();
-            Hardware.Camera.ReleaseAll();
-            UiLooper.Main.Clear();
-            return 0;
-        });
+        RunOnUi(EndProcess);
+        Java.Lang.Thread.DefaultUncaughtExceptionHandler = new EndApp();
         foreach (var l in new[] { DialledNumbers, Outside, Analytics })
             l.Clear();
         lock (errors)

@@ -23,7 +23,8 @@ public class String : Object, ICharSequence
 
 public class Throwable : System.Exception, IJavaObject
 {
-
+    // A .NET exception on its way to Java's handlers, as Mono.Android wraps it (JavaProxyThrowable).
+    public Throwable(System.Exception cause) : base(cause.Message, cause) { }
 
     public nint Handle => 0;
 
@@ -37,7 +38,7 @@ public class Thread : Object
         void UncaughtException(Thread t, Throwable e);
     }
 
-    // Kept only: the host records uncaught exceptions (Android.App.Host.Errors) instead of
-    // calling this handler, since no Java thread dies here.
-    public static IUncaughtExceptionHandler? DefaultUncaughtExceptionHandler { get; set; }
+    // The UI loop hands what escapes it here (Android.App.Host.ReportError); the first value is
+    // Android's own handler, which ends the app.
+    public static IUncaughtExceptionHandler? DefaultUncaughtExceptionHandler { get; set; } = new Android.App.Host.EndApp();
 }
