@@ -197,9 +197,41 @@ namespace FenlaRex.Tests
                 Host.Settle();
             }
 
+            // the postcode row opens again; closing it opens the address row with the address found
+            Assert.Equal(postcode, Text("zipcode"));
+            Tap("img01", 4);
             Assert.Equal(address, info.GetClientData("addr_full"));
             Assert.Equal("ご住所", Text("title", 0));
             Assert.Equal(address, Text("value", 0));
+        }
+
+        [Fact]
+        public void UnknownPostcodeShowsTheReplysMessageAndLeavesTheAddressEmpty()
+        {
+            Register("nozip@example.jp");
+            OpenForm(Customer.Take(6), 4);
+            Host.Type("zipcode", "9999999");
+            Tap("button_zipcode");
+
+            Assert.True(info.TryGetError("addr_postal_code", out string message, "incorrect"));
+            Assert.Contains(message, Host.Screen());
+            Host.PressDialogButton("OK");
+            Host.Settle();
+            Tap("img01", 4);
+            Assert.Equal("", Text("value", 0));
+        }
+
+        [Fact]
+        public void ClearedRequiredNameShowsItsMessageWhenTheRowIsClosed()
+        {
+            Register("name@example.jp");
+            OpenForm(Customer.Take(2), 0);
+
+            Host.Type("value", 0, "");
+            Tap("img01", 0);
+
+            Assert.True(info.TryGetError("last_name", out string message));
+            Assert.Equal(message, Text("error"));
         }
 
         [Fact]

@@ -58,7 +58,7 @@ namespace FenlaRex.Tests
                 {
                     Host.PressDialogButton(info.settingJson.c010_lb.block2.modal_details.link_text);
                     Host.Settle();
-                    Host.Tap("close_button");
+                    Host.PressBack();
                     Host.Settle();
                 }
             }
@@ -152,7 +152,7 @@ namespace FenlaRex.Tests
             Host.Tap("Button", 0);
             Host.Settle();
             Assert.Equal(lb.block1.link_list[0].url, Host.CurrentActivity.Intent.GetStringExtra("URL"));
-            Host.Tap("close_button");
+            Host.PressBack();
             Host.Settle();
 
             Host.Check("check_block", 1, true);
@@ -161,7 +161,7 @@ namespace FenlaRex.Tests
             Host.PressDialogButton(lb.block2.modal_details.link_text);
             Host.Settle();
             Assert.Equal(lb.block2.modal_details.url, Host.CurrentActivity.Intent.GetStringExtra("URL"));
-            Host.Tap("close_button");
+            Host.PressBack();
             Host.Settle();
 
             // block 2's modal opens only once

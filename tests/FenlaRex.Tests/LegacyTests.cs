@@ -173,7 +173,7 @@ namespace FenlaRex.Tests
             Assert.IsType<WebViewActivity>(Host.CurrentActivity);
             string url = ApplicationInformation.instance().settingJson.c010.check_list[0].agree_list[0].agree_url;
             Assert.Equal(url, Host.RunOnUi(() => Host.FindView<WebView>("webView").Url));
-            Host.Tap("close_button");
+            Host.PressBack();
             Host.Settle();
             Assert.IsType<C010Activity>(Host.CurrentActivity);
         }

@@ -653,7 +653,7 @@ namespace FenlaRex.Android.Pages
         {
             await Task.Run(() => System.Threading.Thread.Sleep(10));
 
-            NestedScrollView myScrollView = FindViewById<NestedScrollView>(Resource.Id.ScrollView01);
+            NestedScrollView myScrollView = FindViewById<NestedScrollView>(Resource.Id.ScrollView);
             myScrollView.SmoothScrollTo(0, myScrollView.Bottom);
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using Android.App;
 using Android.Content;
 using Android.Graphics;
@@ -426,38 +425,154 @@ namespace FenlaRex.Android.Pages
                                 viewHolder._Value.Text =
                                 f010Activity.viewModel.ClientInfoDic.ContainsKey(item.Id) ? f010Activity.viewModel.ClientInfoDic[item.Id] : "";
 
-                                // The stored card value has the form "aaaa-bbbb-cccc-ddd". The parts are
-                                // filled only when the split yields exactly four pieces; otherwise all four
-                                // are blanked.
-                                string[] splitInputValue = viewHolder._Value.Text.Split('-');
-                                viewHolder._Ponta1.Text = splitInputValue.Length == 4 ? splitInputValue[0] : "";
-                                viewHolder._Ponta2.Text = splitInputValue.Length == 4 ? splitInputValue[1] : "";
-                                viewHolder._Ponta3.Text = splitInputValue.Length == 4 ? splitInputValue[2] : "";
-                                viewHolder._Ponta4.Text = splitInputValue.Length == 4 ? splitInputValue[3] : "";
+                                // Each box is read from its own key, the item id plus "_set1" to
+                                // "_set3".
+                                viewHolder._Ponta1.Text = f010Activity.viewModel.ClientInfoDic.ContainsKey(item.Id + "_set1") ? f010Activity.viewModel.ClientInfoDic[item.Id + "_set1"] : "";
+                                viewHolder._Ponta2.Text = f010Activity.viewModel.ClientInfoDic.ContainsKey(item.Id + "_set2") ? f010Activity.viewModel.ClientInfoDic[item.Id + "_set2"] : "";
+                                viewHolder._Ponta3.Text = f010Activity.viewModel.ClientInfoDic.ContainsKey(item.Id + "_set3") ? f010Activity.viewModel.ClientInfoDic[item.Id + "_set3"] : "";
+                                // The fourth box reads the "_set3" key, the same key as the third
+                                // box, so both boxes show the same text.
+                                viewHolder._Ponta4.Text = f010Activity.viewModel.ClientInfoDic.ContainsKey(item.Id + "_set3") ? f010Activity.viewModel.ClientInfoDic[item.Id + "_set3"] : "";
                                 
-                                // The whole-field value is stored as loaded under the item id.
+                                // The whole-field value is stored as loaded under the item id; the
+                                // boxes themselves are not joined into it.
                                 f010Activity.viewModel.InputValue(item.Id, viewHolder._Value.Text);
 
-                                // Each part rebuilds the whole value from the four boxes and pushes it with
-                                // an emitter id from "0" to "3" naming the part that changed.
-                                viewHolder._Ponta1.TextChanged += (sender, args) => PontaTextChanged(item, viewHolder, "0");
-                                viewHolder._Ponta2.TextChanged += (sender, args) => PontaTextChanged(item, viewHolder, "1");
-                                viewHolder._Ponta3.TextChanged += (sender, args) => PontaTextChanged(item, viewHolder, "2");
-                                viewHolder._Ponta4.TextChanged += (sender, args) => PontaTextChanged(item, viewHolder, "3");
+                                viewHolder._Ponta1.TextChanged += (sender, args) =>
+                                {
+                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Value.Text);
+                                };
 
-                                // Each part passes its own emitter index to the editor-action handler.
-                                viewHolder._Ponta1.EditorAction += (sender, e) => EditOrAction(e, item, viewHolder, new Dictionary<string, string> { { "emitter", "0" } });
-                                viewHolder._Ponta2.EditorAction += (sender, e) => EditOrAction(e, item, viewHolder, new Dictionary<string, string> { { "emitter", "1" } });
-                                viewHolder._Ponta3.EditorAction += (sender, e) => EditOrAction(e, item, viewHolder, new Dictionary<string, string> { { "emitter", "2" } });
-                                viewHolder._Ponta4.EditorAction += (sender, e) => EditOrAction(e, item, viewHolder, new Dictionary<string, string> { { "emitter", "3" } });
+                                viewHolder._Ponta2.TextChanged += (sender, args) =>
+                                {
+                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Value.Text);
+                                };
 
-                                // A focused part clears the error only while the value is a clean prefix of
-                                // complete groups with the rest empty. Parts 3 and 4 check fewer prefixes, so
-                                // any group they already passed must be full.
-                                viewHolder._Ponta1.FocusChange += (sender, e) => PontaFocusChange(e, item, viewHolder, "0", @"^\d{4}(---|-\d{4}--|-\d{4}-\d{4}-)$");
-                                viewHolder._Ponta2.FocusChange += (sender, e) => PontaFocusChange(e, item, viewHolder, "1", @"^\d{4}(---|-\d{4}--|-\d{4}-\d{4}-)$");
-                                viewHolder._Ponta3.FocusChange += (sender, e) => PontaFocusChange(e, item, viewHolder, "2", @"^\d{4}-\d{4}(--|-\d{4}-)$");
-                                viewHolder._Ponta4.FocusChange += (sender, e) => PontaFocusChange(e, item, viewHolder, "3", @"^\d{4}-\d{4}-\d{4}-$");
+                                viewHolder._Ponta3.TextChanged += (sender, args) =>
+                                {
+                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Value.Text);
+                                };
+
+                                viewHolder._Ponta4.TextChanged += (sender, args) =>
+                                {
+                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Value.Text);
+                                };
+
+                                viewHolder._Ponta1.EditorAction += (sender, e) =>
+                                {
+                                    if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
+                                    {
+                                        dynamic nextVal =
+                                            (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
+                                            .FindViewHolderForAdapterPosition(position + 1);
+                                        nextVal._Value.RequestFocus();
+                                    }
+                                };
+                                viewHolder._Ponta2.EditorAction += (sender, e) =>
+                                {
+                                    if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
+                                    {
+                                        dynamic nextVal =
+                                            (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
+                                            .FindViewHolderForAdapterPosition(position + 1);
+                                        nextVal._Value.RequestFocus();
+                                    }
+                                };
+                                viewHolder._Ponta3.EditorAction += (sender, e) =>
+                                {
+                                    if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
+                                    {
+                                        dynamic nextVal =
+                                            (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
+                                            .FindViewHolderForAdapterPosition(position + 1);
+                                        nextVal._Value.RequestFocus();
+                                    }
+                                };
+                                viewHolder._Ponta4.EditorAction += (sender, e) =>
+                                {
+                                    if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
+                                    {
+                                        dynamic nextVal =
+                                            (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
+                                            .FindViewHolderForAdapterPosition(position + 1);
+                                        nextVal._Value.RequestFocus();
+                                    }
+                                };
+                                // Each box is checked on its own text under the same item id, so
+                                // only the box that last had focus decides the stored value and
+                                // the shown error.
+                                viewHolder._Ponta1.FocusChange +=
+                                    delegate (object sender, View.FocusChangeEventArgs e)
+                                    {
+                                        try
+                                        {
+                                            var previousVal =
+                                                (sender as EditText);
+                                            if (previousVal != null)
+                                            {
+                                                validateTextFieldData(item.Id, previousVal.Text);
+                                            }
+                                            else
+                                            {
+                                                f010Activity.result_view.Visibility = ViewStates.Gone;
+                                            }
+                                        }
+                                        catch (System.Exception ex) { }
+                                    };
+                                viewHolder._Ponta2.FocusChange +=
+                                    delegate (object sender, View.FocusChangeEventArgs e)
+                                    {
+                                        try
+                                        {
+                                            var previousVal =
+                                                (sender as EditText);
+                                            if (previousVal != null)
+                                            {
+                                                validateTextFieldData(item.Id, previousVal.Text);
+                                            }
+                                            else
+                                            {
+                                                f010Activity.result_view.Visibility = ViewStates.Gone;
+                                            }
+                                        }
+                                        catch (System.Exception ex) { }
+                                    };
+                                viewHolder._Ponta3.FocusChange +=
+                                    delegate (object sender, View.FocusChangeEventArgs e)
+                                    {
+                                        try
+                                        {
+                                            var previousVal =
+                                                (sender as EditText);
+                                            if (previousVal != null)
+                                            {
+                                                validateTextFieldData(item.Id, previousVal.Text);
+                                            }
+                                            else
+                                            {
+                                                f010Activity.result_view.Visibility = ViewStates.Gone;
+                                            }
+                                        }
+                                        catch (System.Exception ex) { }
+                                    };
+                                viewHolder._Ponta4.FocusChange +=
+                                    delegate (object sender, View.FocusChangeEventArgs e)
+                                    {
+                                        try
+                                        {
+                                            var previousVal =
+                                                (sender as EditText);
+                                            if (previousVal != null)
+                                            {
+                                                validateTextFieldData(item.Id, previousVal.Text);
+                                            }
+                                            else
+                                            {
+                                                f010Activity.result_view.Visibility = ViewStates.Gone;
+                                            }
+                                        }
+                                        catch (System.Exception ex) { }
+                                    };
 
                                 viewHolder._Ponta1.OnKeyImeBack += (sender, e) =>
                                 {
@@ -619,10 +734,6 @@ namespace FenlaRex.Android.Pages
                                 viewHolder._ZipCode.TextChanged += (sender, args) =>
                                 {
                                     f010Activity.viewModel.InputValue(item.Id, viewHolder._ZipCode.Text);
-                                    // The search button is enabled only while the length is within
-                                    // MinLength..MaxLength and no saved error exists for the item.
-                                    viewHolder._ButtonZipcode.Enabled = !f010Activity._SavedErrorArgs.ErrorDic.ContainsKey(item.Id)
-                                        && viewHolder._ZipCode.Text.Length >= item.MinLength && viewHolder._ZipCode.Text.Length <= item.MaxLength;
                                 };
 
                                 viewHolder._ZipCode.EditorAction += (sender, e) =>
@@ -643,9 +754,10 @@ namespace FenlaRex.Android.Pages
                                             if (previousVal != null)
                                             {
                                                 validateTextFieldData(item.Id, previousVal.Text);
-                                                // The search button is also enabled once the field
-                                                // loses or gains focus with 7 or more characters;
-                                                // typing a shorter text turns it off again.
+                                                // The search button is enabled only once the field
+                                                // loses or gains focus with 7 or more characters. It
+                                                // is never turned off again here, even if the text
+                                                // is then shortened.
                                                 if(previousVal.Text.Length >= 7 )
                                                     viewHolder._ButtonZipcode.Enabled = true;
                                             }
@@ -661,8 +773,8 @@ namespace FenlaRex.Android.Pages
                                 {
                                     f010Activity.ValidateData(_Index);
                                 };
-                                // The search button starts off on every bind, and typing or a
-                                // focus change enables it.
+                                // The search button starts off on every bind, and a focus change
+                                // enables it.
                                 viewHolder._ButtonZipcode.Enabled = false;
                                 viewHolder._ButtonZipcode.Text = "検索";
                                 viewHolder._ButtonZipcode.Click += async (sender, arg) =>
@@ -673,11 +785,11 @@ namespace FenlaRex.Android.Pages
                                     // access to inputItem needs that holder to expose an inputItem
                                     // member.
                                     dynamic zipCodeAddressFormViewItem = (object)(viewHolder._ZipCode.Parent.Parent.Parent.Parent.Parent.Parent as RecyclerView).FindViewHolderForAdapterPosition(_Index);
-                                    IList<F010ViewModel.InputItem> zipCodeInputItemList = f010Activity.viewModel.InputItemList;
+                                    IList<F010ViewModel.InputItem> zipCodeInputItemList = f010Activity.recyclerAdapter.InputItemList;
 
                                     int selectedPosition = -1;
                                     // The last step whose id matches wins; selectedPosition stays
-                                    // -1 when none match, and then the stop point and error-clear
+                                    // -1 when none match, and then the validate and error-clear
                                     // steps are skipped.
                                     for (int indexForm = 0; indexForm < zipCodeInputItemList.Count; indexForm++)
                                     {
@@ -689,12 +801,16 @@ namespace FenlaRex.Android.Pages
                                     if (selectedPosition != -1)
                                     {
 
-                                        // The step is confirmed only once the lookup has ended
-                                        // (OnZipCodeApiInvocationFinished), so the address rows are
-                                        // shown with the address found, and the scan stops at the
-                                        // row after this step.
+                                        // Read when the lookup ends: "1" (home) reopens this step, "0"
+                                        // (work) goes on; the next FinishEditing stops after this step.
                                         f010Activity.viewModel.ResidentStatus = item.Id.StartsWith("work_") ? "0" : "1";
                                         f010Activity.forceStopAt = selectedPosition + 1;
+
+                                        // The step is validated only when it is the one now shown.
+                                        if (f010Activity.CurrentPosition == selectedPosition)
+                                        {
+                                            f010Activity.ValidateData(selectedPosition);
+                                        }
 
                                         // Clears this field's saved error before the lookup
                                         // starts, so an old error does not stay while the address
@@ -704,8 +820,8 @@ namespace FenlaRex.Android.Pages
                                             f010Activity._SavedErrorArgs.ErrorDic.Remove(item.Id);
                                         }
                                     }
-                                    // The lookup runs past this handler; it starts the progress
-                                    // indicator and hands its result to the handlers below.
+                                    // The lookup goes on past this handler; it starts the
+                                    // progress indicator and hands its result to the handlers below.
                                     f010Activity.viewModel.ReadAddressFromPostCode(item.Id, OnZipCodeApiInvocationStart, OnZipCodeApiMultipleAddressReturned, OnZipCodeApiInvocationFinished);
                                     
                                 };
@@ -826,47 +942,6 @@ namespace FenlaRex.Android.Pages
             private void OnZipCodeApiInvocationStart(object sender, EventArgs args)
             {
                 f010Activity.ShowProgress();
-            }
-
-            /// <summary>
-            /// The whole card value is rebuilt from the four boxes, for example parts 1234, 5678,
-            /// 9012, 345 give "1234-5678-9012-345"; the error display is refreshed only once the
-            /// value is complete: three groups of four digits and a last group of three.
-            /// </summary>
-            private void PontaTextChanged(F010ViewModel.InputItem.InputDetail item, ViewHolderDetail h, string emitter)
-            {
-                h._Value.Text = h._Ponta1.Text + "-" + h._Ponta2.Text + "-" + h._Ponta3.Text + "-" + h._Ponta4.Text;
-                f010Activity.viewModel.InputValue(item.Id, h._Value.Text, new Dictionary<string, string> { { "emitter", emitter } });
-                if (Regex.IsMatch(h._Value.Text, @"^\d{4}-\d{4}-\d{4}-\d{3}$"))
-                {
-                    f010Activity.DisplayValidateError(true, item.Id);
-                }
-            }
-
-            /// <summary>
-            /// Losing focus stores the whole value and shows its error; gaining focus clears the
-            /// error while the value matches clearPattern.
-            /// </summary>
-            private void PontaFocusChange(View.FocusChangeEventArgs e, F010ViewModel.InputItem.InputDetail item, ViewHolderDetail h, string emitter, string clearPattern)
-            {
-                FocusChangeAction(e, h);
-                if (!e.HasFocus)
-                {
-                    // フォーカスが外された時
-                    f010Activity.viewModel.InputValue(item.Id, h._Value.Text, new Dictionary<string, string> { { "emitter", emitter } });
-                    f010Activity.DisplayValidateError(true, item.Id);
-                }
-                else if (Regex.IsMatch(h._Value.Text, clearPattern))
-                {
-                    // フォーカスが当たる時
-                    // エラーメッセージを削除する
-                    h._Error.Text = "";
-                    h._Error.Visibility = ViewStates.Gone;
-                    h._Ponta1.SetHasErrorState(false);
-                    h._Ponta2.SetHasErrorState(false);
-                    h._Ponta3.SetHasErrorState(false);
-                    h._Ponta4.SetHasErrorState(false);
-                }
             }
 
         }

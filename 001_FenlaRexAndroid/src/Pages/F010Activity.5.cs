@@ -138,9 +138,8 @@ namespace FenlaRex.Android.Pages
                 {
                     if (f010Activity.viewModel.ResidentStatus.Equals("1"))
                     {
-                        // With ResidentStatus "1", the zip-code step one row before
-                        // forceStopAt is confirmed now that the address is in.
-                        f010Activity.ValidateData(f010Activity.forceStopAt - 1);
+                        // With ResidentStatus "1", editing resumes one row before forceStopAt.
+                        f010Activity.StartEditing(f010Activity.forceStopAt - 1);
                     } 
                     else if (f010Activity.viewModel.ResidentStatus.Equals("0"))
                     {

@@ -79,7 +79,7 @@ namespace FenlaRex.Android.Pages
             // directly as the scroll offset.
             scrollView.ScrollTo(0, 0);
             var location = new int[2];
-            FindViewById(Resource.Id.textView1).GetLocationOnScreen(location);
+            FindViewById(Resource.Id.scroll_down_target).GetLocationOnScreen(location);
             scrollView.SmoothScrollTo(0, location[1]);
         }
     }

@@ -27,6 +27,36 @@ namespace FenlaRex.Android.Pages
         }
 
         /// <summary>
+        /// The row being edited.
+        /// </summary>
+        private int CurrentPosition
+        {
+            get
+            {
+                return EditingIndex;
+            }
+        }
+
+        private RecyclerAdapter recyclerAdapter
+        {
+            get
+            {
+                return FindViewById<RecyclerView>(Resource.Id.lvBankList).GetAdapter() as RecyclerAdapter;
+            }
+        }
+
+        partial class RecyclerAdapter
+        {
+            public List<F010ViewModel.InputItem> InputItemList
+            {
+                get
+                {
+                    return _a.viewModel.InputItemList;
+                }
+            }
+        }
+
+        /// <summary>
         /// Confirms the step at index as a tap on its arrow does: the inputs are normalised and
         /// checked, and editing moves on only if they pass. Only the step being edited is
         /// confirmed.

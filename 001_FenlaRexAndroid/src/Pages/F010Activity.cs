@@ -274,7 +274,8 @@ namespace FenlaRex.Android.Pages
 
         /// <summary>
         /// Returns true when the field named by trigger received an error, telling the caller to
-        /// scroll to it. In the detail loop, only the entry whose key equals trigger is updated.
+        /// scroll to it. In the detail loop, only the entry whose key equals trigger is updated, or
+        /// every entry when trigger is null.
         /// </summary>
         private bool DisplayValidateError(bool isValid = true, string trigger = null)
         {
@@ -311,7 +312,7 @@ namespace FenlaRex.Android.Pages
 
             foreach (KeyValuePair<string, RecyclerAdapterDetail.ViewHolderDetail> item in _DictDetail)
             {
-                if (item.Key == trigger)
+                if (string.IsNullOrEmpty(trigger) || item.Key == trigger)
                 {
                     if (_SavedErrorArgs.ErrorDic.ContainsKey(item.Key))
                     {

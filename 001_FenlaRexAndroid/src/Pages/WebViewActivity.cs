@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using Android.Webkit;
-using Android.Widget;
 using FenlaRex.Android.Utility;
 
 namespace FenlaRex.Android.Pages
@@ -37,14 +36,6 @@ namespace FenlaRex.Android.Pages
 			// バーの色
 			FindViewById(Resource.Id.web_top_bar).SetBackgroundColor(Colors.webTopBarColor);
 			FindViewById(Resource.Id.web_bottom_bar).SetBackgroundColor(Colors.webBottomBarColor);
-
-			// 閉じるボタン（下のバーの戻るボタンとハードウェアの戻るも CommandBack で閉じる）
-			var close = FindViewById<Button>(Resource.Id.close_button);
-			close.Text = "閉じる";
-			close.Click += (s, e) =>
-			{
-				Finish();
-			};
 
 			// StartActivityFromUrl が "URL" で渡したページを表示
 			FindViewById<WebView>(Resource.Id.webView).LoadUrl(Intent.GetStringExtra("URL"));
