@@ -40,6 +40,7 @@ namespace FenlaRex.Tests
         public void Dispose()
         {
             Host.Reset();
+            Host.CardFile = null;
             info.ClearClientSaveData();
         }
 
@@ -117,10 +118,16 @@ namespace FenlaRex.Tests
         }
 
         [Fact]
-        public void ChosenDocumentSetOpensTheCameraOnItsFirstSide()
+        public void LicenceOnEkycLeadsToTheDocumentSetsAndTheChosenSetToTheCamera()
         {
             Register("d0xx@example.jp");
-            Start<D0XXLBActivity>();
+            Host.CardFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fenlarex-licence.json");
+            System.IO.File.WriteAllText(Host.CardFile, "{\"doc_type\": \"1\"}");
+            Start<C020LBActivity>();
+            Host.Check("radio_item", 0, true);
+            Tap("ButtonNext");
+
+            Assert.IsType<D0XXLBActivity>(Host.CurrentActivity);
             Assert.False(Host.Tap("button_next"));
 
             Host.Check("radio_choose", 1);

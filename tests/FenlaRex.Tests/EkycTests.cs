@@ -80,7 +80,6 @@ namespace FenlaRex.Tests
         [Theory]
         [InlineData("2", "false", typeof(F010Activity))]
         [InlineData("1", "false", typeof(F010Activity))]
-        [InlineData("1", "true", typeof(D010Activity))]
         public void OtherDocumentsOrNoLinkingGoOnToTheirScreen(string docType, string myNumberConnect, Type next)
         {
             StartEkyc(myNumberConnect, Card(docType));

@@ -132,7 +132,8 @@ namespace FenlaRex.Android.Pages
 				// マイナンバーカードの裏面を撮影する
 				_vm.SetBackShooting();
 			}
-			NativeUtility.NavigateTo(this, next, NativeUtility.DIRECTION.FORWARD);
+			// この流れの書類選択の画面は D0XX_LB
+			NativeUtility.NavigateTo(this, "D010".Equals(next) ? "D0XX_LB" : next, NativeUtility.DIRECTION.FORWARD);
 			RunOnUiThread(Finish);
 		}
 
