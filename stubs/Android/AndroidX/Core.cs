@@ -29,7 +29,6 @@ namespace AndroidX.Core.Content
     public class PermissionChecker : Java.Lang.Object
     {
         public const int PermissionGranted = 0;
-        public const int PermissionDenied = -1;
 
         public static int CheckSelfPermission(Context context, string permission)
             => PermissionGranted;

@@ -18,9 +18,7 @@ namespace Google.Android.Material.AppBar
 
         public AppBarLayout(Context context, IAttributeSet? attrs) : base(context, attrs) => Orientation = Orientation.Vertical;
 
-        internal bool Expanded { get; private set; } = true;
-
-        public virtual void SetExpanded(bool expanded, bool animate) => Expanded = expanded;
+        public virtual void SetExpanded(bool expanded, bool animate) { }
     }
 
     public class CollapsingToolbarLayout : FrameLayout
@@ -28,9 +26,7 @@ namespace Google.Android.Material.AppBar
 
         public CollapsingToolbarLayout(Context context, IAttributeSet? attrs) : base(context, attrs) { }
 
-        internal int ContentScrimColor { get; private set; }
-
-        public virtual void SetContentScrimColor(int color) => ContentScrimColor = color;
+        public virtual void SetContentScrimColor(int color) { }
     }
 }
 

@@ -26,7 +26,6 @@ public class Dialog : Java.Lang.Object, IDialogInterface
     public Dialog(Context context, int themeResId)
     {
         this.context = context;
-        ThemeResId = themeResId;
     }
 
     // The shown dialogs, oldest first.
@@ -45,11 +44,7 @@ public class Dialog : Java.Lang.Object, IDialogInterface
             open.RemoveAll(d => d.context == activity);
     }
 
-    internal int ThemeResId { get; }
-
     internal bool IsCancelable { get; private set; } = true;
-
-    internal bool CanceledOnTouchOutside { get; private set; } = true;
 
     // Run when the dialog is dismissed (a DialogFragment leaves its manager).
     internal Action? Dismissed;
@@ -78,7 +73,7 @@ public class Dialog : Java.Lang.Object, IDialogInterface
 
     public virtual void SetCancelable(bool flag) => IsCancelable = flag;
 
-    public virtual void SetCanceledOnTouchOutside(bool cancel) => CanceledOnTouchOutside = cancel;
+    public virtual void SetCanceledOnTouchOutside(bool cancel) { }
 
     public virtual void SetOnShowListener(IDialogInterfaceOnShowListener? listener) => showListener = listener;
 

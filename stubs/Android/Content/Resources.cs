@@ -319,32 +319,4 @@ internal sealed class ResourceTable
             _ => n,
         };
     }
-
-    // Android string escapes: surrounding quotes, \n, \t, \', \", \\, \@, \uXXXX.
-    public static string? Unescape(string? s)
-    {
-        if (s == null || (s.IndexOf('\\') < 0 && !s.StartsWith('"')))
-            return s;
-        if (s.Length >= 2 && s.StartsWith('"') && s.EndsWith('"'))
-            s = s[1..^1];
-        var sb = new System.Text.StringBuilder();
-        for (int i = 0; i < s.Length; i++)
-        {
-            char c = s[i];
-            if (c != '\\' || i + 1 >= s.Length)
-            {
-                sb.Append(c);
-                continue;
-            }
-            char n = s[++i];
-            if (n == 'u' && i + 4 < s.Length && int.TryParse(s.AsSpan(i + 1, 4), NumberStyles.HexNumber, null, out var code))
-            {
-                sb.Append((char)code);
-                i += 4;
-            }
-            else
-                sb.Append(n switch { 'n' => '\n', 't' => '\t', _ => n });
-        }
-        return sb.ToString();
-    }
 }

@@ -78,13 +78,10 @@ public class View : Java.Lang.Object
     public virtual OverScrollMode OverScrollMode { get; set; }
     public virtual bool NestedScrollingEnabled { get; set; } = true;
 
-    // Stored, not drawn; the screen dump shows neither.
-    internal int? BackgroundColor { get; private set; }
-    internal int BackgroundResource { get; private set; }
+    // Not drawn; the screen dump shows neither.
+    public virtual void SetBackgroundColor(Color color) { }
 
-    public virtual void SetBackgroundColor(Color color) => BackgroundColor = color;
-
-    public virtual void SetBackgroundResource(int resid) => BackgroundResource = resid;
+    public virtual void SetBackgroundResource(int resid) { }
 
     public virtual ViewGroup.LayoutParams? LayoutParameters
     {

@@ -52,9 +52,7 @@ internal sealed class HostWindow : Window
 
     public IBinder Token { get; } = new WindowToken();
 
-    public int? StatusBarColor { get; private set; }
-
-    public override void SetStatusBarColor(Color color) => StatusBarColor = color;
+    public override void SetStatusBarColor(Color color) { }
 
     DisplayMetrics Metrics => DisplayMetrics.For(activity);
 

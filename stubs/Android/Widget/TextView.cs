@@ -79,15 +79,12 @@ public class TextView : View
         => textSizePx = unit == ComplexUnitType.Px ? size : size * DisplayMetrics.DefaultDensity;
 
     internal int TextColor { get; set; } = Color.Black;
-    internal int HintTextColor { get; private set; }
     internal Typeface? Typeface { get; private set; }
     internal TypefaceStyle TypefaceStyle { get; private set; }
-    internal int[] CompoundDrawables { get; private set; } = new int[4];
-    internal bool SingleLine { get; private set; }
 
     public virtual void SetTextColor(Color color) => TextColor = color;
 
-    public void SetHintTextColor(Color color) => HintTextColor = color;
+    public void SetHintTextColor(Color color) { }
 
     public virtual void SetTypeface(Typeface? tf, TypefaceStyle style) => (Typeface, TypefaceStyle) = (tf, style);
 
@@ -96,8 +93,7 @@ public class TextView : View
     public virtual void SetWidth(int pixels) => fixedWidth = pixels;
 
 
-    public virtual void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom)
-        => CompoundDrawables = new[] { left, top, right, bottom };
+    public virtual void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom) { }
 
     public string? Hint { get; set; }
 
@@ -114,7 +110,7 @@ public class TextView : View
 
     internal override int ContentHeight()
     {
-        int lines = SingleLine ? 1 : text.Split('\n').Length;
+        int lines = text.Split('\n').Length;
         return (int)(lines * textSizePx * 1.2f);
     }
 
