@@ -281,9 +281,7 @@ namespace FenlaRex.PCL
 			/// </summary>
 			public MessageData Message;
 			public bool SessionTimeout;
-			public string ServerMessage;
 			public bool A010Continue;
-			public bool DisableAlert;
 			private Dictionary<string, object> meta = new Dictionary<string, object>();
 
 			public PageErrorEventArgs(MessageData message, bool sessionTimeout, string serverMessage = null, bool a010Continue = false, bool disableAlert = false)
@@ -291,9 +289,7 @@ namespace FenlaRex.PCL
 				Message = string.IsNullOrEmpty(serverMessage) || message == null ? message
 					: new MessageData(message.Title, message.Message + "\n" + serverMessage, message.okButton, message.cancelButton);
 				SessionTimeout = sessionTimeout;
-				ServerMessage = serverMessage;
 				A010Continue = a010Continue;
-				DisableAlert = disableAlert;
 			}
 
 			public void MetaSet(string key, object value)

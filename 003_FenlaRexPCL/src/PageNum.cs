@@ -6,15 +6,7 @@ namespace FenlaRex.PCL
 	public enum PageNum
 	{
 		None = 0,
-		A010,
-		B010,
-		C010,
 		D010,
-		E010,
-		F010,
-		F020,
-		G010,
-		H010,
 		J010
 	}
 }

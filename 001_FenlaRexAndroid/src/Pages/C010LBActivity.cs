@@ -115,7 +115,7 @@ namespace FenlaRex.Android.Pages
 			SetContentList(FindViewById<TextView>(Resource.Id.text_block5_content), _vm.Block5.ContentList);
 			var radio = FindViewById<RecyclerView>(Resource.Id.recycler_radio);
 			radio.SetLayoutManager(new LinearLayoutManager(this));
-			radio.SetAdapter(new RecyclerAdapterRadio(this));
+			radio.SetAdapter(new RecyclerAdapterRadio(this, _vm, _vm.Radios, _vm.Block5.RadioList.Select(r => (r.Id, r.Title, r.SubText)).ToList()));
 
 			var button = FindViewById<Button>(Resource.Id.ButtonNext);
 			button.Text = _vm.NextButton;
@@ -283,27 +283,36 @@ namespace FenlaRex.Android.Pages
 			}
 		}
 
-		private class RecyclerAdapterRadio : RecyclerView.Adapter
+		/// <summary>
+		/// ラジオボタンの一覧（C010_LB のブロック5と C020_LB）
+		/// </summary>
+		internal class RecyclerAdapterRadio : RecyclerView.Adapter
 		{
-			private C010LBActivity _a;
+			private BaseActivity _a;
+			private BaseViewModel _vm;
+			private Dictionary<string, bool> _radios;
+			private List<(string Id, string Title, string SubText)> _items;
 
-			public RecyclerAdapterRadio(C010LBActivity a)
+			public RecyclerAdapterRadio(BaseActivity a, BaseViewModel vm, Dictionary<string, bool> radios, List<(string Id, string Title, string SubText)> items)
 			{
 				_a = a;
+				_vm = vm;
+				_radios = radios;
+				_items = items;
 			}
 
-			public override int ItemCount { get => _a._vm.Block5.RadioList.Count; }
+			public override int ItemCount { get => _items.Count; }
 
 			public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
 			{
-				var item = _a._vm.Block5.RadioList[position];
+				var item = _items[position];
 				var view = holder as ViewHolder;
 				view._RadioButton.Text = item.Title;
 				SetText(view._TextSub, item.SubText);
-				view._RadioButton.Checked = _a._vm.Radios[item.Id];
+				view._RadioButton.Checked = _radios[item.Id];
 				view._RadioButton.CheckedChange += (s, e) =>
 				{
-					_a._vm.InputValue(item.Id, e.IsChecked);
+					_vm.InputValue(item.Id, e.IsChecked);
 					// 行ごとのラジオボタンなので、ほかの行は自分で外す
 					if (e.IsChecked)
 					{

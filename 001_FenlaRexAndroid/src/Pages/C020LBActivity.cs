@@ -106,7 +106,7 @@ namespace FenlaRex.Android.Pages
 
 			var radio = FindViewById<RecyclerView>(Resource.Id.recycler_radio);
 			radio.SetLayoutManager(new LinearLayoutManager(this));
-			radio.SetAdapter(new RecyclerAdapterRadio(this));
+			radio.SetAdapter(new C010LBActivity.RecyclerAdapterRadio(this, _vm, _vm.Radios, _vm.Block.RadioList.Select(r => (r.Id, r.Title, (string)null)).ToList()));
 
 			var button = FindViewById<Button>(Resource.Id.ButtonNext);
 			button.Text = _vm.NextButton;
@@ -123,60 +123,6 @@ namespace FenlaRex.Android.Pages
 					NativeUtility.NavigateTo(this, "EKYC", NativeUtility.DIRECTION.FORWARD);
 				}
 			};
-		}
-
-		private class RecyclerAdapterRadio : RecyclerView.Adapter
-		{
-			private C020LBActivity _a;
-
-			public RecyclerAdapterRadio(C020LBActivity a)
-			{
-				_a = a;
-			}
-
-			public override int ItemCount { get => _a._vm.Block.RadioList.Count; }
-
-			public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
-			{
-				var item = _a._vm.Block.RadioList[position];
-				var view = holder as ViewHolder;
-				view._RadioButton.Text = item.Title;
-				view._TextSub.Visibility = ViewStates.Gone;
-				view._RadioButton.Checked = _a._vm.Radios[item.Id];
-				view._RadioButton.CheckedChange += (s, e) =>
-				{
-					_a._vm.InputValue(item.Id, e.IsChecked);
-					// 行ごとのラジオボタンなので、ほかの行は自分で外す
-					if (e.IsChecked)
-					{
-						var rc = _a.FindViewById<RecyclerView>(Resource.Id.recycler_radio);
-						for (int i = 0; i < ItemCount; i++)
-						{
-							if (i != position && rc.FindViewHolderForAdapterPosition(i) is ViewHolder other)
-							{
-								other._RadioButton.Checked = false;
-							}
-						}
-					}
-				};
-			}
-
-			public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
-			{
-				return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.list_item_lb_radio, parent, false));
-			}
-
-			private class ViewHolder : RecyclerView.ViewHolder
-			{
-				public RadioButton _RadioButton;
-				public TextView _TextSub;
-
-				public ViewHolder(View itemView) : base(itemView)
-				{
-					_RadioButton = itemView.FindViewById<RadioButton>(Resource.Id.radio_item);
-					_TextSub = itemView.FindViewById<TextView>(Resource.Id.text_radio_sub);
-				}
-			}
 		}
 	}
 }

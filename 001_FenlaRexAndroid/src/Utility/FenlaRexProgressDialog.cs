@@ -1,22 +1,9 @@
-using Android.App;
-using Android.Content;
-using Android.OS;
-
 namespace FenlaRex.Android.Utility
 {
     /// <summary>
-    /// 通信中などに出す進捗表示
+    /// 通信中などに出す進捗表示（F010Activity の using Hud の別名先）
     /// </summary>
-    public class FenlaRexProgressDialog : ProgressDialog
+    public class FenlaRexProgressDialog
     {
-        public FenlaRexProgressDialog(Context context) : base(context, Resource.Style.CustomProgressDialog)
-        {
-        }
-
-        protected override void OnCreate(Bundle savedInstanceState)
-        {
-            base.OnCreate(savedInstanceState);
-            SetContentView(Resource.Layout.ProgressView);
-        }
     }
 }
