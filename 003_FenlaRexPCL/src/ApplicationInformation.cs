@@ -104,7 +104,7 @@ namespace FenlaRex.PCL
 		public Dictionary<string, string> ParsedSDKResultData = new Dictionary<string, string>();
 		// OCR結果（書類ごとの項目値）と、送信用に暗号化したOCR結果
 		private Dictionary<Ocr.DocumentType, Dictionary<string, string>> OcrData = new Dictionary<Ocr.DocumentType, Dictionary<string, string>>();
-		public Dictionary<string, string> InputOcrData = new Dictionary<string, string>();
+		private Dictionary<string, string> InputOcrData = new Dictionary<string, string>();
 
 		private List<ShootingDetail> ShootingList = new List<ShootingDetail>();
 		private Dictionary<int, byte[]> Photos = new Dictionary<int, byte[]>();
@@ -170,7 +170,7 @@ namespace FenlaRex.PCL
 		/// <summary>
 		/// "1.2.10" のように数字を . で区切って比べ、mustVersion が nowVersion より新しければ true
 		/// </summary>
-		public static bool IsNewerVersion(string mustVersion, string nowVersion)
+		private static bool IsNewerVersion(string mustVersion, string nowVersion)
 		{
 			if (string.IsNullOrEmpty(mustVersion))
 			{

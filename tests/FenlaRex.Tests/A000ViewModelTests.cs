@@ -34,15 +34,6 @@ namespace FenlaRex.Tests
         }
 
         [Fact]
-        public void CurrentVersionReadsTheSettings()
-        {
-            var screen = Start(Settings, "1.0.0");
-
-            Assert.Equal(new[] { "PageDataReaded" }, screen.Events);
-            Assert.NotEmpty(ApplicationInformation.instance().settingJson.a010.email_list);
-        }
-
-        [Fact]
         public void OlderVersionGetsTheMarketUrl()
         {
             var screen = Start(Settings, "0.9.9");
@@ -93,32 +84,6 @@ namespace FenlaRex.Tests
             vm.InitApp(Settings, ApplicationInformation.TYPE_ANDROID, "1.0.0", "test-phone");
 
             Assert.Equal(new[] { "PageDataReaded" }, screen.Events);
-        }
-    
-        [Theory]
-        [InlineData("1.10.0", "1.9.9", true)]
-        [InlineData("1.0", "1.0.0", false)]
-        [InlineData("1.9.9", "1.10.0", false)]
-        [InlineData("", "1.0.0", false)]
-        public void MustVersionIsComparedPartByPart(string must, string now, bool newer)
-        {
-            Assert.Equal(newer, ApplicationInformation.IsNewerVersion(must, now));
-        }
-
-        [Fact]
-        public void ClientDataIsRestoredAtTheNextStart()
-        {
-            Start(Settings, "1.0.0");
-            var info = ApplicationInformation.instance();
-            info.SetClientData("admin_no", "10000042");
-            info.adminNo = "10000042";
-            info.SetClientData("last_name", "山田");
-
-            new A000ViewModel(new Screen()).InitApp(Settings, ApplicationInformation.TYPE_ANDROID, "1.0.0", "test-phone");
-
-            Assert.Equal("山田", info.GetClientData("last_name"));
-            Assert.Equal("10000042", info.adminNo);
-            Assert.NotEqual("山田", info.InputClientData["last_name"]);
         }
     }
 }

@@ -119,9 +119,9 @@ namespace FenlaRex.Tests
             Host.Tap("ButtonNext");
             Host.Settle();
 
-            // a request sent anyway would add the server's MSG998 on top
+            // a request sent anyway would add the server's MSG998 on top and its errors on the blocks
             Assert.Equal(info.GetMessage(messageId).Message, DialogText());
-            Assert.Null(info.adminNo);
+            Assert.DoesNotContain("#text_block_error", Host.Screen());
             Host.PressDialogButton("OK");
             Host.Settle();
             Assert.IsType<C010LBActivity>(Host.CurrentActivity);

@@ -13,7 +13,8 @@ namespace FenlaRex.Tests
 {
     /// <summary>
     /// The start and the e-mail check as a person does them on the device: A000 → A010 (e-mail)
-    /// → B021 (mailed code) → C010_LB, against the stand-in server.
+    /// → B021 (mailed code) → C010_LB, or B010 for an address that has applied; and the idle
+    /// timeout; against the stand-in server.
     /// </summary>
     public class DeviceTests : IDisposable
     {
@@ -179,6 +180,47 @@ namespace FenlaRex.Tests
 
             Assert.Contains(server.Stored["error_log"], log => log.Contains("NullReferenceException"));
             Assert.Null(Host.CurrentActivity);
+        }
+
+        [Fact]
+        public void AppliedAddressOpensB010WithThePhoneNumberAndGoesBackToTheTop()
+        {
+            var info = ApplicationInformation.instance();
+            info.SetClientData("email", "kaede@example.jp");
+            var sent = new Screen();
+            new I010ViewModel(sent).PushNextButton();
+            Assert.Equal("next", sent.Outcome());
+
+            AskForCode("kaede@example.jp");
+            Assert.Contains(info.GetMessage("MSG110").Message, Host.Screen());
+            Host.PressDialogButton(info.GetMessage("MSG110").okButton);
+            Host.Settle();
+
+            Assert.IsType<B010Activity>(Host.CurrentActivity);
+            Host.Tap("phoneNumTxt2");
+            Assert.Equal(info.settingJson.b010.phone_txt2, Host.DialledNumbers.Last());
+            Assert.Equal("トップに戻る", Text("next_button"));
+            Assert.True(Host.Tap("next_button"));
+            Host.Settle();
+            Assert.IsType<A010Activity>(Host.CurrentActivity);
+        }
+
+        [Fact]
+        public void TouchAfter31IdleMinutesShowsMsg903AndStartsAfreshAtA010()
+        {
+            var info = ApplicationInformation.instance();
+            AskForCode("kenji@example.jp");
+            Assert.Equal("kenji@example.jp", info.emailAddress);
+            info.getOperatedDateTime = DateTime.Now.AddMinutes(-31);
+
+            Host.Tap("editText1");
+            Host.Settle();
+
+            Assert.Contains(info.GetMessage("MSG903").Message, Host.Screen());
+            Assert.Null(info.emailAddress);
+            Host.PressDialogButton("OK");
+            Host.Settle();
+            Assert.IsType<A010Activity>(Host.CurrentActivity);
         }
 
         [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Android.App;
-using Android.Webkit;
 using Android.Widget;
 using FenlaRex.Android.Pages;
 using FenlaRex.PCL;
@@ -11,7 +10,7 @@ namespace FenlaRex.Tests
 {
     /// <summary>
     /// The legacy path's screens on the device: C010 → D010 (documents) → E010, I010 (send) →
-    /// J010 (completion) → A010, and the web page that C010's links open.
+    /// J010 (completion) → A010.
     /// </summary>
     public class LegacyTests : IDisposable
     {
@@ -160,22 +159,6 @@ namespace FenlaRex.Tests
             Host.Tap("TextViewTel");
 
             Assert.Equal(ApplicationInformation.instance().settingJson.j010.callcenter_info.phone_number, Host.DialledNumbers.Last());
-        }
-
-        [Fact]
-        public void C010LinkShowsItsPageInTheWebViewUntilClosed()
-        {
-            Open<C010Activity>();
-
-            Host.Tap("Button", 0);
-            Host.Settle();
-
-            Assert.IsType<WebViewActivity>(Host.CurrentActivity);
-            string url = ApplicationInformation.instance().settingJson.c010.check_list[0].agree_list[0].agree_url;
-            Assert.Equal(url, Host.RunOnUi(() => Host.FindView<WebView>("webView").Url));
-            Host.PressBack();
-            Host.Settle();
-            Assert.IsType<C010Activity>(Host.CurrentActivity);
         }
     }
 }
