@@ -113,6 +113,9 @@ namespace FenlaRex.PCL
 				return false;
 			}
 			ApplicationInformation appInfo = ApplicationInformation.instance();
+			// Records the press so that PageDataReaded can raise OnNextPageReady once the later
+			// settings arrive.
+			pusedNext = true;
 			// If the settings for D010 are not loaded yet, stay on this screen and let
 			// PageDataReaded move on after they load.
 			if (appInfo.ReadedPageNum < PageNum.D010)
@@ -120,10 +123,6 @@ namespace FenlaRex.PCL
 				return false;
 			}
 			appInfo.PageDataReaded -= PageDataReaded;
-
-			// Records the press so that PageDataReaded can raise OnNextPageReady once the later
-			// settings arrive.
-			pusedNext = true;
 
             return true;
         }

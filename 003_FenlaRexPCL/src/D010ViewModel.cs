@@ -170,31 +170,36 @@ namespace FenlaRex.PCL
 						}
 					}
 
-					if (!selectedIndex.ContainsKey (otherIndex + 1)) {
+					// The pick goes after the picks of earlier slots, so the picks stay in slot
+					// order even when a later slot is picked first.
+					int position = selectedIndex.Count (s => s.Value < otherIndex) + 1;
+
+					if (!selectedIndex.ContainsKey (position)) {
 						// 付け加える
 						SelectDocument.Add (newValue);
 					} else {
 						// When the position already holds a pick from this same slot, the old pick
 						// is removed first so the new one replaces it rather than shifting the
 						// rest.
-						if (selectedIndex [otherIndex + 1] == otherIndex) {
+						if (selectedIndex [position] == otherIndex) {
 							// 撮影件数が同じの場合先に削除
-							SelectDocument.RemoveAt (otherIndex + 1);
+							SelectDocument.RemoveAt (position);
 						}
 						// 入れ替える
-						SelectDocument.Insert (otherIndex + 1, newValue);
+						SelectDocument.Insert (position, newValue);
 					}
 				}
 			} else {
 				throw new Exception ("データ型が違います。valueはD010ViewModel.SelectData型で送ってください。");
 			}
 
-			// Validation and change events run on a background task, so listeners may be called
-			// off the UI thread.
+			// 有効検証
+			bool canExecute = CommitCanExecute = ValidateCanExecute(null);
+
+			// Change events run on a background task, so listeners may be called off the UI
+			// thread.
 			Task.Run (() => {
-				// 有効検証
-				CommitCanExecute = ValidateCanExecute(null);
-				OnCanExecute (this, new CanNextEventArgs (CommitCanExecute));
+				OnCanExecute (this, new CanNextEventArgs (canExecute));
 
 				OnChangeValue (this, new ChangeValueEventArgs (changeDic));	// 変更データ送信
 			});

@@ -195,12 +195,19 @@ namespace FenlaRex.PCL
                     }
                     else if ("english_name".Equals(m.id) && "foreign".Equals(nationality))
                     {
-                        string value = sdkResult["NAME"].ToString();
-                        // Unlike the Japanese name fields, the English name is not split; it is
-                        // kept whole and compared with this field's own maximum length.
-                        value = value.Length <= m.input_length_max ? value : "";
+                        try
+                        {
+                            string value = sdkResult["NAME"].ToString();
+                            // Unlike the Japanese name fields, the English name is not split; it is
+                            // kept whole and compared with this field's own maximum length.
+                            value = value.Length <= m.input_length_max ? value : "";
 
-                        appInfo.ParsedSDKResultData.Add("english_name", strToHankaku(value));
+                            appInfo.ParsedSDKResultData.Add("english_name", strToHankaku(value));
+                        }
+                        catch
+                        {
+                            appInfo.ParsedSDKResultData.Add("english_name", "");
+                        }
                     }
                     else if ("birthday".Equals(m.id))
                     {

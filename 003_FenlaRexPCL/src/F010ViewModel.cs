@@ -295,7 +295,7 @@ namespace FenlaRex.PCL
 					return;
 				}
 				
-				onStartAction (this, new EventArgs ());
+				onStartAction?.Invoke (this, new EventArgs ());
 
 				appInfo.ReadAddressAPI(id, postcode, (object sender, global::FenlaRex.PCL.ApplicationInformation.AddressEventArgs args) =>
 				{
@@ -338,7 +338,7 @@ namespace FenlaRex.PCL
 					{
 						// With several matches, the choice is handed to the UI along with
 						// onEndAction. Nothing is committed here.
-						onMultipleHitsAction (this, new MultipleHitsArgs (id, args.Addresses, onEndAction));
+						onMultipleHitsAction?.Invoke (this, new MultipleHitsArgs (id, args.Addresses, onEndAction));
 					}
 					else
 					{

@@ -105,12 +105,12 @@ namespace FenlaRex.PCL
 						}
 					}else{
 						// Each detail value is appended to the item's own stored value, followed
-						// by a space. For example, details "A" and "B" give "A B " with a trailing
-						// space.
+						// by a space, and the last space is dropped. For example, details "A" and
+						// "B" give "A B".
 						foreach (var input_detail in item.input_detail_list) {
 							data += info.GetClientData (input_detail.id) + " ";
 						}
-						data = FormatValueForDisplay(item.id, data);
+						data = FormatValueForDisplay(item.id, item.input_detail_list.Length > 0 ? data.Remove (data.Length - 1) : data);
 					}
 					InputItem viewModelItem = new InputItem(item.id, item.title, data);
 					list.Add(viewModelItem);

@@ -15,9 +15,12 @@ namespace FenlaRex.PCL
 		public void LogAddQueue(string access, string line, EventHandler<LogEventArgs> action)
 		{
 			// Added before the tick so that a worker already running picks the item up in its
-			// loop.
-			logQueue.Add(new LogQueue(access, line, action));
-			LoggingTaskTick();
+			// loop. The lock keeps the list and the worker's task in step with the worker.
+			lock (logQueue)
+			{
+				logQueue.Add(new LogQueue(access, line, action));
+				LoggingTaskTick();
+			}
 		}
 
 		public void LoggingTaskTick()
@@ -41,18 +44,32 @@ namespace FenlaRex.PCL
 						   // 0.1s遅延
 						   await Task.Delay(100);
 						   // 終わったら削除
-						   logQueue.RemoveAt(0);
+						   lock (logQueue)
+						   {
+							   logQueue.RemoveAt(0);
+						   }
 					   }
 				   }
 				   catch (Exception)
 				   {
 					   // 例外となる場合はそのまま正常実行できない
 					   // そのまま消してタスクを次のタイミングに回す
-					   logQueue.RemoveAt(0);
+					   lock (logQueue)
+					   {
+						   logQueue.RemoveAt(0);
+					   }
 				   }
 				   finally
 				   {
-					   logTask = null;
+					   lock (logQueue)
+					   {
+						   logTask = null;
+						   // ループが空を見た後に足されたものは、ここで次のタスクに回す
+						   if (logQueue.Count > 0)
+						   {
+							   LoggingTaskTick();
+						   }
+					   }
 				   }
 			   });
 		}

@@ -28,7 +28,7 @@ namespace FenlaRex.PCL
                 {
                     // A my number is kept only at exactly 12 characters; a shorter or longer OCR
                     // read is dropped rather than passed on partially.
-                    if (type == Ocr.DocumentType.MyNumberNotificationCardFront && rcv.my_number.Length == 12)
+                    if (type == Ocr.DocumentType.MyNumberNotificationCardFront && rcv.my_number?.Length == 12)
                     {
                         dic.Add("my_number", rcv.my_number);
                     }else if(type == Ocr.DocumentType.DriversLicenseFront)
@@ -140,7 +140,7 @@ namespace FenlaRex.PCL
                         case Ocr.DocumentType.MyNumberCardBack://my_number
                             // my_number is read with .Length, so a null my_number on the response
                             // throws here instead of being skipped.
-                            if (rcv.my_number.Length == 12)
+                            if (rcv.my_number?.Length == 12)
                             {
                                 dic.Add("my_number", rcv.my_number);
                             }
@@ -304,7 +304,7 @@ namespace FenlaRex.PCL
                             }
                             break;
                         case Ocr.DocumentType.MyNumberCardBack://my_number
-                            if (rcv.my_number.Length == 12)
+                            if (rcv.my_number?.Length == 12)
                             {
                                 dic.Add("my_number", rcv.my_number);
                             }
@@ -314,21 +314,21 @@ namespace FenlaRex.PCL
                 {
                     // This id and the two below take only the my number from the notification card
                     // front, and no personal fields.
-                    if (type == Ocr.DocumentType.MyNumberNotificationCardFront && rcv.my_number.Length == 12)
+                    if (type == Ocr.DocumentType.MyNumberNotificationCardFront && rcv.my_number?.Length == 12)
                     {
                         dic.Add("my_number", rcv.my_number);
                     }
                 }
                 else if (my_number_available_id.Equals("foreign_mn_ari_3"))
                 {
-                    if (type == Ocr.DocumentType.MyNumberNotificationCardFront && rcv.my_number.Length == 12)
+                    if (type == Ocr.DocumentType.MyNumberNotificationCardFront && rcv.my_number?.Length == 12)
                     {
                         dic.Add("my_number", rcv.my_number);
                     }
                 }
                 else if (my_number_available_id.Equals("foreign_mn_ari_4"))
                 {
-                    if (type == Ocr.DocumentType.MyNumberNotificationCardFront && rcv.my_number.Length == 12)
+                    if (type == Ocr.DocumentType.MyNumberNotificationCardFront && rcv.my_number?.Length == 12)
                     {
                         dic.Add("my_number", rcv.my_number);
                     }
@@ -395,7 +395,7 @@ namespace FenlaRex.PCL
                             }
                             break;
                         case Ocr.DocumentType.MyNumberCardBack://my_number
-                            if (rcv.my_number.Length == 12)
+                            if (rcv.my_number?.Length == 12)
                             {
                                 dic.Add("my_number", rcv.my_number);
                             }
@@ -403,7 +403,7 @@ namespace FenlaRex.PCL
                     }
                 }else if(my_number_available_id.Equals("ekyc_mn_ari_2"))
                 {
-                    if (type == Ocr.DocumentType.MyNumberNotificationCardFront && rcv.my_number.Length == 12)
+                    if (type == Ocr.DocumentType.MyNumberNotificationCardFront && rcv.my_number?.Length == 12)
                     {
                         dic.Add("my_number", rcv.my_number);
                     }
@@ -414,7 +414,7 @@ namespace FenlaRex.PCL
                 // The fallback copies everything the response carries. It still applies the
                 // 12-character rule to my_number, the only field checked here.
                 dic.Add("errcode", rcv.errcode);
-                if (rcv.my_number.Length == 12)
+                if (rcv.my_number?.Length == 12)
                 {
                     dic.Add("my_number", rcv.my_number);
                 }
@@ -535,15 +535,15 @@ namespace FenlaRex.PCL
                 foreach (var inputDetail in inputList.input_detail_list)
                 {
                     string value;
-                    // birthday is tested on its own if, not as part of the chain below. So an id
-                    // of "birthday" also reaches the final else, where TryReadValue looks for a
+                    // birthday is the first test of the chain below. An id of "birthday" whose
+                    // date cannot be read reaches the final else, where TryReadValue looks for a
                     // property named birthday.
                     if ("birthday".Equals(inputDetail.id, StringComparison.OrdinalIgnoreCase) &&
                         Utils.TryReadBirthday(ocr, out value))
                     {
                         appInfo.SetAppOcrData(ocr.document_type, "birthday", value);
                     }
-                    if ("gender".Equals(inputDetail.id, StringComparison.OrdinalIgnoreCase))
+                    else if ("gender".Equals(inputDetail.id, StringComparison.OrdinalIgnoreCase))
                     {
                         string gender;
                         if (Utils.TryReadGender(ocr, out gender))

@@ -39,8 +39,7 @@ namespace FenlaRex.PCL
 			{
 				return null;
 			}
-			// This stream is not disposed after the copy, unlike the one in GetJsonFile.
-			var r = asm.GetManifestResourceStream (names.Single());
+			using (var r = asm.GetManifestResourceStream (names.Single()))
 			using (var ms = new System.IO.MemoryStream()) {
 				r.CopyTo (ms);
 				return ms.ToArray ();

@@ -288,5 +288,43 @@ namespace FenlaRex.Tests
             Assert.Contains(info.GetMessage("ERR973").Message, Host.Screen());
             Assert.Equal(stored, server.Stored.ContainsKey("entry_details") ? server.Stored["entry_details"].Count : 0);
         }
+
+        [Fact]
+        public void ConfirmScreenShowsTheNameWithNoTrailingSpace()
+        {
+            Register("confirm@example.jp");
+            foreach (var answer in Customer)
+            {
+                info.SetClientData(answer.Id, answer.Value);
+            }
+
+            Start<F020Activity>();
+
+            Assert.Contains("#value \"山田 太郎\"", Host.Screen());
+        }
+
+        [Fact]
+        public void PostcodeLookupWithNoStartCallbackFillsTheAddress()
+        {
+            Register("nostart@example.jp");
+            var vm = new F010ViewModel(new Screen());
+            info.SetClientData("addr_postal_code", "1000001");
+            var ended = new System.Threading.Tasks.TaskCompletionSource<bool>();
+
+            vm.ReadAddressFromPostCode("addr_postal_code", onEndAction: (s, e) => ended.TrySetResult(true));
+
+            Assert.True(ended.Task.Wait(TimeSpan.FromSeconds(20)), "the end handler was not called");
+            Assert.Equal("東京都千代田区千代田", info.GetClientData("addr_full"));
+        }
+
+        [Fact]
+        public void LicenceReadWithNoMyNumberKeepsItsFields()
+        {
+            // no document set chosen on D0XX_LB, and the licence's reply carries no my_number
+            var read = OcrDataReflect.GetResponseDictionary(new ReceiveOCR.Response { last_name = "鈴木", first_name = "一郎" }, FenlaRex.PCL.Ocr.DocumentType.DriversLicenseFront);
+
+            Assert.Equal("鈴木", read["last_name"]);
+            Assert.False(read.ContainsKey("my_number"));
+        }
     }
 }
