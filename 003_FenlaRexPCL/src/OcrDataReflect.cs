@@ -138,8 +138,7 @@ namespace FenlaRex.PCL
                             }
                             break;
                         case Ocr.DocumentType.MyNumberCardBack://my_number
-                            // my_number is read with .Length, so a null my_number on the response
-                            // throws here instead of being skipped.
+                            // A null my_number on the response is skipped like a wrong length.
                             if (rcv.my_number?.Length == 12)
                             {
                                 dic.Add("my_number", rcv.my_number);
