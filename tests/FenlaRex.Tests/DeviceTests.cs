@@ -233,5 +233,20 @@ namespace FenlaRex.Tests
             Assert.Contains(ApplicationInformation.instance().GetMessage("MSG901").Message, Host.Screen());
             Assert.IsType<A010Activity>(Host.CurrentActivity);
         }
+
+        [Fact]
+        public void CrashAfterSeveralScreensSendsTheErrorLogOnce()
+        {
+            AskForCode("shichiro@example.jp");
+            TypeCode(TestApp.MailedCode("shichiro@example.jp"));
+            int sent = server.Stored.ContainsKey("error_log") ? server.Stored["error_log"].Count : 0;
+            ApplicationInformation.instance().settingJson.c010_lb.block2.modal_details = null;
+
+            Host.PressDialogButton("OK");
+            Host.Settle();
+
+            Assert.Equal(sent + 1, server.Stored["error_log"].Count);
+            Assert.Null(Host.CurrentActivity);
+        }
     }
 }

@@ -722,9 +722,9 @@ namespace FenlaRex.Android.Pages
             /// <returns></returns>
             public Drawable getDrawableResource(int id)
             {
-                // Context.GetDrawable is used from SDK 19 up; below that the older
+                // Context.GetDrawable is used from SDK 21 up; below that the older
                 // Resources.GetDrawable is called.
-                if ((int)Build.VERSION.SdkInt >= 19) 
+                if ((int)Build.VERSION.SdkInt >= 21) 
                 {
                     return _Context.GetDrawable(id);
                 }
@@ -784,11 +784,15 @@ namespace FenlaRex.Android.Pages
                     }
                     // プレースホルダー
                     viewholder._EditText.Hint = item.Placeholder;
+                    // The handlers of the item this holder showed before are taken off first, so
+                    // they write nothing more under that item's Id.
+                    viewholder._EditText.TextChanged -= viewholder._TextChanged;
+                    viewholder._EditText.FocusChange -= viewholder._FocusChange;
+                    viewholder._EditText.EditorAction -= viewholder._EditorAction;
+                    viewholder._EditText.OnKeyImeBack -= viewholder._OnKeyImeBack;
                     // 編集済みの場合、入力値を編集前の値を表示
                     if(_a._vm.InputTextDic.ContainsKey(item.Id))
                     {
-                        // Setting Text here raises TextChanged for handlers already attached to a
-                        // recycled holder; those handlers then call InputValue with this text.
                         viewholder._EditText.Text = _a._vm.InputTextDic[item.Id];
                     }
                     else
@@ -796,10 +800,8 @@ namespace FenlaRex.Android.Pages
                         viewholder._EditText.Text = "";
                     }
 
-                    // Handlers are added on every bind and never removed, so a recycled holder
-                    // keeps the handlers of earlier items as well; each earlier item's handler
-                    // writes this holder's text under that earlier item's Id.
-                    viewholder._EditText.TextChanged += (s, e) =>
+                    // The handlers are kept on the holder, so the next bind can take them off.
+                    viewholder._EditText.TextChanged += viewholder._TextChanged = (s, e) =>
                     {
                         // Only the field with Id "email" is copied into _email_add.
                         if(item.Id == "email")
@@ -811,7 +813,7 @@ namespace FenlaRex.Android.Pages
                         _a.ValidateCheckIcon(item.Id);
                     };
 
-                    viewholder._EditText.FocusChange += (s, e) =>
+                    viewholder._EditText.FocusChange += viewholder._FocusChange = (s, e) =>
                     {
                         // On focus loss line feeds are removed and the text is changed to
                         // half-width, including half-width kana, before it is saved and checked.
@@ -832,7 +834,7 @@ namespace FenlaRex.Android.Pages
                             _a.DisplayValidateError(item.Id);
                         }
                     };
-                    viewholder._EditText.EditorAction += (s, e) =>
+                    viewholder._EditText.EditorAction += viewholder._EditorAction = (s, e) =>
                     {
                         // IMEの全角入力対策
                         string value = _a._vm.strDelLF(viewholder._EditText.Text);
@@ -851,7 +853,7 @@ namespace FenlaRex.Android.Pages
                     };
                     // Closing the keyboard with Back saves and checks the field without the
                     // half-width change done on focus loss.
-                    viewholder._EditText.OnKeyImeBack += (s, e) => 
+                    viewholder._EditText.OnKeyImeBack += viewholder._OnKeyImeBack = (s, e) => 
                     {
                         _a._vm.InputValue(item.Id, viewholder._EditText.Text);
                         _a.DisplayValidateError(item.Id);
@@ -894,6 +896,10 @@ namespace FenlaRex.Android.Pages
                 public TextView _TextViewTitle;
                 public Views.EditText _EditText;
                 public TextView _TextViewError;
+                public EventHandler<TextChangedEventArgs> _TextChanged;
+                public EventHandler<View.FocusChangeEventArgs> _FocusChange;
+                public EventHandler<TextView.EditorActionEventArgs> _EditorAction;
+                public EventHandler _OnKeyImeBack;
                 #endregion
 
                 #region - Constructor

@@ -245,12 +245,12 @@ namespace FenlaRex.Android.Pages
 
 
 		/// <summary>
-		/// API 19 and above use Context.GetDrawable. Older versions use the Resources overload. Id
+		/// API 21 and above use Context.GetDrawable. Older versions use the Resources overload. Id
 		/// 0 from a failed GetIdentifier lookup is not handled here.
 		/// </summary>
 		public global::Android.Graphics.Drawables.Drawable getDrawableResource(int id)
 		{
-			if ((int)global::Android.OS.Build.VERSION.SdkInt >= 19)
+			if ((int)global::Android.OS.Build.VERSION.SdkInt >= 21)
 			{
 				return GetDrawable(id);
 			}

@@ -214,7 +214,7 @@ namespace FenlaRex.Android.Pages
 
             // All font size will be 14dp
             TextView text1 = FindViewById<TextView>(Resource.Id.txt_guide1);
-            TextView text2 = FindViewById<TextView>(Resource.Id.txt_guide1);
+            TextView text2 = FindViewById<TextView>(Resource.Id.txt_important1);
             TextView text3 = FindViewById<TextView>(Resource.Id.txt_important3);
             TextView text4 = FindViewById<TextView>(Resource.Id.txt_guide3);
             TextView text5 = FindViewById<TextView>(Resource.Id.txt_guide5);

@@ -39,10 +39,10 @@ namespace FenlaRex.Android.Pages
 			base.OnCreate(savedInstanceState);
 			mFirebaseAnalytics = FirebaseAnalytics.GetInstance(this);
 
-			// The previous Java handler is kept so that UncaughtException can pass the crash on
-			// after logging it. Each OnCreate replaces the process-wide handler with the newest
-			// activity.
-			_DefaulUncaughtExceptionHandler = Thread.DefaultUncaughtExceptionHandler;
+			// The platform's handler is kept so that UncaughtException can pass the crash on
+			// after logging it; an earlier activity hands over the one it kept, so activities do
+			// not chain. Each OnCreate replaces the process-wide handler with the newest activity.
+			_DefaulUncaughtExceptionHandler = Thread.DefaultUncaughtExceptionHandler is BaseActivity previous ? previous._DefaulUncaughtExceptionHandler : Thread.DefaultUncaughtExceptionHandler;
 			Thread.DefaultUncaughtExceptionHandler = this;
 
 			Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
@@ -65,6 +65,7 @@ namespace FenlaRex.Android.Pages
 				{
 					return sslerror == System.Net.Security.SslPolicyErrors.None;
 				};
+            AppDomain.CurrentDomain.UnhandledException -= CurrentDomainOnUnhandledException;
             AppDomain.CurrentDomain.UnhandledException += CurrentDomainOnUnhandledException;
         }
 
@@ -105,6 +106,7 @@ namespace FenlaRex.Android.Pages
 		protected override void OnDestroy()
 		{
 			base.OnDestroy();
+			_ProgressDialog?.Dismiss();
 		}
 
 
@@ -301,17 +303,18 @@ namespace FenlaRex.Android.Pages
 		protected void EnableHWBack()
 		{
 			// This is a one-shot timer, 1000 ms with no period. It disposes itself on the UI
-			// thread and then enables back.
-			_Timer = new System.Threading.Timer(delegate (object s)
+			// thread and then enables back, unless a pause has dropped it or a resume replaced it.
+			System.Threading.Timer timer = null;
+			_Timer = timer = new System.Threading.Timer(delegate (object s)
 			{
 				RunOnUiThread(delegate
 				{
-					if (_Timer != null)
+					if (_Timer == timer)
 					{
 						_Timer.Dispose();
 						_Timer = null;
+						_HWBackIsEnabled = true;
 					}
-					_HWBackIsEnabled = true;
 				});
 			}, null, 1000, System.Threading.Timeout.Infinite);
 		}

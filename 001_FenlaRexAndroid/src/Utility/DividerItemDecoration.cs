@@ -47,6 +47,11 @@ namespace FenlaRex.Android.Utility
             for ( var i = 0; i < childCount; i++ )
             {
                 var child = parent.GetChildAt(i);
+                // The adapter's last row has no gap reserved under it, so it gets no divider.
+                if ( parent.GetChildAdapterPosition( child ) == parent.GetAdapter().ItemCount - 1 )
+                {
+                    continue;
+                }
                 var parms = child.LayoutParameters as RecyclerView.LayoutParams;
                 // Starts just below the row's bottom margin, inside the gap that GetItemOffsets
                 // reserves.

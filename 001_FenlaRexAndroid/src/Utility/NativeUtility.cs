@@ -22,15 +22,24 @@ namespace FenlaRex.Android.Utility
         private const int TITLE_PADDING = 46;
 
         /// <summary>
-        /// async void: a failed download or decode is not returned to the caller, and the image is
-        /// set after the method has already returned.
+        /// async void: a failed download leaves the image unset and is not returned to the caller,
+        /// and the image is set after the method has already returned.
         /// </summary>
         public static async void LoadImageFromUrl(ImageView imageView, string stringUrl)
         {
             // The view is not checked after the await, so the bitmap is set even if the screen has
             // closed meanwhile.
-            var bitmap = await GetBitmapFromUrlAsync(stringUrl);
-            imageView.SetImageBitmap(bitmap);
+            try
+            {
+                var bitmap = await GetBitmapFromUrlAsync(stringUrl);
+                imageView.SetImageBitmap(bitmap);
+            }
+            catch (HttpRequestException)
+            {
+            }
+            catch (TaskCanceledException)
+            {
+            }
         }
 
         /// <summary>
@@ -269,9 +278,9 @@ namespace FenlaRex.Android.Utility
                     tcs.TrySetResult(dateStr);
                 }, initDateTime.Year, initDateTime.Month + modPlus, initDateTime.Day);
 
-                // A null listener makes the negative button just dismiss the dialog. The cancel
-                // event then completes the task with null.
-                picker.SetButton((int)DialogButtonType.Negative, "キャンセル", (IDialogInterfaceOnClickListener)null);
+                // The negative button only dismisses the dialog, which raises no cancel event, so its
+                // listener completes the task with null.
+                picker.SetButton((int)DialogButtonType.Negative, "キャンセル", (s, e) => { tcs.TrySetResult(null); });
 
                 picker.SetCustomTitle(createCustomTitle(activity, title));
                 // MinDate is set before MaxDate; a minimum later than the maximum would make the

@@ -145,6 +145,9 @@ public class AlertDialog : Dialog
     public void SetButton(int whichButton, string text, IDialogInterfaceOnClickListener? listener)
         => SetButton(whichButton, text, listener == null ? null : (d, w) => listener.OnClick(d, w));
 
+    public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler)
+        => SetButton(whichButton, text, (d, w) => handler(d, new DialogClickEventArgs(w)));
+
     internal void SetButton(int which, string text, Action<AlertDialog, int>? handler)
     {
         buttons.RemoveAll(b => b.Which == which);
@@ -289,12 +292,13 @@ public class DatePickerDialog : AlertDialog
         DatePicker.UpdateDate(year, monthOfYear, dayOfMonth);
         SetContentView(DatePicker);
         SetButton((int)DialogButtonType.Positive, "OK", (Action<AlertDialog, int>?)null);
-        SetButton((int)DialogButtonType.Negative, "Cancel", (Action<AlertDialog, int>?)null);
+        SetButton((int)DialogButtonType.Negative, "Cancel", (AlertDialog d, int w) => Cancel());
     }
 
     public virtual DatePicker DatePicker { get; }
 
-    // OK reports the picker's date; the negative button cancels.
+    // OK reports the picker's date; its own negative button cancels, one the app sets instead
+    // runs the app's handler and dismisses.
     internal override void PressButton(int which)
     {
         if (which == (int)DialogButtonType.Positive)
@@ -302,8 +306,6 @@ public class DatePickerDialog : AlertDialog
             callBack?.Invoke(this, new DateSetEventArgs(DatePicker, DatePicker.Year, DatePicker.Month, DatePicker.DayOfMonth));
             Dismiss();
         }
-        else if (which == (int)DialogButtonType.Negative)
-            Cancel();
         else
             base.PressButton(which);
     }
