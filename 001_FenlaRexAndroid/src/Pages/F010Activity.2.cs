@@ -539,10 +539,10 @@ namespace FenlaRex.Android.Pages
 
                 if (nextUnvalidatedIndex > nextEditingSequence)
                 {
-                    // For example, if EditingSequence was 2 and the scan stopped at 5, rows 3 and
-                    // 4 are inserted as a range. Row 5 is covered by ItemCount, which now reads
+                    // For example, if EditingSequence was 2 and the scan stopped at 5, rows 3 to
+                    // 5 are inserted as a range, as many as ItemCount grows by: it now reads
                     // EditingSequence + 1 = 6.
-                    recyclerView.GetAdapter().NotifyItemRangeInserted(nextEditingSequence, nextUnvalidatedIndex - nextEditingSequence);
+                    recyclerView.GetAdapter().NotifyItemRangeInserted(nextEditingSequence, nextUnvalidatedIndex - nextEditingSequence + 1);
                 }
                 else
                 {
@@ -564,6 +564,9 @@ namespace FenlaRex.Android.Pages
                                 scrollView.ScrollTo(0, 0);
 
                                 RecyclerAdapter.ViewHolder holder = (RecyclerAdapter.ViewHolder)recyclerView.FindViewHolderForAdapterPosition(EditingIndex);
+                                // No row is open (EditingIndex -1) or it is not laid out.
+                                if (holder == null)
+                                    return;
 
                                 int[] point = new int[2];
                                 holder._LayoutParent.GetLocationOnScreen(point);

@@ -42,11 +42,11 @@ namespace FenlaRex.Android.Pages
 						// edited.
 						vh._CheckIcon.Checked = (position != _a.EditingIndex);
 						vh._Title.Text = item.Title;
+                        // Each description view is shown again first, so a recycled holder
+                        // hidden for an item without text shows the next item's text.
+                        vh._TextViewDescription.Visibility = ViewStates.Visible;
                         if (string.IsNullOrEmpty(item.TextViewDescriptionNotice))
                         {
-                            // This sets Gone but never sets Visible again, so once a recycled
-                            // holder hides this view it stays hidden when bound to an item that
-                            // has text. The same holds for the other description views below.
                             vh._TextViewDescription.Visibility = ViewStates.Gone;
                         }
                         else
@@ -54,6 +54,7 @@ namespace FenlaRex.Android.Pages
                             vh._TextViewDescription.Text = item.TextViewDescriptionNotice;
                         }
 
+                        vh._Description2.Visibility = ViewStates.Visible;
                         if (string.IsNullOrEmpty(item.Description2))
                         {
                             vh._Description2.Visibility = ViewStates.Gone;
@@ -93,6 +94,7 @@ namespace FenlaRex.Android.Pages
 						}
 						vh._Value.Text = _a.viewModel.GetValueOfField(item.Id);
 
+						vh._Description.Visibility = ViewStates.Visible;
 						if (string.IsNullOrEmpty(item.Description))
 							vh._Description.Visibility = ViewStates.Gone;
 						else if(!(item.Id.Equals("f010id_reason_")))
@@ -110,6 +112,7 @@ namespace FenlaRex.Android.Pages
 						}
 
 
+						vh._Description3.Visibility = ViewStates.Visible;
 						if (string.IsNullOrEmpty(item.Description3))
 							vh._Description3.Visibility = ViewStates.Gone;
 						else if (!(item.Id.Equals("f010id_addr_full_")))
@@ -158,9 +161,10 @@ namespace FenlaRex.Android.Pages
 						// The state is set without animation while binding; animation runs only
 						// when a user action changes it.
 						vh.SetCollapsed(!(position == _a.EditingIndex), false);
-						// A new Click handler is added on every bind and none is removed, so a
-						// recycled holder also runs the handlers captured for earlier positions.
-						vh.ItemView.Click += (s, e) =>
+						// The Click handler is kept in the holder and the earlier bind's one is
+						// removed, so a recycled holder runs only the one for this position.
+						vh.ItemView.Click -= vh._ItemViewClick;
+						vh.ItemView.Click += vh._ItemViewClick = (s, e) =>
 						{
 							if (position != _a.EditingIndex)
 								_a.StartEditing(position);
@@ -295,6 +299,7 @@ namespace FenlaRex.Android.Pages
                 public TextView _Description2;
 				public TextView _Description3;
 				public RecyclerView _RecyclerView;
+				public EventHandler _ItemViewClick;
 
 				private const float TITLE_SIZE_SMALL = 12;
 				private const float TITLE_SIZE_BIG = 18;

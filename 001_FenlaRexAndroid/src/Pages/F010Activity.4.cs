@@ -49,6 +49,48 @@ namespace FenlaRex.Android.Pages
                     var item = inputDetailList.ElementAt(position);
 
                     var viewHolder = holder as F010Activity.RecyclerAdapterDetail.ViewHolderDetail;
+                    // The handlers of this holder's previous bind are removed before any text or
+                    // focus is set below, so they neither fire for the new item nor pile up.
+                    viewHolder._Value.TextChanged -= viewHolder._ValueTextChanged;
+                    viewHolder._Value.EditorAction -= viewHolder._ValueEditorAction;
+                    viewHolder._Value.OnKeyImeBack -= viewHolder._ValueOnKeyImeBack;
+                    viewHolder._Value.FocusChange -= viewHolder._ValueFocusChange;
+                    viewHolder._Set1.TextChanged -= viewHolder._Set1TextChanged;
+                    viewHolder._Set2.TextChanged -= viewHolder._Set2TextChanged;
+                    viewHolder._Set3.TextChanged -= viewHolder._Set3TextChanged;
+                    viewHolder._Set1.EditorAction -= viewHolder._Set1EditorAction;
+                    viewHolder._Set2.EditorAction -= viewHolder._Set2EditorAction;
+                    viewHolder._Set3.EditorAction -= viewHolder._Set3EditorAction;
+                    viewHolder._Set1.FocusChange -= viewHolder._Set1FocusChange;
+                    viewHolder._Set2.FocusChange -= viewHolder._Set2FocusChange;
+                    viewHolder._Set3.FocusChange -= viewHolder._Set3FocusChange;
+                    viewHolder._Set1.OnKeyImeBack -= viewHolder._Set1OnKeyImeBack;
+                    viewHolder._Set2.OnKeyImeBack -= viewHolder._Set2OnKeyImeBack;
+                    viewHolder._Set3.OnKeyImeBack -= viewHolder._Set3OnKeyImeBack;
+                    viewHolder._LinkButton.Click -= viewHolder._LinkButtonClick;
+                    viewHolder._Ponta1.TextChanged -= viewHolder._Ponta1TextChanged;
+                    viewHolder._Ponta2.TextChanged -= viewHolder._Ponta2TextChanged;
+                    viewHolder._Ponta3.TextChanged -= viewHolder._Ponta3TextChanged;
+                    viewHolder._Ponta4.TextChanged -= viewHolder._Ponta4TextChanged;
+                    viewHolder._Ponta1.EditorAction -= viewHolder._Ponta1EditorAction;
+                    viewHolder._Ponta2.EditorAction -= viewHolder._Ponta2EditorAction;
+                    viewHolder._Ponta3.EditorAction -= viewHolder._Ponta3EditorAction;
+                    viewHolder._Ponta4.EditorAction -= viewHolder._Ponta4EditorAction;
+                    viewHolder._Ponta1.FocusChange -= viewHolder._Ponta1FocusChange;
+                    viewHolder._Ponta2.FocusChange -= viewHolder._Ponta2FocusChange;
+                    viewHolder._Ponta3.FocusChange -= viewHolder._Ponta3FocusChange;
+                    viewHolder._Ponta4.FocusChange -= viewHolder._Ponta4FocusChange;
+                    viewHolder._Ponta1.OnKeyImeBack -= viewHolder._Ponta1OnKeyImeBack;
+                    viewHolder._Ponta2.OnKeyImeBack -= viewHolder._Ponta2OnKeyImeBack;
+                    viewHolder._Ponta3.OnKeyImeBack -= viewHolder._Ponta3OnKeyImeBack;
+                    viewHolder._Ponta4.OnKeyImeBack -= viewHolder._Ponta4OnKeyImeBack;
+                    viewHolder._ButtonPulldown.Click -= viewHolder._ButtonPulldownClick;
+                    viewHolder._ZipCode.TextChanged -= viewHolder._ZipCodeTextChanged;
+                    viewHolder._ZipCode.EditorAction -= viewHolder._ZipCodeEditorAction;
+                    viewHolder._ZipCode.FocusChange -= viewHolder._ZipCodeFocusChange;
+                    viewHolder._ZipCode.OnKeyImeBack -= viewHolder._ZipCodeOnKeyImeBack;
+                    viewHolder._ButtonZipcode.Click -= viewHolder._ButtonZipcodeClick;
+                    viewHolder._ButtonCalender.Click -= viewHolder._ButtonCalenderClick;
 
                     // Each case turns on only the layouts it needs; none turns the others off, so
                     // a recycled holder can still show a layout set visible by an earlier bind of
@@ -88,10 +130,8 @@ namespace FenlaRex.Android.Pages
                                     viewHolder._Value.ImeOptions = global::Android.Views.InputMethods.ImeAction.Go;
                                 }
                                 
-                                // The check reads the label's current text, not
-                                // item.InputDescription, so a holder whose label is still empty
-                                // hides it and never receives the item's description.
-                                if (string.IsNullOrEmpty(viewHolder._InputDescription.Text))
+                                // An item without an input description hides the label.
+                                if (string.IsNullOrEmpty(item.InputDescription))
                                     viewHolder._InputDescription.Visibility = ViewStates.Gone;
                                 else
                                     viewHolder._InputDescription.Text = item.InputDescription;
@@ -112,12 +152,13 @@ namespace FenlaRex.Android.Pages
                                     viewHolder._Value.InputType = global::Android.Text.InputTypes.ClassNumber | global::Android.Text.InputTypes.NumberVariationPassword;
                                 }
                                 // The stored value is written back before any handler is attached
-                                // on this bind, so setting it here fires only handlers left from
-                                // earlier binds of this holder.
+                                // on this bind, and the earlier binds' handlers are removed above,
+                                // so setting it here fires none.
                                 viewHolder._Value.Text = f010Activity.viewModel.GetValueOfField(item.Id);
 
                                 // These three ids start read-only; ShowPopupGroup opens them when
-                                // "other" is picked in the same step.
+                                // "other" is picked in the same step. Every other field is open.
+                                viewHolder._Value.Enabled = true;
                                 if (item.Id.Equals("other_career", StringComparison.OrdinalIgnoreCase) ||
                                     item.Id.Equals("other_citizenship", StringComparison.OrdinalIgnoreCase) ||
                                     item.Id.Equals("other_status_of_residence", StringComparison.OrdinalIgnoreCase))
@@ -138,15 +179,14 @@ namespace FenlaRex.Android.Pages
                                     viewHolder._Value.RequestFocus();
                                 }
 
-                                // Handlers are added with += on every bind, so a recycled holder
-                                // collects one more copy of each handler per bind, and older
-                                // copies still carry the item and position of the earlier bind.
-                                viewHolder._Value.TextChanged += (sender, args) =>
+                                // Each handler is kept in the holder, so the next bind removes it
+                                // before adding its own for the item and position it binds.
+                                viewHolder._Value.TextChanged += viewHolder._ValueTextChanged = (sender, args) =>
                                 {
                                     f010Activity.viewModel.InputValue(item.Id, viewHolder._Value.Text);
                                 };
 
-                                viewHolder._Value.EditorAction += (sender, e) =>
+                                viewHolder._Value.EditorAction += viewHolder._ValueEditorAction = (sender, e) =>
                                 {
                                     if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Go)
                                     {
@@ -157,23 +197,23 @@ namespace FenlaRex.Android.Pages
                                         // Three Parent steps are taken to reach the RecyclerView;
                                         // a change in the row layout's nesting breaks this. The
                                         // row at position + 1 is null when it is off screen, and
-                                        // the dynamic call then throws.
+                                        // then focus stays where it is.
                                         dynamic nextVal =
                                             (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
                                             .FindViewHolderForAdapterPosition(position + 1);
-                                        nextVal._Value.RequestFocus();
+                                        nextVal?._Value.RequestFocus();
                                     }
                                 };
                                 // Closing the keyboard with Back validates the whole step, just as
                                 // Go on the last field does.
-                                viewHolder._Value.OnKeyImeBack += (sender, e) =>
+                                viewHolder._Value.OnKeyImeBack += viewHolder._ValueOnKeyImeBack = (sender, e) =>
                                 {
                                     f010Activity.ValidateData(_Index);
                                 };
                                 // Runs on both gaining and losing focus. Empty text is skipped by
                                 // validateTextFieldData, and any exception is swallowed so a
                                 // failed check never crashes the screen.
-                                viewHolder._Value.FocusChange += delegate (object sender, View.FocusChangeEventArgs e) {
+                                viewHolder._Value.FocusChange += viewHolder._ValueFocusChange = delegate (object sender, View.FocusChangeEventArgs e) {
                                     try
                                     {
                                         var previousVal = (sender as EditText);
@@ -204,7 +244,7 @@ namespace FenlaRex.Android.Pages
 
                                 viewHolder._Title.Text = item.Title;
                                 viewHolder._TitleDescription.Text = item.TitleDescription;
-                                if (string.IsNullOrEmpty(viewHolder._InputDescription.Text))
+                                if (string.IsNullOrEmpty(item.InputDescription))
                                     viewHolder._InputDescription.Visibility = ViewStates.Gone;
                                 else
                                     viewHolder._InputDescription.Text = item.InputDescription;
@@ -237,74 +277,70 @@ namespace FenlaRex.Android.Pages
                                 viewHolder._Value.Text = viewHolder._Set1.Text + viewHolder._Set2.Text + viewHolder._Set3.Text;
                                 f010Activity.viewModel.InputValue(item.Id, viewHolder._Value.Text);
 
-                                // These handlers store _Value, which is not rebuilt as the boxes
-                                // change, so typing in a box stores the last joined value, not the
-                                // new text.
-                                viewHolder._Set1.TextChanged += (sender, args) =>
+                                // Typing in a box stores the three boxes' text joined.
+                                viewHolder._Set1.TextChanged += viewHolder._Set1TextChanged = (sender, args) =>
                                 {
-                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Value.Text);
+                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Set1.Text + viewHolder._Set2.Text + viewHolder._Set3.Text);
                                 };
 
-                                viewHolder._Set2.TextChanged += (sender, args) =>
+                                viewHolder._Set2.TextChanged += viewHolder._Set2TextChanged = (sender, args) =>
                                 {
-                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Value.Text);
+                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Set1.Text + viewHolder._Set2.Text + viewHolder._Set3.Text);
                                 };
 
-                                viewHolder._Set3.TextChanged += (sender, args) =>
+                                viewHolder._Set3.TextChanged += viewHolder._Set3TextChanged = (sender, args) =>
                                 {
-                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Value.Text);
+                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Set1.Text + viewHolder._Set2.Text + viewHolder._Set3.Text);
                                 };
 
-                                viewHolder._Set1.EditorAction += (sender, e) =>
+                                viewHolder._Set1.EditorAction += viewHolder._Set1EditorAction = (sender, e) =>
                                 {
                                     if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
                                     {
                                         dynamic nextVal =
                                             (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
                                             .FindViewHolderForAdapterPosition(position + 1);
-                                        nextVal._Value.RequestFocus();
+                                        nextVal?._Value.RequestFocus();
                                     }
                                 };
-                                viewHolder._Set2.EditorAction += (sender, e) =>
+                                viewHolder._Set2.EditorAction += viewHolder._Set2EditorAction = (sender, e) =>
                                 {
                                     if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
                                     {
                                         dynamic nextVal =
                                             (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
                                             .FindViewHolderForAdapterPosition(position + 1);
-                                        nextVal._Value.RequestFocus();
+                                        nextVal?._Value.RequestFocus();
                                     }
                                 };
-                                viewHolder._Set3.EditorAction += (sender, e) =>
+                                viewHolder._Set3.EditorAction += viewHolder._Set3EditorAction = (sender, e) =>
                                 {
                                     if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
                                     {
                                         dynamic nextVal =
                                             (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
                                             .FindViewHolderForAdapterPosition(position + 1);
-                                        nextVal._Value.RequestFocus();
+                                        nextVal?._Value.RequestFocus();
                                     }
                                 };
-                                // The sender's RecyclerView is found two Parent steps up, and the
-                                // row at position - 1 is checked, not this one. When that row is
-                                // not laid out, only the result view is hidden.
-                                viewHolder._Set1.FocusChange +=
+                                // The sender's RecyclerView is found three Parent steps up, and
+                                // this row is checked. When it is not laid out, only the result
+                                // view is hidden.
+                                viewHolder._Set1.FocusChange += viewHolder._Set1FocusChange =
                                     delegate (object sender, View.FocusChangeEventArgs e)
                                     {
                                         try
                                         {
                                             dynamic previousVal =
-                                                (object)(((sender as EditText).Parent.Parent) as RecyclerView)
-                                                .FindViewHolderForAdapterPosition((position - 1));
+                                                (object)(((sender as EditText).Parent.Parent.Parent) as RecyclerView)
+                                                .FindViewHolderForAdapterPosition(position);
                                             if (previousVal != null)
                                             {
-                                                // A joined value is valid only on a holder that has
-                                                // _Set1 to _Set3; any other holder throws here on
-                                                // the dynamic call, and the catch swallows it.
+                                                // The three boxes are joined into _Value.
                                                 previousVal._Value.Text = previousVal._Set1.Text +
                                                                           previousVal._Set2.Text + previousVal._Set3.Text;
                                                 // The check runs under this item's id with the
-                                                // previous row's joined text.
+                                                // joined text.
                                                 validateTextFieldData(item.Id, previousVal._Value.Text);
                                             }
                                             else
@@ -314,14 +350,14 @@ namespace FenlaRex.Android.Pages
                                         }
                                         catch (System.Exception ex) { }
                                     };
-                                viewHolder._Set2.FocusChange +=
+                                viewHolder._Set2.FocusChange += viewHolder._Set2FocusChange =
                                     delegate (object sender, View.FocusChangeEventArgs e)
                                     {
                                         try
                                         {
                                             dynamic previousVal =
-                                                (object)(((sender as EditText).Parent.Parent) as RecyclerView)
-                                                .FindViewHolderForAdapterPosition((position - 1));
+                                                (object)(((sender as EditText).Parent.Parent.Parent) as RecyclerView)
+                                                .FindViewHolderForAdapterPosition(position);
                                             if (previousVal != null)
                                             {
                                                 previousVal._Value.Text = previousVal._Set1.Text +
@@ -335,14 +371,14 @@ namespace FenlaRex.Android.Pages
                                         }
                                         catch (System.Exception ex) { }
                                     };
-                                viewHolder._Set3.FocusChange +=
+                                viewHolder._Set3.FocusChange += viewHolder._Set3FocusChange =
                                     delegate (object sender, View.FocusChangeEventArgs e)
                                     {
                                         try
                                         {
                                             dynamic previousVal =
-                                                (object)(((sender as EditText).Parent.Parent) as RecyclerView)
-                                                .FindViewHolderForAdapterPosition((position - 1));
+                                                (object)(((sender as EditText).Parent.Parent.Parent) as RecyclerView)
+                                                .FindViewHolderForAdapterPosition(position);
                                             if (previousVal != null)
                                             {
                                                 previousVal._Value.Text = previousVal._Set1.Text +
@@ -357,15 +393,15 @@ namespace FenlaRex.Android.Pages
                                         catch (System.Exception ex) { }
                                     };
 
-                                viewHolder._Set1.OnKeyImeBack += (sender, e) =>
+                                viewHolder._Set1.OnKeyImeBack += viewHolder._Set1OnKeyImeBack = (sender, e) =>
                                 {
                                     f010Activity.ValidateData(_Index);
                                 };
-                                viewHolder._Set2.OnKeyImeBack += (sender, e) =>
+                                viewHolder._Set2.OnKeyImeBack += viewHolder._Set2OnKeyImeBack = (sender, e) =>
                                 {
                                     f010Activity.ValidateData(_Index);
                                 };
-                                viewHolder._Set3.OnKeyImeBack += (sender, e) =>
+                                viewHolder._Set3.OnKeyImeBack += viewHolder._Set3OnKeyImeBack = (sender, e) =>
                                 {
                                     f010Activity.ValidateData(_Index);
                                 };
@@ -388,7 +424,7 @@ namespace FenlaRex.Android.Pages
                                 ApplicationInformation.instance().isPontaIdAndRecieptionKey = true;
                                 ApplicationInformation.instance().convertClipBoardText();
 
-                                if (string.IsNullOrEmpty(viewHolder._InputDescription.Text))
+                                if (string.IsNullOrEmpty(item.InputDescription))
                                     viewHolder._InputDescription.Visibility = ViewStates.Gone;
                                 else
                                     viewHolder._InputDescription.Text = item.InputDescription;
@@ -409,7 +445,7 @@ namespace FenlaRex.Android.Pages
                                 {
                                     viewHolder._LinkButton.Visibility = ViewStates.Visible;
                                     viewHolder._LinkButton.Text = inputItem.HelpLink.Text;
-                                    viewHolder._LinkButton.Click += delegate (object sender, EventArgs e)
+                                    viewHolder._LinkButton.Click += viewHolder._LinkButtonClick = delegate (object sender, EventArgs e)
                                     {
                                         f010Activity.ViewPdf(inputItem.HelpLink.Url);
                                     };
@@ -426,82 +462,80 @@ namespace FenlaRex.Android.Pages
                                 f010Activity.viewModel.ClientInfoDic.ContainsKey(item.Id) ? f010Activity.viewModel.ClientInfoDic[item.Id] : "";
 
                                 // Each box is read from its own key, the item id plus "_set1" to
-                                // "_set3".
+                                // "_set4".
                                 viewHolder._Ponta1.Text = f010Activity.viewModel.ClientInfoDic.ContainsKey(item.Id + "_set1") ? f010Activity.viewModel.ClientInfoDic[item.Id + "_set1"] : "";
                                 viewHolder._Ponta2.Text = f010Activity.viewModel.ClientInfoDic.ContainsKey(item.Id + "_set2") ? f010Activity.viewModel.ClientInfoDic[item.Id + "_set2"] : "";
                                 viewHolder._Ponta3.Text = f010Activity.viewModel.ClientInfoDic.ContainsKey(item.Id + "_set3") ? f010Activity.viewModel.ClientInfoDic[item.Id + "_set3"] : "";
-                                // The fourth box reads the "_set3" key, the same key as the third
-                                // box, so both boxes show the same text.
-                                viewHolder._Ponta4.Text = f010Activity.viewModel.ClientInfoDic.ContainsKey(item.Id + "_set3") ? f010Activity.viewModel.ClientInfoDic[item.Id + "_set3"] : "";
+                                viewHolder._Ponta4.Text = f010Activity.viewModel.ClientInfoDic.ContainsKey(item.Id + "_set4") ? f010Activity.viewModel.ClientInfoDic[item.Id + "_set4"] : "";
                                 
                                 // The whole-field value is stored as loaded under the item id; the
                                 // boxes themselves are not joined into it.
                                 f010Activity.viewModel.InputValue(item.Id, viewHolder._Value.Text);
 
-                                viewHolder._Ponta1.TextChanged += (sender, args) =>
+                                viewHolder._Ponta1.TextChanged += viewHolder._Ponta1TextChanged = (sender, args) =>
                                 {
-                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Value.Text);
+                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Ponta1.Text + viewHolder._Ponta2.Text + viewHolder._Ponta3.Text + viewHolder._Ponta4.Text);
                                 };
 
-                                viewHolder._Ponta2.TextChanged += (sender, args) =>
+                                viewHolder._Ponta2.TextChanged += viewHolder._Ponta2TextChanged = (sender, args) =>
                                 {
-                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Value.Text);
+                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Ponta1.Text + viewHolder._Ponta2.Text + viewHolder._Ponta3.Text + viewHolder._Ponta4.Text);
                                 };
 
-                                viewHolder._Ponta3.TextChanged += (sender, args) =>
+                                viewHolder._Ponta3.TextChanged += viewHolder._Ponta3TextChanged = (sender, args) =>
                                 {
-                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Value.Text);
+                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Ponta1.Text + viewHolder._Ponta2.Text + viewHolder._Ponta3.Text + viewHolder._Ponta4.Text);
                                 };
 
-                                viewHolder._Ponta4.TextChanged += (sender, args) =>
+                                viewHolder._Ponta4.TextChanged += viewHolder._Ponta4TextChanged = (sender, args) =>
                                 {
-                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Value.Text);
+                                    f010Activity.viewModel.InputValue(item.Id, viewHolder._Ponta1.Text + viewHolder._Ponta2.Text + viewHolder._Ponta3.Text + viewHolder._Ponta4.Text);
                                 };
 
-                                viewHolder._Ponta1.EditorAction += (sender, e) =>
+                                viewHolder._Ponta1.EditorAction += viewHolder._Ponta1EditorAction = (sender, e) =>
                                 {
                                     if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
                                     {
                                         dynamic nextVal =
                                             (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
                                             .FindViewHolderForAdapterPosition(position + 1);
-                                        nextVal._Value.RequestFocus();
+                                        nextVal?._Value.RequestFocus();
                                     }
                                 };
-                                viewHolder._Ponta2.EditorAction += (sender, e) =>
+                                viewHolder._Ponta2.EditorAction += viewHolder._Ponta2EditorAction = (sender, e) =>
                                 {
                                     if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
                                     {
                                         dynamic nextVal =
                                             (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
                                             .FindViewHolderForAdapterPosition(position + 1);
-                                        nextVal._Value.RequestFocus();
+                                        nextVal?._Value.RequestFocus();
                                     }
                                 };
-                                viewHolder._Ponta3.EditorAction += (sender, e) =>
+                                viewHolder._Ponta3.EditorAction += viewHolder._Ponta3EditorAction = (sender, e) =>
                                 {
                                     if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
                                     {
                                         dynamic nextVal =
                                             (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
                                             .FindViewHolderForAdapterPosition(position + 1);
-                                        nextVal._Value.RequestFocus();
+                                        nextVal?._Value.RequestFocus();
                                     }
                                 };
-                                viewHolder._Ponta4.EditorAction += (sender, e) =>
+                                viewHolder._Ponta4.EditorAction += viewHolder._Ponta4EditorAction = (sender, e) =>
                                 {
                                     if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
                                     {
                                         dynamic nextVal =
                                             (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
                                             .FindViewHolderForAdapterPosition(position + 1);
-                                        nextVal._Value.RequestFocus();
+                                        nextVal?._Value.RequestFocus();
                                     }
                                 };
                                 // Each box is checked on its own text under the same item id, so
                                 // only the box that last had focus decides the stored value and
                                 // the shown error.
-                                viewHolder._Ponta1.FocusChange +=
+                                viewHolder._Ponta1.FocusChange += viewHolder._Ponta1FocusChange =
                                     delegate (object sender, View.FocusChangeEventArgs e)
                                     {
                                         try
@@ -519,7 +553,7 @@ namespace FenlaRex.Android.Pages
                                         }
                                         catch (System.Exception ex) { }
                                     };
-                                viewHolder._Ponta2.FocusChange +=
+                                viewHolder._Ponta2.FocusChange += viewHolder._Ponta2FocusChange =
                                     delegate (object sender, View.FocusChangeEventArgs e)
                                     {
                                         try
@@ -537,7 +571,7 @@ namespace FenlaRex.Android.Pages
                                         }
                                         catch (System.Exception ex) { }
                                     };
-                                viewHolder._Ponta3.FocusChange +=
+                                viewHolder._Ponta3.FocusChange += viewHolder._Ponta3FocusChange =
                                     delegate (object sender, View.FocusChangeEventArgs e)
                                     {
                                         try
@@ -555,7 +589,7 @@ namespace FenlaRex.Android.Pages
                                         }
                                         catch (System.Exception ex) { }
                                     };
-                                viewHolder._Ponta4.FocusChange +=
+                                viewHolder._Ponta4.FocusChange += viewHolder._Ponta4FocusChange =
                                     delegate (object sender, View.FocusChangeEventArgs e)
                                     {
                                         try
@@ -574,19 +608,19 @@ namespace FenlaRex.Android.Pages
                                         catch (System.Exception ex) { }
                                     };
 
-                                viewHolder._Ponta1.OnKeyImeBack += (sender, e) =>
+                                viewHolder._Ponta1.OnKeyImeBack += viewHolder._Ponta1OnKeyImeBack = (sender, e) =>
                                 {
                                     f010Activity.ValidateData(_Index);
                                 };
-                                viewHolder._Ponta2.OnKeyImeBack += (sender, e) =>
+                                viewHolder._Ponta2.OnKeyImeBack += viewHolder._Ponta2OnKeyImeBack = (sender, e) =>
                                 {
                                     f010Activity.ValidateData(_Index);
                                 };
-                                viewHolder._Ponta3.OnKeyImeBack += (sender, e) =>
+                                viewHolder._Ponta3.OnKeyImeBack += viewHolder._Ponta3OnKeyImeBack = (sender, e) =>
                                 {
                                     f010Activity.ValidateData(_Index);
                                 };
-                                viewHolder._Ponta4.OnKeyImeBack += (sender, e) =>
+                                viewHolder._Ponta4.OnKeyImeBack += viewHolder._Ponta4OnKeyImeBack = (sender, e) =>
                                 {
                                     f010Activity.ValidateData(_Index);
                                 };
@@ -646,7 +680,7 @@ namespace FenlaRex.Android.Pages
                                     viewHolder._ButtonPulldown.SetTextColor(Colors.GrayTextColor);
                                 }
 
-                                viewHolder._ButtonPulldown.Click += delegate
+                                viewHolder._ButtonPulldown.Click += viewHolder._ButtonPulldownClick = delegate
                                 {
                                     f010Activity.ShowPopupGroup(item);
                                 };
@@ -681,10 +715,11 @@ namespace FenlaRex.Android.Pages
                                 viewHolder._LayoutGender.Visibility = ViewStates.Visible;
                                 var radiobuttonList = (viewHolder._LayoutGender.FindViewById<RecyclerView>(Resource.Id.radiobuttonList) as RecyclerView);
                                 // Radio choices are laid out two per row with 16 spacing and no
-                                // edge spacing. AddItemDecoration is called on every bind, so a
-                                // recycled holder adds one more decoration each time.
+                                // edge spacing. The decoration is added once, on the holder's first
+                                // bind.
                                 radiobuttonList.SetLayoutManager(new GridLayoutManager(f010Activity, 2));
-                                radiobuttonList.AddItemDecoration(new GridSpacingItemDecoration(2, 16, false));
+                                if (radiobuttonList.ItemDecorationCount == 0)
+                                    radiobuttonList.AddItemDecoration(new GridSpacingItemDecoration(2, 16, false));
 
                                 var radioList = new List<F010ViewModel.RadioData>();
                                 int radio_index = 0;
@@ -713,7 +748,7 @@ namespace FenlaRex.Android.Pages
                                 // must always carry a help link.
                                 viewHolder._LinkButton.Visibility = ViewStates.Visible;
                                 viewHolder._LinkButton.Text = inputItem.HelpLink.Text;
-                                viewHolder._LinkButton.Click += delegate (object sender, EventArgs e)
+                                viewHolder._LinkButton.Click += viewHolder._LinkButtonClick = delegate (object sender, EventArgs e)
                                 {
                                     f010Activity.ViewPdf(inputItem.HelpLink.Url);
                                 };
@@ -731,12 +766,12 @@ namespace FenlaRex.Android.Pages
                                 // attached, so loading it does not fire this bind's handler.
                                 viewHolder._ZipCode.Text = f010Activity.viewModel.ClientInfoDic.ContainsKey(item.Id) ? f010Activity.viewModel.ClientInfoDic[item.Id] : "";
 
-                                viewHolder._ZipCode.TextChanged += (sender, args) =>
+                                viewHolder._ZipCode.TextChanged += viewHolder._ZipCodeTextChanged = (sender, args) =>
                                 {
                                     f010Activity.viewModel.InputValue(item.Id, viewHolder._ZipCode.Text);
                                 };
 
-                                viewHolder._ZipCode.EditorAction += (sender, e) =>
+                                viewHolder._ZipCode.EditorAction += viewHolder._ZipCodeEditorAction = (sender, e) =>
                                 {
                                     if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Go)
                                     {
@@ -744,7 +779,7 @@ namespace FenlaRex.Android.Pages
                                     }
                                 };
 
-                                viewHolder._ZipCode.FocusChange +=
+                                viewHolder._ZipCode.FocusChange += viewHolder._ZipCodeFocusChange =
                                     delegate (object sender, View.FocusChangeEventArgs e)
                                     {
                                         try
@@ -769,7 +804,7 @@ namespace FenlaRex.Android.Pages
                                         catch (System.Exception ex) { }
                                     };
 
-                                viewHolder._ZipCode.OnKeyImeBack += (sender, e) =>
+                                viewHolder._ZipCode.OnKeyImeBack += viewHolder._ZipCodeOnKeyImeBack = (sender, e) =>
                                 {
                                     f010Activity.ValidateData(_Index);
                                 };
@@ -777,7 +812,7 @@ namespace FenlaRex.Android.Pages
                                 // enables it.
                                 viewHolder._ButtonZipcode.Enabled = false;
                                 viewHolder._ButtonZipcode.Text = "検索";
-                                viewHolder._ButtonZipcode.Click += async (sender, arg) =>
+                                viewHolder._ButtonZipcode.Click += viewHolder._ButtonZipcodeClick = async (sender, arg) =>
                                 {
 
                                     // Reaches the outer RecyclerView through six Parent steps to
@@ -886,7 +921,7 @@ namespace FenlaRex.Android.Pages
                                     viewHolder._ButtonCalender.SetTextColor(Colors.GrayTextColor);
                                 }
 
-                                viewHolder._ButtonCalender.Click += delegate
+                                viewHolder._ButtonCalender.Click += viewHolder._ButtonCalenderClick = delegate
                                 {
                                     f010Activity.ShowDatePickerPopupGroup(item);
                                 };

@@ -283,6 +283,12 @@ namespace FenlaRex.Android.Pages
 
                 public TextView _Error;
 
+                // The handlers of the latest bind, so that the next bind can remove them.
+                public EventHandler<TextChangedEventArgs> _ValueTextChanged, _Set1TextChanged, _Set2TextChanged, _Set3TextChanged, _Ponta1TextChanged, _Ponta2TextChanged, _Ponta3TextChanged, _Ponta4TextChanged, _ZipCodeTextChanged;
+                public EventHandler<TextView.EditorActionEventArgs> _ValueEditorAction, _Set1EditorAction, _Set2EditorAction, _Set3EditorAction, _Ponta1EditorAction, _Ponta2EditorAction, _Ponta3EditorAction, _Ponta4EditorAction, _ZipCodeEditorAction;
+                public EventHandler<View.FocusChangeEventArgs> _ValueFocusChange, _Set1FocusChange, _Set2FocusChange, _Set3FocusChange, _Ponta1FocusChange, _Ponta2FocusChange, _Ponta3FocusChange, _Ponta4FocusChange, _ZipCodeFocusChange;
+                public EventHandler _ValueOnKeyImeBack, _Set1OnKeyImeBack, _Set2OnKeyImeBack, _Set3OnKeyImeBack, _Ponta1OnKeyImeBack, _Ponta2OnKeyImeBack, _Ponta3OnKeyImeBack, _Ponta4OnKeyImeBack, _ZipCodeOnKeyImeBack, _LinkButtonClick, _ButtonPulldownClick, _ButtonZipcodeClick, _ButtonCalenderClick;
+
                 public ViewHolderDetail(View itemView) : base(itemView)
                 {
                     _LayoutText = itemView.FindViewById<LinearLayout>(Resource.Id.layout_text);

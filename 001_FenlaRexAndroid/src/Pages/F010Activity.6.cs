@@ -59,6 +59,28 @@ namespace FenlaRex.Android.Pages
 					h._ErrorTitle.TextAlignment = TextAlignment.TextStart;
 					h._Error.TextAlignment = TextAlignment.TextStart;
 
+					// The handlers of this holder's previous bind are removed before any text is set
+					// below, so they neither fire for the new item nor pile up.
+					h._Value.FocusChange -= h._ValueFocusChange;
+					h._Ponta1.TextChanged -= h._Ponta1TextChanged;
+					h._Ponta2.TextChanged -= h._Ponta2TextChanged;
+					h._Ponta3.TextChanged -= h._Ponta3TextChanged;
+					h._Ponta4.TextChanged -= h._Ponta4TextChanged;
+					h._Ponta1.EditorAction -= h._Ponta1EditorAction;
+					h._Ponta2.EditorAction -= h._Ponta2EditorAction;
+					h._Ponta3.EditorAction -= h._Ponta3EditorAction;
+					h._Ponta4.EditorAction -= h._Ponta4EditorAction;
+					h._Ponta1.FocusChange -= h._Ponta1FocusChange;
+					h._Ponta2.FocusChange -= h._Ponta2FocusChange;
+					h._Ponta3.FocusChange -= h._Ponta3FocusChange;
+					h._Ponta4.FocusChange -= h._Ponta4FocusChange;
+					if (h._ZipCode != null)
+					{
+						h._ZipCode.TextChanged -= h._ZipCodeTextChanged;
+						h._ZipCode.EditorAction -= h._ZipCodeEditorAction;
+						h._ZipCode.FocusChange -= h._ZipCodeFocusChange;
+					}
+					h._ButtonZipcode.Click -= h._ButtonZipcodeClick;
 					h._LayoutParent.Visibility = ViewStates.Visible;
 					// The tag stores the window-relative position, not the index into
 					// InputItemList.
@@ -119,10 +141,6 @@ namespace FenlaRex.Android.Pages
 								break;
 							case (int)InputItemPresentationControlCode.CalendarInput:  // calendar input
 								h._LayoutDetailInput.Visibility = ViewStates.Visible;
-								if (IsChecked == true)
-								{
-									f010Activity.ShowCalendar(h);
-								}
 								break;
 							case (int)InputItemPresentationControlCode.AreaInput:  // postal-code result to text, no tap
 								h._LayoutZipResult.Visibility = ViewStates.Visible;
@@ -194,9 +212,9 @@ namespace FenlaRex.Android.Pages
 					else if ((InputItemPresentationControlCode)inputItem.PresentationControls == InputItemPresentationControlCode.PostalCodeInput
 							|| (InputItemPresentationControlCode)inputItem.PresentationControls == InputItemPresentationControlCode.AddrCodeInput)
 					{
-						// The placeholder or empty pulldown text means no prefecture was chosen,
+						// Either placeholder or empty pulldown text means no prefecture was chosen,
 						// so the zip text is cleared to match.
-						if (h._ButtonZipcodePulldown.Text == "-都道府県を選択-" || h._ButtonZipcodePulldown.Text == "")
+						if (h._ButtonZipcodePulldown.Text == "-都道府県を選択-" || h._ButtonZipcodePulldown.Text == "こちらを選択されていましたら選択してください" || h._ButtonZipcodePulldown.Text == "")
 						{
 							h._ZipCode.Text = "";
 							h._ButtonZipcodePulldown.Text = (InputItemPresentationControlCode)inputItem.PresentationControls == InputItemPresentationControlCode.AddrCodeInput ? "こちらを選択されていましたら選択してください" : "-都道府県を選択-";
@@ -243,6 +261,11 @@ namespace FenlaRex.Android.Pages
 						{
 							f010Activity.CreateYmdString(inputItem.InputValue, "/", ref calDay);
 						}
+						// A checked row shows its calendar once the indices and the date above are set.
+						if (IsChecked == true)
+						{
+							f010Activity.ShowCalendar(h);
+						}
 					}
 					else if ((InputItemPresentationControlCode)inputItem.PresentationControls == InputItemPresentationControlCode.VatListDisplay ||
 							(InputItemPresentationControlCode)inputItem.PresentationControls == InputItemPresentationControlCode.CreditCardListDisplay)
@@ -275,7 +298,7 @@ namespace FenlaRex.Android.Pages
 									// id from "0" to "3" naming the part that changed. For
 									// example, parts 1234, 5678, 9012, 345 give
 									// "1234-5678-9012-345".
-									h._Ponta1.TextChanged += (s, e) => {
+									h._Ponta1.TextChanged += h._Ponta1TextChanged = (s, e) => {
 										h._Value.Text = e.Text?.ToString() + "-" + h._Ponta2.Text + "-" + h._Ponta3.Text + "-" + h._Ponta4.Text;
 										f010Activity.viewModel.InputValue(inputItem.Id, h._Value.Text.ToString(),
 										new Dictionary<string, string> { { "emitter", "0" } });
@@ -287,7 +310,7 @@ namespace FenlaRex.Android.Pages
 											f010Activity.DisplayValidateError(true, inputItem.Id);
 										}
 									};
-									h._Ponta2.TextChanged += (s, e) => {
+									h._Ponta2.TextChanged += h._Ponta2TextChanged = (s, e) => {
 										h._Value.Text = h._Ponta1.Text + "-" + e.Text?.ToString() + "-" + h._Ponta3.Text + "-" + h._Ponta4.Text;
 										f010Activity.viewModel.InputValue(inputItem.Id, h._Value.Text.ToString(),
 										new Dictionary<string, string> { { "emitter", "1" } });
@@ -296,7 +319,7 @@ namespace FenlaRex.Android.Pages
 											f010Activity.DisplayValidateError(true, inputItem.Id);
 										}
 									};
-									h._Ponta3.TextChanged += (s, e) => {
+									h._Ponta3.TextChanged += h._Ponta3TextChanged = (s, e) => {
 										h._Value.Text = h._Ponta1.Text + "-" + h._Ponta2.Text + "-" + e.Text?.ToString() + "-" + h._Ponta4.Text;
 										f010Activity.viewModel.InputValue(inputItem.Id, h._Value.Text.ToString(),
 										new Dictionary<string, string> { { "emitter", "2" } });
@@ -305,7 +328,7 @@ namespace FenlaRex.Android.Pages
 											f010Activity.DisplayValidateError(true, inputItem.Id);
 										}
 									};
-									h._Ponta4.TextChanged += (s, e) => {
+									h._Ponta4.TextChanged += h._Ponta4TextChanged = (s, e) => {
 										h._Value.Text = h._Ponta1.Text + "-" + h._Ponta2.Text + "-" + h._Ponta3.Text + "-" + e.Text?.ToString();
 										f010Activity.viewModel.InputValue(inputItem.Id, h._Value.Text.ToString(),
 										new Dictionary<string, string> { { "emitter", "3" } });
@@ -317,10 +340,10 @@ namespace FenlaRex.Android.Pages
 
 									// Each part passes its own emitter index to the editor-action
 									// handler.
-									h._Ponta1.EditorAction += (s, e) => EditOrAction(e, inputItem, h, new Dictionary<string, string> { { "emitter", "0" } });
-									h._Ponta2.EditorAction += (s, e) => EditOrAction(e, inputItem, h, new Dictionary<string, string> { { "emitter", "1" } });
-									h._Ponta3.EditorAction += (s, e) => EditOrAction(e, inputItem, h, new Dictionary<string, string> { { "emitter", "2" } });
-									h._Ponta4.EditorAction += (s, e) => EditOrAction(e, inputItem, h, new Dictionary<string, string> { { "emitter", "3" } });
+									h._Ponta1.EditorAction += h._Ponta1EditorAction = (s, e) => EditOrAction(e, inputItem, h, new Dictionary<string, string> { { "emitter", "0" } });
+									h._Ponta2.EditorAction += h._Ponta2EditorAction = (s, e) => EditOrAction(e, inputItem, h, new Dictionary<string, string> { { "emitter", "1" } });
+									h._Ponta3.EditorAction += h._Ponta3EditorAction = (s, e) => EditOrAction(e, inputItem, h, new Dictionary<string, string> { { "emitter", "2" } });
+									h._Ponta4.EditorAction += h._Ponta4EditorAction = (s, e) => EditOrAction(e, inputItem, h, new Dictionary<string, string> { { "emitter", "3" } });
 								}
 							}
 							else
@@ -331,9 +354,9 @@ namespace FenlaRex.Android.Pages
 								}
 								else
 								{
-									// Password
-									et.InputType = global::Android.Text.InputTypes.TextVariationPassword;
-									et.TransformationMethod = new global::Android.Text.Method.PasswordTransformationMethod();
+									// Text, shown as typed
+									et.InputType = global::Android.Text.InputTypes.ClassText;
+									et.TransformationMethod = null;
 								}
 							}
 							if (inputItem.SingleLine)
@@ -376,13 +399,13 @@ namespace FenlaRex.Android.Pages
 					f010Activity.CheckTextFocusLoss(true, inputItem.Id);
 					if (h._Value is EditText et2)
 					{
-						et2.FocusChange += (s, e) => FocusChangeAction(e, h);
+						et2.FocusChange += h._ValueFocusChange = (s, e) => FocusChangeAction(e, h);
 						if (inputItem.Ponta)
 						{
 							#region Pontaカード番号
 							if ((InputItemInputDataTypeCode)inputItem.InputDataTypeCode == InputItemInputDataTypeCode.NumericString)
 							{
-								h._Ponta1.FocusChange += (s, e) =>
+								h._Ponta1.FocusChange += h._Ponta1FocusChange = (s, e) =>
 								{
 									FocusChangeAction(e, h);
 									if (!e.HasFocus)
@@ -455,7 +478,7 @@ namespace FenlaRex.Android.Pages
 										return;
 									}
 								};
-								h._Ponta2.FocusChange += (s, e) =>
+								h._Ponta2.FocusChange += h._Ponta2FocusChange = (s, e) =>
 								{
 									FocusChangeAction(e, h);
 									if (!e.HasFocus)
@@ -509,7 +532,7 @@ namespace FenlaRex.Android.Pages
 										return;
 									}
 								};
-								h._Ponta3.FocusChange += (s, e) =>
+								h._Ponta3.FocusChange += h._Ponta3FocusChange = (s, e) =>
 								{
 									FocusChangeAction(e, h);
 									if (!e.HasFocus)
@@ -563,7 +586,7 @@ namespace FenlaRex.Android.Pages
 										}
 									}
 								};
-								h._Ponta4.FocusChange += (s, e) =>
+								h._Ponta4.FocusChange += h._Ponta4FocusChange = (s, e) =>
 								{
 									FocusChangeAction(e, h);
 									if (!e.HasFocus)
@@ -636,7 +659,7 @@ namespace FenlaRex.Android.Pages
 						// Every keystroke stores the zip value. The search button is enabled only
 						// when the length is within MinLength..MaxLength and no saved error exists
 						// for the item. An empty value counts as checked when skipping is allowed.
-						h._ZipCode.TextChanged += (s, e) =>
+						h._ZipCode.TextChanged += h._ZipCodeTextChanged = (s, e) =>
 						{
 							f010Activity.viewModel.InputValue(inputItem.Id, h._ZipCode.Text);
 							if (!f010Activity._SavedErrorArgs.ErrorDic.ContainsKey(inputItem.Id))
@@ -668,7 +691,7 @@ namespace FenlaRex.Android.Pages
 								f010Activity._Dict[$"f010id_{inputItem.Id}_"]._CheckIcon.Checked = false;
 							}
 						};
-						h._ZipCode.EditorAction += (s, e) =>
+						h._ZipCode.EditorAction += h._ZipCodeEditorAction = (s, e) =>
 						{
 							if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Done)
 							{
@@ -702,7 +725,7 @@ namespace FenlaRex.Android.Pages
 							// focus or closing the keyboard) still runs.
 							e.Handled = false;
 						};
-						h._ZipCode.FocusChange += (s, e) =>
+						h._ZipCode.FocusChange += h._ZipCodeFocusChange = (s, e) =>
 						{
 							if (!e.HasFocus)
 							{
@@ -720,10 +743,9 @@ namespace FenlaRex.Android.Pages
 							}
 						};
 					}
-					// For items other than card numbers, a valid item opens the calendar. The
-					// second check uses the holder's stored index, which calendar rows set during
-					// bind.
-					h._ButtonZipcode.Click += (s, e) =>
+					// For items other than card numbers, a valid item starts the postal-code
+					// search.
+					h._ButtonZipcode.Click += h._ButtonZipcodeClick = (s, e) =>
 					{
 						//入力チェック
 						if (f010Activity.InputItemIsValidInVM(_Index))
@@ -735,12 +757,12 @@ namespace FenlaRex.Android.Pages
 							else
 							{
 								h._CheckIcon.Checked = true;
-								if (!f010Activity.InputItemIsValidInVM(h._Index))
+								if (!f010Activity.InputItemIsValidInVM(_Index))
 								{
 									return;
 								}
-								// Show calendar
-								f010Activity.ShowCalendar(h);
+								// Search the address
+								f010Activity.viewModel.ReadAddressFromPostCode(inputItem.Id, OnZipCodeApiInvocationStart, OnZipCodeApiMultipleAddressReturned, OnZipCodeApiInvocationFinished);
 							}
 						}
 						else
@@ -750,17 +772,15 @@ namespace FenlaRex.Android.Pages
 							f010Activity._Dict[$"f010id_{inputItem.Id}_"]._CheckIcon.Checked = false;
 						}
 					};
-					// A datetime-typed value outside the calendar presentation is stored without
-					// touching the check icon; every other case marks the row checked and stores
-					// the displayed text.
+					// The check icon keeps the state set above. A postal-code row stores the zip
+					// text it shows; every other row stores the displayed value text.
 					if (h._Value.InputType == global::Android.Text.InputTypes.ClassDatetime && inputItem.PresentationControls != (int)InputItemPresentationControlCode.CalendarInput)
 					{
 						f010Activity.viewModel.InputValue(inputItem.Id, h._Value.Text);
 					}
 					else
 					{
-						h._CheckIcon.Checked = true;
-						f010Activity.viewModel.InputValue(inputItem.Id, h._Value.Text);
+						f010Activity.viewModel.InputValue(inputItem.Id, h._ZipCode != null && ((InputItemPresentationControlCode)inputItem.PresentationControls == InputItemPresentationControlCode.PostalCodeInput || (InputItemPresentationControlCode)inputItem.PresentationControls == InputItemPresentationControlCode.AddrCodeInput) ? h._ZipCode.Text : h._Value.Text);
 					}
 					// Child layouts show only while IsChecked is true; a null value hides them.
 					h._LayoutChildren.Visibility = IsChecked == true ? ViewStates.Visible : ViewStates.Gone;

@@ -28,6 +28,9 @@ namespace FenlaRex.Android.Pages
                 // of the content, not from the current scroll position.
                 scrollView.ScrollTo(0, 0);
                 var vh = recyclerView.FindViewHolderForAdapterPosition(EditingIndex) as RecyclerAdapter.ViewHolder;
+                // The row may not be laid out, or be off screen; then the list stays at the top.
+                if (vh == null)
+                    return;
                 var location = new int[2];
                 vh._LayoutParent.GetLocationOnScreen(location);
                 var description = FindViewById<TextView>(Resource.Id.desctiption);

@@ -105,11 +105,13 @@ namespace FenlaRex.Android.Pages
                     {
                         RecyclerView recyclerView = FindViewById<RecyclerView>(Resource.Id.lvBankList);
                         // FindViewHolderForAdapterPosition returns only holders that are currently
-                        // laid out. A row scrolled out of view yields null here.
+                        // laid out. A row scrolled out of view yields null here, and its radio
+                        // button is left as it is; the row's next bind shows the stored choice.
                         RecyclerAdapter.ViewHolder holder = recyclerView.FindViewHolderForAdapterPosition(this.EditingIndex) as RecyclerAdapter.ViewHolder;
-                        RecyclerView detailList = holder._RecyclerView.FindViewById<RecyclerView>(Resource.Id.radiobuttonList);
-                        RecyclerAdapterRadio.ViewHolder detailHolder = detailList.FindViewHolderForAdapterPosition(this.SelectedIndex) as RecyclerAdapterRadio.ViewHolder;
-                        detailHolder._RadioButton.Checked = false;
+                        RecyclerView detailList = holder?._RecyclerView.FindViewById<RecyclerView>(Resource.Id.radiobuttonList);
+                        RecyclerAdapterRadio.ViewHolder detailHolder = detailList?.FindViewHolderForAdapterPosition(this.SelectedIndex) as RecyclerAdapterRadio.ViewHolder;
+                        if (detailHolder != null)
+                            detailHolder._RadioButton.Checked = false;
                     });
                 }
                 _SelectedIndex = value;

@@ -42,6 +42,8 @@ public class RecyclerView : ViewGroup
 
     public virtual void AddItemDecoration(ItemDecoration decor) => decorations.Add(decor);
 
+    public virtual int ItemDecorationCount => decorations.Count;
+
     public virtual void SetItemAnimator(ItemAnimator? animator) => itemAnimator = animator;
 
     public virtual ViewHolder? FindViewHolderForAdapterPosition(int position)
