@@ -202,6 +202,7 @@ namespace FenlaRex.Android.Pages
                     if (item.Message.Length > 0)
                     {
                         view._TextViewMessage.Text = item.Message;
+                        view._TextViewMessage.Visibility = ViewStates.Visible;
                     }
                     else
                     {
@@ -213,15 +214,18 @@ namespace FenlaRex.Android.Pages
                     view._RecyclerViewAgree.SetAdapter(new RecyclerAdapterAgree(_a, position));
                     // 確認のcheckbox
                     view._CheckBox.Text = "上記内容を確認し、同意します。";
-                    // The box is set from the view model before the handler below is attached, so
-                    // this initial state is not echoed back through InputValue.
+                    // The handler of an earlier bind is removed and the box is set from the view
+                    // model before the handler below is attached, so this initial state is not
+                    // echoed back through InputValue.
+                    view._CheckBox.CheckedChange -= view._CheckedChange;
                     view._CheckBox.Checked = _a._vm.CheckList[item.Id];
-                    view._CheckBox.CheckedChange += (object s, CompoundButton.CheckedChangeEventArgs e) =>
+                    view._CheckedChange = (object s, CompoundButton.CheckedChangeEventArgs e) =>
                     {
                         // Each tick or untick is passed to the view model by item Id, not by row
                         // position; CanNext then decides whether Next is enabled.
                         _a._vm.InputValue(item.Id, e.IsChecked);
                     };
+                    view._CheckBox.CheckedChange += view._CheckedChange;
                 }
             }
 
@@ -238,6 +242,7 @@ namespace FenlaRex.Android.Pages
                 public TextView _TextViewMessage;
                 public RecyclerView _RecyclerViewAgree;
                 public FenlaRex.Android.Views.CheckBox _CheckBox;
+                public EventHandler<CompoundButton.CheckedChangeEventArgs> _CheckedChange;
 
                 public ViewHolder(View itemView) : base(itemView)
                 {
@@ -276,7 +281,8 @@ namespace FenlaRex.Android.Pages
                 var view = holder as ViewHolder;
                 // Labelを作る
                 view._Button.Text = item.Label;
-                view._Button.Click += (s, e) =>
+                view._Button.Click -= view._Click;
+                view._Click = (s, e) =>
                 {
                     if (!_a._IsRunning)
                     {
@@ -285,6 +291,7 @@ namespace FenlaRex.Android.Pages
                     //画面遷移
                     NativeUtility.StartActivityFromUrl(_a, item.Url);
                 };
+                view._Button.Click += view._Click;
             }
 
             //ViewHolderで使われるViewを作成する時、RecyclerView.を使った時作動して onCreateViewHolder
@@ -297,6 +304,7 @@ namespace FenlaRex.Android.Pages
             private class ViewHolder : RecyclerView.ViewHolder
             {
                 public Button _Button;
+                public EventHandler _Click;
 
                 // Layoutのname
                 public ViewHolder(View itemView) : base(itemView)

@@ -226,8 +226,12 @@ namespace FenlaRex.Android.Pages
 						// Looks up the row of the old index, which _SelectedIndex still holds
 						// here, so the radio that was checked before gets unchecked. Radios in
 						// separate rows are not grouped, so nothing else clears them.
+						// A row that is not laid out has no holder and nothing to uncheck.
 						RecyclerAdapterRadio.ViewHolder vh = recycler_radio.FindViewHolderForAdapterPosition(SelectedIndex) as RecyclerAdapterRadio.ViewHolder;
-						vh._RadioButton.Checked = false;
+						if (vh != null)
+						{
+							vh._RadioButton.Checked = false;
+						}
 					}
 
 					var recycler_description = FindViewById<RecyclerView>(Resource.Id.recycler_description);
@@ -473,8 +477,9 @@ namespace FenlaRex.Android.Pages
 					// Fires on both check and uncheck, so SelectedIndex moves to this row even
 					// when it is being unchecked. The view model gets the checked state under
 					// ScreenType plus "_" plus the 1-based position. For example, position 1 gives
-					// the suffix "_2".
-					vh._RadioButton.CheckedChange += (s, e) =>
+					// the suffix "_2". The handler of an earlier bind of this holder is removed first.
+					vh._RadioButton.CheckedChange -= vh._CheckedChange;
+					vh._CheckedChange = (s, e) =>
 					{
 						_a.SelectedIndex = position;
 						_a._vm.InputValue(_a._vm.ScreenType + "_" + (position + 1).ToString(), e.IsChecked);
@@ -491,6 +496,7 @@ namespace FenlaRex.Android.Pages
 							vh._LayoutRadio.SetBackgroundResource(Resource.Drawable.d01x_selectboxb_w_on);
 						}
 					};
+					vh._RadioButton.CheckedChange += vh._CheckedChange;
 
 					// With a single set, the row is checked for the user. The handler is attached
 					// above first, so setting Checked also runs it and selects the description.
@@ -512,6 +518,7 @@ namespace FenlaRex.Android.Pages
 			{
 				public LinearLayout _LayoutRadio;
 				public RadioButton _RadioButton;
+				public EventHandler<CompoundButton.CheckedChangeEventArgs> _CheckedChange;
 
 				public ImageView _ImageView;
 				public ImageView _ImageView1;

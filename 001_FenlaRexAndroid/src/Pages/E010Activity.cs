@@ -294,11 +294,15 @@ namespace FenlaRex.Android.Pages
                 return;
             // Each return to this screen resets the NG counter of the current shooting step.
             ApplicationInformation.instance().GetNowShooting().NGNum = 0;
+            // The camera is still open when the surface outlived the pause, so the preview that
+            // OnPause stopped starts again here. Otherwise SurfaceCreated opens the camera again.
+            if (_Camera != null)
+                startPreview();
        }
 
         /// <summary>
         /// The handler is unhooked and the button disabled while paused. EnableButton restores both
-        /// when the preview starts again.
+        /// when the preview starts again, from OnResume or SurfaceCreated.
         /// </summary>
         protected override void OnPause()
         {
@@ -647,7 +651,7 @@ namespace FenlaRex.Android.Pages
         {
             // The button is disabled and unhooked before the capture, so a second tap cannot start
             // another TakePicture while one is in progress. Back is also blocked until the preview
-            // is started again.
+            // is started again, or until TakePicture fails and both buttons are enabled again.
             if (_Camera != null)
             {
                 ShootButton button = sender as ShootButton;
@@ -661,6 +665,7 @@ namespace FenlaRex.Android.Pages
                 }
                 catch (Exception)
                 {
+                    EnableButton();
                 }
             }
         }

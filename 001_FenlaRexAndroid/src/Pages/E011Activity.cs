@@ -293,7 +293,7 @@ namespace FenlaRex.Android.Pages
             DismissMovingDialog();
         }
 
-        protected override void OnResume()
+        protected override async void OnResume()
         {
             base.OnResume();
             if (_IsWinDeth)
@@ -301,7 +301,7 @@ namespace FenlaRex.Android.Pages
                 return;
             }
 
-            Task.Run(() =>
+            await Task.Run(() =>
             {
                 // 0.1秒待たないとダイアログが出ない場合がある
                 Thread.Sleep(100);

@@ -257,18 +257,19 @@ namespace FenlaRex.Android.Pages
 
                     // 修正ボタン
                     vh.ButtonEdit.Text = "修正";
-                    // A handler is attached on every bind, so if the row is bound again, one tap
-                    // runs it several times.
-                    vh.ButtonEdit.Click += (s, e) =>
+                    // The handler of an earlier bind is removed first, so one tap runs it once.
+                    vh.ButtonEdit.Click -= vh.EditClick;
+                    vh.EditClick = (s, e) =>
                     {
                         // 修正したいページ内でフォーカスするコントロールを指定しておく
                         var i = ApplicationInformation.instance();
                         // Stores the block's first input ID so the entry form can focus it after
-                        // going back. First() throws if the block has no inputs, even though the
-                        // list below handles that case.
-                        i.SetAppMetaData("_meta_f020_id_that_should_be_focused", _block.InputItemsList.First().Id);
+                        // going back. A block with no inputs stores none, as the list below
+                        // handles that case.
+                        i.SetAppMetaData("_meta_f020_id_that_should_be_focused", _block.InputItemsList?.FirstOrDefault()?.Id);
                         _activity.CommandBack();
                     };
+                    vh.ButtonEdit.Click += vh.EditClick;
 
                     // A block with no inputs hides its nested list.
                     if (_block.InputItemsList != null && _block.InputItemsList.Count > 0)
@@ -297,6 +298,7 @@ namespace FenlaRex.Android.Pages
             {
                 public TextView Title;
                 public TextView ButtonEdit;
+                public EventHandler EditClick;
                 public RecyclerView RecyclerViewInputs;
 
                 public ViewHolder(View itemView) : base(itemView)
