@@ -306,7 +306,11 @@ namespace FenlaRex.Android.Pages
                 // 0.1秒待たないとダイアログが出ない場合がある
                 Thread.Sleep(100);
             });
-            ShowMovingDialog();
+            // A pause during the wait has already dismissed the dialog; the next resume shows it.
+            if (_IsRunning)
+            {
+                ShowMovingDialog();
+            }
         }
 
         public void EventDidHappen(string eventName, object args)
