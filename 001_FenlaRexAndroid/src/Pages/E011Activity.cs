@@ -293,7 +293,7 @@ namespace FenlaRex.Android.Pages
             DismissMovingDialog();
         }
 
-        protected override void OnResume()
+        protected override async void OnResume()
         {
             base.OnResume();
             if (_IsWinDeth)
@@ -301,12 +301,16 @@ namespace FenlaRex.Android.Pages
                 return;
             }
 
-            Task.Run(() =>
+            await Task.Run(() =>
             {
                 // 0.1秒待たないとダイアログが出ない場合がある
                 Thread.Sleep(100);
             });
-            ShowMovingDialog();
+            // A pause during the wait has already dismissed the dialog; the next resume shows it.
+            if (_IsRunning)
+            {
+                ShowMovingDialog();
+            }
         }
 
         public void EventDidHappen(string eventName, object args)
