@@ -772,14 +772,16 @@ namespace FenlaRex.Android.Pages
 							f010Activity._Dict[$"f010id_{inputItem.Id}_"]._CheckIcon.Checked = false;
 						}
 					};
-					// The check icon keeps the state set above. A postal-code row stores the zip
-					// text it shows; every other row stores the displayed value text.
+					// A datetime-typed value outside the calendar presentation is stored without
+					// touching the check icon; every other case marks the row checked and stores
+					// the displayed text, the zip text on a postal-code row.
 					if (h._Value.InputType == global::Android.Text.InputTypes.ClassDatetime && inputItem.PresentationControls != (int)InputItemPresentationControlCode.CalendarInput)
 					{
 						f010Activity.viewModel.InputValue(inputItem.Id, h._Value.Text);
 					}
 					else
 					{
+						h._CheckIcon.Checked = true;
 						f010Activity.viewModel.InputValue(inputItem.Id, h._ZipCode != null && ((InputItemPresentationControlCode)inputItem.PresentationControls == InputItemPresentationControlCode.PostalCodeInput || (InputItemPresentationControlCode)inputItem.PresentationControls == InputItemPresentationControlCode.AddrCodeInput) ? h._ZipCode.Text : h._Value.Text);
 					}
 					// Child layouts show only while IsChecked is true; a null value hides them.
