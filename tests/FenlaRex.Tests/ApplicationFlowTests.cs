@@ -259,6 +259,7 @@ namespace FenlaRex.Tests
             Tap("ButtonCommit");
             Assert.IsType<F020Activity>(Host.CurrentActivity);
             Assert.Contains("その他 飲食業", Host.Screen());
+            Assert.Contains("#value \"山田 太郎\"", Host.Screen());
             Tap("next_button");
             Assert.Contains(info.GetMessage("MSG899").Message, Host.Screen());
             Tap("commit");
@@ -287,20 +288,6 @@ namespace FenlaRex.Tests
 
             Assert.Contains(info.GetMessage("ERR973").Message, Host.Screen());
             Assert.Equal(stored, server.Stored.ContainsKey("entry_details") ? server.Stored["entry_details"].Count : 0);
-        }
-
-        [Fact]
-        public void ConfirmScreenShowsTheNameWithNoTrailingSpace()
-        {
-            Register("confirm@example.jp");
-            foreach (var answer in Customer)
-            {
-                info.SetClientData(answer.Id, answer.Value);
-            }
-
-            Start<F020Activity>();
-
-            Assert.Contains("#value \"山田 太郎\"", Host.Screen());
         }
 
         [Fact]

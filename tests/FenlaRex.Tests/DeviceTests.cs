@@ -172,12 +172,15 @@ namespace FenlaRex.Tests
         {
             AskForCode("rokuro@example.jp");
             TypeCode(TestApp.MailedCode("rokuro@example.jp"));
+            int sent = server.Stored.ContainsKey("error_log") ? server.Stored["error_log"].Count : 0;
             // C010_LB's view model cannot be built without block 2's modal
             ApplicationInformation.instance().settingJson.c010_lb.block2.modal_details = null;
 
             Host.PressDialogButton("OK");
             Host.Settle();
 
+            // once, though A000, A010, B021 and C010_LB were each created
+            Assert.Equal(sent + 1, server.Stored["error_log"].Count);
             Assert.Contains(server.Stored["error_log"], log => log.Contains("NullReferenceException"));
             Assert.Null(Host.CurrentActivity);
         }
@@ -232,21 +235,6 @@ namespace FenlaRex.Tests
 
             Assert.Contains(ApplicationInformation.instance().GetMessage("MSG901").Message, Host.Screen());
             Assert.IsType<A010Activity>(Host.CurrentActivity);
-        }
-
-        [Fact]
-        public void CrashAfterSeveralScreensSendsTheErrorLogOnce()
-        {
-            AskForCode("shichiro@example.jp");
-            TypeCode(TestApp.MailedCode("shichiro@example.jp"));
-            int sent = server.Stored.ContainsKey("error_log") ? server.Stored["error_log"].Count : 0;
-            ApplicationInformation.instance().settingJson.c010_lb.block2.modal_details = null;
-
-            Host.PressDialogButton("OK");
-            Host.Settle();
-
-            Assert.Equal(sent + 1, server.Stored["error_log"].Count);
-            Assert.Null(Host.CurrentActivity);
         }
     }
 }
