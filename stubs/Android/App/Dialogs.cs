@@ -142,9 +142,6 @@ public class AlertDialog : Dialog
 
     public virtual void SetCustomTitle(View? customTitleView) => CustomTitle = customTitleView;
 
-    public void SetButton(int whichButton, string text, IDialogInterfaceOnClickListener? listener)
-        => SetButton(whichButton, text, listener == null ? null : (d, w) => listener.OnClick(d, w));
-
     public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler)
         => SetButton(whichButton, text, (d, w) => handler(d, new DialogClickEventArgs(w)));
 

@@ -96,11 +96,6 @@ public interface IDialogInterface : IJavaObject
     void Dismiss();
 }
 
-public interface IDialogInterfaceOnClickListener : IJavaObject
-{
-    void OnClick(IDialogInterface? dialog, int which);
-}
-
 public interface IDialogInterfaceOnShowListener : IJavaObject
 {
     void OnShow(IDialogInterface? dialog);
