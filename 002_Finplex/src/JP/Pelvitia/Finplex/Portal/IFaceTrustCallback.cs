@@ -16,7 +16,7 @@ namespace JP.Pelvitia.Finplex.Portal
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2092:'type' argument does not satisfy 'DynamicallyAccessedMemberTypes.PublicParameterlessConstructor' in call to target method. The parameter of method 'InterfaceInvoker' has 'DynamicallyAccessedMembersAttribute', but the value passed to it can not be statically analyzed",
 		                                                          Justification = "")]
 		[global::Android.Runtime.Register ("returnResult", "(Ljp/pelvitia/finplex/model/FaceTrustResult;)V", "GetReturnResult_Ljp_pelvitia_finplex_model_FaceTrustResult_Handler:JP.Pelvitia.Finplex.Portal.IFaceTrustCallbackInvoker, FenlaRex.Android.FaceTrust")]
-		void ReturnResult (JP.Pelvitia.Finplex.Model.FaceTrustResult p0);
+		void ReturnResult (JP.Pelvitia.Finplex.Model.FaceTrustResult data);
 
 	}
 }

@@ -87,23 +87,23 @@ namespace JP.Pelvitia.Finplex.Portal
 			return cb_returnResult_Ljp_pelvitia_finplex_model_FaceTrustResult_;
 		}
 
-		static void n_ReturnResult_Ljp_pelvitia_finplex_model_FaceTrustResult_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_ReturnResult_Ljp_pelvitia_finplex_model_FaceTrustResult_ (IntPtr jnienv, IntPtr native__this, IntPtr native_data)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::JP.Pelvitia.Finplex.Portal.IFaceTrustCallback> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
-			var p0 = global::Java.Lang.Object.GetObject<global::JP.Pelvitia.Finplex.Model.FaceTrustResult> (native_p0, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
-			__this.ReturnResult (p0);
+			var data = global::Java.Lang.Object.GetObject<global::JP.Pelvitia.Finplex.Model.FaceTrustResult> (native_data, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
+			__this.ReturnResult (data);
 		}
 #pragma warning restore 0169
 
 		IntPtr id_returnResult_Ljp_pelvitia_finplex_model_FaceTrustResult_;
-		public unsafe void ReturnResult (global::JP.Pelvitia.Finplex.Model.FaceTrustResult? p0)
+		public unsafe void ReturnResult (global::JP.Pelvitia.Finplex.Model.FaceTrustResult? data)
 		{
 			// The method ID is looked up once per instance against the object's runtime class,
 			// then reused.
 			if (id_returnResult_Ljp_pelvitia_finplex_model_FaceTrustResult_ == IntPtr.Zero)
 				id_returnResult_Ljp_pelvitia_finplex_model_FaceTrustResult_ = JNIEnv.GetMethodID (class_ref, "returnResult", "(Ljp/pelvitia/finplex/model/FaceTrustResult;)V");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (data == null ? IntPtr.Zero : ((global::Java.Lang.Object) data).Handle);
 			// Dispatches through the Java object, so its own returnResult implementation runs.
 			JNIEnv.CallVoidMethod (Handle, id_returnResult_Ljp_pelvitia_finplex_model_FaceTrustResult_, __args);
 		}
