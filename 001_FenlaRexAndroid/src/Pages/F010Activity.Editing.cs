@@ -627,7 +627,7 @@ namespace FenlaRex.Android.Pages
                     FindViewById<LinearLayout>(Resource.Id.ButtonField).Visibility = ViewStates.Visible;
                 }
 
-                ((BaseViewModel)viewModel).CheckCanExecute();
+                viewModel.CheckCanExecute();
             }
             else
             {

@@ -436,7 +436,7 @@ namespace FenlaRex.Android.Pages
 					var controlScaleY = PropertyValuesHolder.OfFloat("translationY", 0f, -_LayoutInput.Height / 2);
 					var scaleY = PropertyValuesHolder.OfFloat("scaleY", 1f, 0);
 					var alpha = PropertyValuesHolder.OfFloat("alpha", 1f, 0f);
-					ObjectAnimator controlScaleXYAnimation = ObjectAnimator.OfPropertyValuesHolder(_LayoutInput, (PropertyValuesHolder)controlScaleY, scaleY, alpha);
+					ObjectAnimator controlScaleXYAnimation = ObjectAnimator.OfPropertyValuesHolder(_LayoutInput, controlScaleY, scaleY, alpha);
 					controlScaleXYAnimation.SetDuration(2);
 					controlScaleXYAnimation.AnimationEnd += (s, e) =>
 					{
@@ -516,7 +516,7 @@ namespace FenlaRex.Android.Pages
 					var controlScaleY = PropertyValuesHolder.OfFloat("translationY", -_LayoutInput.Height / 2, 0f);
 					var scaleY = PropertyValuesHolder.OfFloat("scaleY", 0f, 1);
 					var alpha = PropertyValuesHolder.OfFloat("alpha", 0f, 1f);
-					ObjectAnimator controlScaleXYAnimation = ObjectAnimator.OfPropertyValuesHolder(_LayoutInput, (PropertyValuesHolder)controlScaleY, scaleY, alpha);
+					ObjectAnimator controlScaleXYAnimation = ObjectAnimator.OfPropertyValuesHolder(_LayoutInput, controlScaleY, scaleY, alpha);
 					controlScaleXYAnimation.SetDuration(2);
 					controlScaleXYAnimation.AnimationStart += (s, e) =>
 					{

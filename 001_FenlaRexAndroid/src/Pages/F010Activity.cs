@@ -333,7 +333,7 @@ namespace FenlaRex.Android.Pages
                                 RecyclerView recyclerView = FindViewById<RecyclerView>(Resource.Id.lvBankList);
                                 if (recyclerView.FindViewHolderForAdapterPosition(index) is RecyclerAdapter.ViewHolder holder)
                                 {
-                                    if (((RecyclerView)holder._RecyclerView).FindViewHolderForAdapterPosition(0) is RecyclerAdapterDetail.ViewHolderDetail detailHolder)
+                                    if (holder._RecyclerView.FindViewHolderForAdapterPosition(0) is RecyclerAdapterDetail.ViewHolderDetail detailHolder)
                                     {
                                         detailHolder._Ponta1.SetHasErrorState(true);
                                         detailHolder._Ponta2.SetHasErrorState(true);
@@ -417,7 +417,7 @@ namespace FenlaRex.Android.Pages
                                 RecyclerView recyclerView = FindViewById<RecyclerView>(Resource.Id.lvBankList);
                                 if (recyclerView.FindViewHolderForAdapterPosition(index) is RecyclerAdapter.ViewHolder holder)
                                 {
-                                    if (((RecyclerView)holder._RecyclerView).FindViewHolderForAdapterPosition(0) is RecyclerAdapterDetail.ViewHolderDetail detailHolder)
+                                    if (holder._RecyclerView.FindViewHolderForAdapterPosition(0) is RecyclerAdapterDetail.ViewHolderDetail detailHolder)
                                     {
                                         detailHolder._Ponta1.SetHasErrorState(false);
                                         detailHolder._Ponta2.SetHasErrorState(false);
