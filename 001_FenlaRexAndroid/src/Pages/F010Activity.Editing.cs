@@ -197,7 +197,7 @@ namespace FenlaRex.Android.Pages
                         if (InputItemIsValidInVM(EditingIndex))
                         {
                             var InputItem = viewModel.InputItemList[EditingIndex];
-                            if (InputItem.Must == 0)
+                            if (InputItem.Must == MUST_TRUE)
                             {
                                 string currentValue = (viewModel.ClientInfoDic?[InputItem.Id]);
                                 if (!string.IsNullOrEmpty(currentValue))
@@ -249,7 +249,7 @@ namespace FenlaRex.Android.Pages
             string val = (viewModel.ClientInfoDic.ContainsKey(InputItem.Id)) ? viewModel.ClientInfoDic[InputItem.Id] : null;
             // An optional item (Must == 0) with no value is invalid, except gender, which is
             // decided by the selected index further down.
-            if (InputItem.Must == 0)
+            if (InputItem.Must == MUST_TRUE)
             {
                 if ((string.IsNullOrEmpty(val)) && (!InputItem.Id.Contains("gender")))
                     return false;
@@ -305,7 +305,7 @@ namespace FenlaRex.Android.Pages
                 }
 
                 string VAL = (viewModel.ClientInfoDic.ContainsKey(InputDetail.Id)) ? viewModel.ClientInfoDic[InputDetail.Id] : null;
-                if (InputItem.Must == 0)
+                if (InputItem.Must == MUST_TRUE)
                 {
                     if (string.IsNullOrEmpty(VAL))
                         return false;
@@ -313,7 +313,7 @@ namespace FenlaRex.Android.Pages
 
                 // Single & evaluates both sides, which is harmless here because both operands are
                 // plain values.
-                if (InputItem.Must != 0 & isFirstDisplay)
+                if (InputItem.Must != MUST_TRUE & isFirstDisplay)
                 {
                     return false;
                 }
@@ -763,7 +763,7 @@ namespace FenlaRex.Android.Pages
         private bool InputItemIsValid(int position)
         {
             var InputItem = viewModel.InputItemList.ElementAt(position);
-            if (InputItem.Must == 0)
+            if (InputItem.Must == MUST_TRUE)
             {
                 // This older check reads the visible error labels, not the saved server errors. A
                 // holder that is off screen counts as valid.
@@ -782,7 +782,7 @@ namespace FenlaRex.Android.Pages
             int ItemCount = holder._RecyclerView.GetAdapter().ItemCount;
             for (var i = 0; i < ItemCount; i++)
             {
-                if (InputItem.Must == 0)
+                if (InputItem.Must == MUST_TRUE)
                 {
                     var InputDetail = InputItem.InputDetailList.ElementAt(i);
                     if ((string.IsNullOrEmpty(InputDetail.Id)) || (!viewModel.ClientInfoDic.ContainsKey(InputDetail.Id)) || (string.IsNullOrEmpty(viewModel.ClientInfoDic[InputDetail.Id])))

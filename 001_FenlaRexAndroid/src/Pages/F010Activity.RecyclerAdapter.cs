@@ -80,7 +80,7 @@ namespace FenlaRex.Android.Pages
 						// When Must is non-zero the label shows prompt_48 on light gray and the
 						// row may be skipped; zero gives prompt_49 on red. _UseSkip is the only
 						// thing that records the difference.
-						if (item.Must != 0)
+						if (item.Must != MUST_TRUE)
 						{
 							vh._UseSkip = true;
 							vh._Required.SetText(Resource.String.prompt_48);
@@ -264,7 +264,7 @@ namespace FenlaRex.Android.Pages
 						_a.SetEnableOpenButton(true);
 						F010ViewModel.InputItem inputItem = _a.viewModel.InputItemList.ElementAt(index);
 						// A non-zero Must is passed on as true.
-						_a.DisplayValidateError(inputItem.Must == 0 ? false : true, null);
+						_a.DisplayValidateError(inputItem.Must == MUST_TRUE ? false : true, null);
 					}
 				}
 			}
