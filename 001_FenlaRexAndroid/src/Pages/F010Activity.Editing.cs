@@ -338,7 +338,7 @@ namespace FenlaRex.Android.Pages
                     // Only input types 1, 4 and 5 are re-validated at startup, and only when they
                     // already hold a non-empty value, so prefilled data shows errors and checks
                     // right away.
-                    if ((InputDetail.InputType == 1) || (InputDetail.InputType == 5) || (InputDetail.InputType == 4))
+                    if ((InputDetail.InputType == INPUT_TYPE_TEXT) || (InputDetail.InputType == INPUT_TYPE_ADDRESS) || (InputDetail.InputType == INPUT_TYPE_CALENDER))
                     {
                         string val = (viewModel.ClientInfoDic.ContainsKey(InputDetail.Id)) ? viewModel.ClientInfoDic[InputDetail.Id] : null;
                         if ((val != null) && (val != ""))
