@@ -480,7 +480,6 @@ namespace FenlaRex.Android.Pages
         }
         public void ShowPasswordConfirmationMessage()
         {
-            var actvt = this;
             var displayMessageData = ApplicationInformation.instance().GetMessage("MSGPS01");
 
             var view = LayoutInflater.Inflate(Resource.Layout.modal_for_password, null);
@@ -492,9 +491,9 @@ namespace FenlaRex.Android.Pages
 
             // These fields are kept on the activity because OnShow gets only the dialog and needs
             // the views of the most recent notice.
-            actvt.mainPasswordModalMessage = mainModalMessage;
-            actvt.mainViewPasswordMessage = mainViewMessage;
-            actvt.mainBtnOk = btnOk;
+            this.mainPasswordModalMessage = mainModalMessage;
+            this.mainViewPasswordMessage = mainViewMessage;
+            this.mainBtnOk = btnOk;
 
             var displayMetrics = Resources.DisplayMetrics;
             var widthPixels = displayMetrics.WidthPixels;
@@ -511,7 +510,7 @@ namespace FenlaRex.Android.Pages
             @param.SetMargins(0, 30, 0, 0);
             mainViewPasswordMessage.LayoutParameters = @param;
 
-            actvt.mainPasswordModalMessage.Text = displayMessageData.Message;
+            this.mainPasswordModalMessage.Text = displayMessageData.Message;
 
             ISpannable spannable = new SpannableString(displayMessageData.Message);
 
@@ -529,7 +528,7 @@ namespace FenlaRex.Android.Pages
                 }
                 // The spannable is applied again on every pass. The final call carries all the
                 // spans, and an empty highlight list leaves the plain text set earlier.
-                actvt.mainPasswordModalMessage.SetText(spannable, TextView.BufferType.Spannable);
+                this.mainPasswordModalMessage.SetText(spannable, TextView.BufferType.Spannable);
             }
 
             scrollView.ScrollChange += (sender, e) =>
@@ -538,7 +537,7 @@ namespace FenlaRex.Android.Pages
                 // OK unlocks only after the reader reaches the end of the notice.
                 if (!scrollView.CanScrollVertically(1))
                 {
-                    actvt.mainBtnOk.Enabled = true;
+                    this.mainBtnOk.Enabled = true;
                 }
             };
 
@@ -548,13 +547,13 @@ namespace FenlaRex.Android.Pages
             dialog.SetCanceledOnTouchOutside(false);
             // The activity is the show listener, so OnShow runs after layout, when the measured
             // heights it compares are available.
-            dialog.SetOnShowListener(actvt);
+            dialog.SetOnShowListener(this);
             dialog.Show();
             // SetLayout is called after Show because the dialog window takes its final size only
             // once shown. Before that the call would not hold.
             dialog.Window.SetLayout(widthDialog, heightDialog);
 
-            actvt.mainBtnOk.Click += ((a, b) =>
+            this.mainBtnOk.Click += ((a, b) =>
             {
                 dialog.Dismiss();
             });
