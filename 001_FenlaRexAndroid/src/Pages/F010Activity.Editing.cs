@@ -490,7 +490,7 @@ namespace FenlaRex.Android.Pages
             if (EditingSequence < viewModel.InputItemList.Count - 1)
             {
                 int nextEditingSequence = EditingSequence + 1;
-                int nextUnvalidatedIndex = nextEditingSequence, oldNextUnvalidatedIndex = nextUnvalidatedIndex;
+                int nextUnvalidatedIndex = nextEditingSequence;
                 bool stopWorking = false, foundNewUnVerifyZipCode = false;
                 // This scans forward from the item after the last shown one and stops at the first
                 // item that is invalid on first display or still needs a postal-code search. The

@@ -70,7 +70,6 @@ namespace FenlaRex.Android.Pages
                         // the user came back from F010.
                         PCL.ApplicationInformation.instance().SetAppMetaData("_android_from_f010", "true");
 
-                        string backView = PCL.ApplicationInformation.instance().GetAppMetaData("_android_previous_screen");
                         PCL.ApplicationInformation appInfo = PCL.ApplicationInformation.instance();
                         appInfo.isSDkDataUsed = false;
                         appInfo.addrsFullValue = "";
