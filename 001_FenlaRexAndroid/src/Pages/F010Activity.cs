@@ -520,10 +520,10 @@ namespace FenlaRex.Android.Pages
                 // coloured once. A phrase not found (-1) is skipped, so no span gets a negative
                 // start.
                 var indexBeginsFrom = displayMessageData.Message.IndexOf(item);
-                var coloColor = indexBeginsFrom + item.Length;
+                var indexEndsAt = indexBeginsFrom + item.Length;
                 if (indexBeginsFrom >= 0)
                 {
-                    spannable.SetSpan(new ForegroundColorSpan(Colors.AttentionColor), indexBeginsFrom, coloColor, SpanTypes.ExclusiveExclusive);
+                    spannable.SetSpan(new ForegroundColorSpan(Colors.AttentionColor), indexBeginsFrom, indexEndsAt, SpanTypes.ExclusiveExclusive);
                 }
                 // The spannable is applied again on every pass. The final call carries all the
                 // spans, and an empty highlight list leaves the plain text set earlier.
