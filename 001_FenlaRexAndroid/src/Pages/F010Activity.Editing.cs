@@ -125,10 +125,10 @@ namespace FenlaRex.Android.Pages
             //----------------------------------------------
             // 進むボタン表示
             //----------------------------------------------
-            var ParentRelativeLayout = FindViewById<ViewGroup>(Resource.Id.ScrollView01);
+            var ParentScrollView = FindViewById<ViewGroup>(Resource.Id.ScrollView01);
 
             // パンくずリストのセパレータカラー（P4-5-20-059A2）
-            SetBarColor(ParentRelativeLayout, Resource.Id.SettingView);
+            SetBarColor(ParentScrollView, Resource.Id.SettingView);
 
             FenlaRexPrimaryButton ButtonCommit = FindViewById<FenlaRexPrimaryButton>(Resource.Id.ButtonCommit);
             ButtonCommit.Text = "次へ";
@@ -154,8 +154,8 @@ namespace FenlaRex.Android.Pages
                 }
             };
             
-            LinearLayout RelativeLayout_ButtonField = FindViewById<LinearLayout>(Resource.Id.ButtonField);
-            RelativeLayout_ButtonField.Visibility = ViewStates.Gone;
+            LinearLayout ButtonField = FindViewById<LinearLayout>(Resource.Id.ButtonField);
+            ButtonField.Visibility = ViewStates.Gone;
             
             // viewmodelに計算を指示
             ExecInitialValidation();
@@ -224,12 +224,12 @@ namespace FenlaRex.Android.Pages
                 var keyWithFieldIdAppendedAtTheEnd = _Dict.Keys.FirstOrDefault(e => e.Contains(fieldId));
                 if (!string.IsNullOrEmpty(keyWithFieldIdAppendedAtTheEnd))
                 {
-                    var model = _Dict[keyWithFieldIdAppendedAtTheEnd];
+                    var holder = _Dict[keyWithFieldIdAppendedAtTheEnd];
                     NestedScrollView myScrollView = FindViewById<NestedScrollView>(Resource.Id.ScrollView01);
                     myScrollView.ScrollTo(0, 0);
 
                     int[] point = new int[2];
-                    model._Title.GetLocationOnScreen(point);
+                    holder._Title.GetLocationOnScreen(point);
                     // The view scrolls to 0 first so that the title's screen Y can serve as an
                     // absolute scroll offset.
                     myScrollView.ScrollTo(0, point[1]);
