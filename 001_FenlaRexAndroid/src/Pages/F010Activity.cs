@@ -505,9 +505,9 @@ namespace FenlaRex.Android.Pages
             // The message area is three quarters of the dialog height, full width. With a
             // 2280-pixel dialog it is 1710 pixels tall. OnShow compares against this height to
             // decide whether scrolling is needed.
-            var @param = new LinearLayout.LayoutParams(-1, Convert.ToInt32(heightDialog * 0.75));
-            @param.SetMargins(0, 30, 0, 0);
-            mainViewPasswordMessage.LayoutParameters = @param;
+            var param = new LinearLayout.LayoutParams(-1, Convert.ToInt32(heightDialog * 0.75));
+            param.SetMargins(0, 30, 0, 0);
+            mainViewPasswordMessage.LayoutParameters = param;
 
             this.mainPasswordModalMessage.Text = displayMessageData.Message;
 
