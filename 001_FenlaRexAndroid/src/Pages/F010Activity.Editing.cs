@@ -247,7 +247,7 @@ namespace FenlaRex.Android.Pages
             ApplicationInformation appInfo = ApplicationInformation.instance();
             var InputItem = viewModel.InputItemList.ElementAt(position);
             string val = (viewModel.ClientInfoDic.ContainsKey(InputItem.Id)) ? viewModel.ClientInfoDic[InputItem.Id] : null;
-            // An optional item (Must == 0) with no value is invalid, except gender, which is
+            // A required item (Must == 0) with no value is invalid, except gender, which is
             // decided by the selected index further down.
             if (InputItem.Must == MUST_TRUE)
             {
