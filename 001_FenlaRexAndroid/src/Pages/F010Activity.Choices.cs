@@ -51,7 +51,7 @@ namespace FenlaRex.Android.Pages
             {
                 get
                 {
-                    return _a.viewModel.InputItemList;
+                    return _activity.viewModel.InputItemList;
                 }
             }
         }

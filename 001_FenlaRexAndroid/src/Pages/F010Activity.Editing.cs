@@ -832,11 +832,11 @@ namespace FenlaRex.Android.Pages
         #region  RecyclerAdapter
         partial class RecyclerAdapter : RecyclerView.Adapter
         {
-            F010Activity _a; // Original Class
+            F010Activity _activity; // Original Class
 
             public RecyclerAdapter(F010Activity a)
             {
-                _a = a;
+                _activity = a;
             }
 
             public override int ItemCount
@@ -845,7 +845,7 @@ namespace FenlaRex.Android.Pages
                 {
                     // The rows shown are always items 0 through EditingSequence, and the list
                     // grows as items become valid.
-                    return _a.EditingSequence + 1;
+                    return _activity.EditingSequence + 1;
                 }
             }
         }

@@ -30,17 +30,17 @@ namespace FenlaRex.Android.Pages
 		{
 			public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
 			{
-				if (_a.viewModel.InputItemList != null && _a.viewModel.InputItemList.Count > position)
+				if (_activity.viewModel.InputItemList != null && _activity.viewModel.InputItemList.Count > position)
 				{
-					if (_a.viewModel.InputItemList[position] != null)
+					if (_activity.viewModel.InputItemList[position] != null)
 					{
 						var vh = holder as ViewHolder;
-						vh._a = _a;
-                        F010ViewModel.InputItem item = _a.viewModel.InputItemList[position];
+						vh._activity = _activity;
+                        F010ViewModel.InputItem item = _activity.viewModel.InputItemList[position];
 						vh.inputItem = item;
 						// The check icon shows as checked on every row except the one being
 						// edited.
-						vh._CheckIcon.Checked = (position != _a.EditingIndex);
+						vh._CheckIcon.Checked = (position != _activity.EditingIndex);
 						vh._Title.Text = item.Title;
                         // Each description view is shown again first, so a recycled holder
                         // hidden for an item without text shows the next item's text.
@@ -92,7 +92,7 @@ namespace FenlaRex.Android.Pages
 							vh._Required.SetBackgroundColor(Color.Red);
 							vh._Required.SetText(Resource.String.prompt_49);
 						}
-						vh._Value.Text = _a.viewModel.GetValueOfField(item.Id);
+						vh._Value.Text = _activity.viewModel.GetValueOfField(item.Id);
 
 						vh._Description.Visibility = ViewStates.Visible;
 						if (string.IsNullOrEmpty(item.Description))
@@ -154,20 +154,20 @@ namespace FenlaRex.Android.Pages
 						// Each bind builds a new layout manager and detail adapter for this
 						// position, so the nested list always mirrors InputDetailList of the bound
 						// item.
-						vh._RecyclerView.SetLayoutManager(new LinearLayoutManager(_a));
-						RecyclerAdapterDetail detailAdapter = new RecyclerAdapterDetail(_a, position);
+						vh._RecyclerView.SetLayoutManager(new LinearLayoutManager(_activity));
+						RecyclerAdapterDetail detailAdapter = new RecyclerAdapterDetail(_activity, position);
 						vh._RecyclerView.SetAdapter(detailAdapter);
 
 						// The state is set without animation while binding; animation runs only
 						// when a user action changes it.
-						vh.SetCollapsed(!(position == _a.EditingIndex), false);
+						vh.SetCollapsed(!(position == _activity.EditingIndex), false);
 						// The Click handler is kept in the holder and the earlier bind's one is
 						// removed, so a recycled holder runs only the one for this position.
 						vh.ItemView.Click -= vh._ItemViewClick;
 						vh.ItemView.Click += vh._ItemViewClick = (s, e) =>
 						{
-							if (position != _a.EditingIndex)
-								_a.StartEditing(position);
+							if (position != _activity.EditingIndex)
+								_activity.StartEditing(position);
 						};
 
 						vh._ImageView.Tag = position;
@@ -178,9 +178,9 @@ namespace FenlaRex.Android.Pages
 						vh._ImageView.Click += _ImageView_Click;
 						// _Dict maps each item Id to the holder bound most recently, so a rebind
 						// replaces the entry instead of throwing on a duplicate key.
-						if (_a._Dict.ContainsKey(item.Id))
-							_a._Dict.Remove(item.Id);
-						_a._Dict.Add(item.Id, vh);
+						if (_activity._Dict.ContainsKey(item.Id))
+							_activity._Dict.Remove(item.Id);
+						_activity._Dict.Add(item.Id, vh);
 					}
 				}
 			}
@@ -197,23 +197,23 @@ namespace FenlaRex.Android.Pages
 
 				// The open button stays disabled until the collapse animation ends or validation
 				// fails.
-				_a.SetEnableOpenButton(false);
-				if (index != _a.EditingIndex)
+				_activity.SetEnableOpenButton(false);
+				if (index != _activity.EditingIndex)
 				{
-					_a.StartEditing(index);
+					_activity.StartEditing(index);
 				}
 				else
 				{
 
                     #region フォーマット
 
-                    var rv = _a.FindViewById<RecyclerView>(Resource.Id.lvBankList);
+                    var rv = _activity.FindViewById<RecyclerView>(Resource.Id.lvBankList);
                     // This holder can be null if the row is off screen, and the loop below reads
                     // its nested RecyclerView without a check.
                     ViewHolder vh = rv.FindViewHolderForAdapterPosition(index) as ViewHolder;
-                    F010ViewModel.InputItem item = _a.viewModel.InputItemList[index];                   
+                    F010ViewModel.InputItem item = _activity.viewModel.InputItemList[index];                   
                     //詳細情報
-                    List<F010ViewModel.InputItem.InputDetail> details = _a.viewModel.InputItemList[index].InputDetailList;
+                    List<F010ViewModel.InputItem.InputDetail> details = _activity.viewModel.InputItemList[index].InputDetailList;
                     var detailCount = details.Count;
                     for (int i = 0; i < detailCount; i++)
                     {
@@ -227,27 +227,27 @@ namespace FenlaRex.Android.Pages
                             (details[i].Id.Equals("other_career")) || (details[i].Id.Equals("other_citizenship")) || 
                             (details[i].Id.Equals("other_status_of_residence")))
                         {
-                            string tempValue = _a.viewModel.strDelLF(vhDetail._Value.Text);
-                            tempValue = _a.viewModel.strToZenkaku(tempValue);
-                            vhDetail._Value.Text = _a.viewModel.strToZenkakuKana(tempValue);
+                            string tempValue = _activity.viewModel.strDelLF(vhDetail._Value.Text);
+                            tempValue = _activity.viewModel.strToZenkaku(tempValue);
+                            vhDetail._Value.Text = _activity.viewModel.strToZenkakuKana(tempValue);
                         }
                         else if ((item.Id.Equals("f010id_english_name_")) || (item.Id.Equals("f010id_special_residence_certificate_number_")))
                         {
-                            string tempValue = _a.viewModel.strDelLF(vhDetail._Value.Text);
-                            vhDetail._Value.Text = _a.viewModel.strToHankaku(tempValue).ToUpper();
+                            string tempValue = _activity.viewModel.strDelLF(vhDetail._Value.Text);
+                            vhDetail._Value.Text = _activity.viewModel.strToHankaku(tempValue).ToUpper();
                         }
                         else if ((item.Id.Equals("f010id_addr_postal_code_")) || (item.Id.Equals("f010id_own_tel_no_")) ||
                                  (item.Id.Equals("f010id_work_addr_postal_code_")) || (item.Id.Equals("f010id_work_tel_no_")))
                         {
-                            string tempValue = _a.viewModel.strDelLF(vhDetail._Value.Text);
-                            tempValue = _a.viewModel.strToHankaku(tempValue);
-                            vhDetail._Value.Text = _a.viewModel.strToHankakuKana(tempValue);
+                            string tempValue = _activity.viewModel.strDelLF(vhDetail._Value.Text);
+                            tempValue = _activity.viewModel.strToHankaku(tempValue);
+                            vhDetail._Value.Text = _activity.viewModel.strToHankakuKana(tempValue);
                         }
                         else if ((item.Id.Equals("f010id_cash_card_number_cash_card_number_confirmation_")) ||
                                  (item.Id.Equals("f010id_password_password_confirmation_")) ||
                                  (item.Id.Equals("f010id_work_area_code_")))
                         {
-                            vhDetail._Value.Text = _a.viewModel.strDelLF(vhDetail._Value.Text);
+                            vhDetail._Value.Text = _activity.viewModel.strDelLF(vhDetail._Value.Text);
                         }
                     }
 
@@ -255,29 +255,29 @@ namespace FenlaRex.Android.Pages
 
 					// Validation runs on the view model, so the formatted text has to be written
 					// back before this point for the check to see it.
-					if (_a.InputItemIsValidInVM(index, false))
+					if (_activity.InputItemIsValidInVM(index, false))
 					{
-						_a.FinishEditing();
+						_activity.FinishEditing();
 					}
 					else
 					{
-						_a.SetEnableOpenButton(true);
-						F010ViewModel.InputItem inputItem = _a.viewModel.InputItemList.ElementAt(index);
+						_activity.SetEnableOpenButton(true);
+						F010ViewModel.InputItem inputItem = _activity.viewModel.InputItemList.ElementAt(index);
 						// A non-zero Must is passed on as true.
-						_a.DisplayValidateError(inputItem.Must == MUST_TRUE ? false : true, null);
+						_activity.DisplayValidateError(inputItem.Must == MUST_TRUE ? false : true, null);
 					}
 				}
 			}
 
 			public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 			{
-				var view = _a.LayoutInflater.Inflate(Resource.Layout.view_recyclerview_f010_parent, parent, false);
+				var view = _activity.LayoutInflater.Inflate(Resource.Layout.view_recyclerview_f010_parent, parent, false);
 				return new ViewHolder(view);
 			}
 
 			public class ViewHolder : RecyclerView.ViewHolder
 			{
-				public F010Activity _a;
+				public F010Activity _activity;
 				public F010ViewModel.InputItem inputItem;
 
 				public CheckIcon _CheckIcon;
@@ -467,7 +467,7 @@ namespace FenlaRex.Android.Pages
 					{
 						SetPaddingDp(_ImageView, 15, 10, 0, 10);
 						// This re-enables the open button that the tap handler disabled.
-						_a.SetEnableOpenButton(true);
+						_activity.SetEnableOpenButton(true);
 					};
 					animatorSet.Start();
 
@@ -546,7 +546,7 @@ namespace FenlaRex.Android.Pages
 					animatorSet.AnimationEnd += (s, e) =>
 					{
 						SetPaddingDp(_ImageView, 0, 10, 15, 10);
-						_a.SetEnableOpenButton(true);
+						_activity.SetEnableOpenButton(true);
 					};
 					animatorSet.Start();
 				}
@@ -555,7 +555,7 @@ namespace FenlaRex.Android.Pages
 				{
 					// dp is converted to px by multiplying by the screen density and truncating;
 					// 15dp at density 2.75 gives 41 px.
-					Single density = _a.Resources.DisplayMetrics.Density;
+					Single density = _activity.Resources.DisplayMetrics.Density;
 					int paddingTop = (int)((top * density) * 1);
 					int paddingBottom = (int)((bottom * density) * 1);
 					int paddingLeft = (int)((left * density) * 1);
