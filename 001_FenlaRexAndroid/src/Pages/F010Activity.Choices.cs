@@ -130,15 +130,15 @@ namespace FenlaRex.Android.Pages
         #region チェックボックス（InputType.CheckBoxes）
         private class RecyclerAdapterReason : RecyclerView.Adapter
         {
-            F010Activity _a;
+            F010Activity _activity;
             List<F010ViewModel.ReasonData> _ReasonList;
 
             public RecyclerAdapterReason(F010Activity a, List<F010ViewModel.ReasonData> reasonList)
             {
-                _a = a;
+                _activity = a;
                 _ReasonList = reasonList;
                 // 選択リスト
-                _a._ReasonString = _ReasonList.Count > 0 ? _a.viewModel.GetValueOfField(_ReasonList[0].Id) : "";
+                _activity._ReasonString = _ReasonList.Count > 0 ? _activity.viewModel.GetValueOfField(_ReasonList[0].Id) : "";
             }
 
             public override int ItemCount
@@ -158,7 +158,7 @@ namespace FenlaRex.Android.Pages
                 // set, so binding stores nothing.
                 vh._Checkbox.Tag = position;
                 vh._Checkbox.CheckedChange -= Checkbox_CheckedChange;
-                vh._Checkbox.Checked = _a._ReasonString.Split(',').Contains(reasonData.Value);
+                vh._Checkbox.Checked = _activity._ReasonString.Split(',').Contains(reasonData.Value);
                 vh._Checkbox.CheckedChange += Checkbox_CheckedChange;
             }
 
@@ -169,20 +169,20 @@ namespace FenlaRex.Android.Pages
             private void Checkbox_CheckedChange(object sender, CompoundButton.CheckedChangeEventArgs e)
             {
                 var reasonData = _ReasonList[(int)(sender as CheckBox).Tag];
-                var selected = _a._ReasonString.Split(',').ToList();
+                var selected = _activity._ReasonString.Split(',').ToList();
                 selected.Remove(reasonData.Value);
                 if (e.IsChecked)
                     selected.Add(reasonData.Value);
 
                 var values = _ReasonList.Select(r => r.Value).Where(v => selected.Contains(v)).ToList();
-                _a._ReasonString = string.Join(",", values);
-                _a._ReasonSelectedIndex = values.Count;
-                _a.viewModel.InputValue(reasonData.Id, _a._ReasonString);
+                _activity._ReasonString = string.Join(",", values);
+                _activity._ReasonSelectedIndex = values.Count;
+                _activity.viewModel.InputValue(reasonData.Id, _activity._ReasonString);
             }
 
             public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
             {
-                return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.RowF010Checkbox, parent, false));
+                return new ViewHolder(_activity.LayoutInflater.Inflate(Resource.Layout.RowF010Checkbox, parent, false));
             }
 
             public class ViewHolder : RecyclerView.ViewHolder
@@ -200,12 +200,12 @@ namespace FenlaRex.Android.Pages
         #region ラジオボタン（InputType.Switch）
         private class RecyclerAdapterRadio : RecyclerView.Adapter
         {
-            F010Activity _a;
+            F010Activity _activity;
             List<F010ViewModel.RadioData> _RadioList;
 
             public RecyclerAdapterRadio(F010Activity a, List<F010ViewModel.RadioData> radioList)
             {
-                _a = a;
+                _activity = a;
                 _RadioList = radioList;
             }
 
@@ -228,9 +228,9 @@ namespace FenlaRex.Android.Pages
                 vh._RadioButton.Text = radioData.Title;
                 vh._RadioButton.Tag = position;
                 vh._RadioButton.CheckedChange -= RadioButton_CheckedChange;
-                vh._RadioButton.Checked = radioData.Value.Equals(_a.viewModel.GetValueOfField(radioData.Id));
+                vh._RadioButton.Checked = radioData.Value.Equals(_activity.viewModel.GetValueOfField(radioData.Id));
                 if (vh._RadioButton.Checked)
-                    _a._SelectedIndex = position;
+                    _activity._SelectedIndex = position;
                 vh._RadioButton.CheckedChange += RadioButton_CheckedChange;
             }
 
@@ -240,16 +240,16 @@ namespace FenlaRex.Android.Pages
             private void RadioButton_CheckedChange(object sender, CompoundButton.CheckedChangeEventArgs e)
             {
                 int position = (int)(sender as RadioButton).Tag;
-                if (!e.IsChecked || position == _a.SelectedIndex)
+                if (!e.IsChecked || position == _activity.SelectedIndex)
                     return;
 
-                _a.SelectedIndex = position;
-                _a.viewModel.InputValue(_RadioList[position].Id, _RadioList[position].Value);
+                _activity.SelectedIndex = position;
+                _activity.viewModel.InputValue(_RadioList[position].Id, _RadioList[position].Value);
             }
 
             public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
             {
-                return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.RowF010Radio, parent, false));
+                return new ViewHolder(_activity.LayoutInflater.Inflate(Resource.Layout.RowF010Radio, parent, false));
             }
 
             public class ViewHolder : RecyclerView.ViewHolder
