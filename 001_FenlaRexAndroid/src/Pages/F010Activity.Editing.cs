@@ -125,10 +125,10 @@ namespace FenlaRex.Android.Pages
             //----------------------------------------------
             // 進むボタン表示
             //----------------------------------------------
-            var ParentRelativeLayout = FindViewById<ViewGroup>(Resource.Id.ScrollView01);
+            var ParentScrollView = FindViewById<ViewGroup>(Resource.Id.ScrollView01);
 
             // パンくずリストのセパレータカラー（P4-5-20-059A2）
-            SetBarColor(ParentRelativeLayout, Resource.Id.SettingView);
+            SetBarColor(ParentScrollView, Resource.Id.SettingView);
 
             FenlaRexPrimaryButton ButtonCommit = FindViewById<FenlaRexPrimaryButton>(Resource.Id.ButtonCommit);
             ButtonCommit.Text = "次へ";
@@ -154,8 +154,8 @@ namespace FenlaRex.Android.Pages
                 }
             };
             
-            LinearLayout RelativeLayout_ButtonField = FindViewById<LinearLayout>(Resource.Id.ButtonField);
-            RelativeLayout_ButtonField.Visibility = ViewStates.Gone;
+            LinearLayout ButtonField = FindViewById<LinearLayout>(Resource.Id.ButtonField);
+            ButtonField.Visibility = ViewStates.Gone;
             
             // viewmodelに計算を指示
             ExecInitialValidation();
@@ -197,7 +197,7 @@ namespace FenlaRex.Android.Pages
                         if (InputItemIsValidInVM(EditingIndex))
                         {
                             var InputItem = viewModel.InputItemList[EditingIndex];
-                            if (InputItem.Must == 0)
+                            if (InputItem.Must == MUST_TRUE)
                             {
                                 string currentValue = (viewModel.ClientInfoDic?[InputItem.Id]);
                                 if (!string.IsNullOrEmpty(currentValue))
@@ -224,12 +224,12 @@ namespace FenlaRex.Android.Pages
                 var keyWithFieldIdAppendedAtTheEnd = _Dict.Keys.FirstOrDefault(e => e.Contains(fieldId));
                 if (!string.IsNullOrEmpty(keyWithFieldIdAppendedAtTheEnd))
                 {
-                    var model = _Dict[keyWithFieldIdAppendedAtTheEnd];
+                    var holder = _Dict[keyWithFieldIdAppendedAtTheEnd];
                     NestedScrollView myScrollView = FindViewById<NestedScrollView>(Resource.Id.ScrollView01);
                     myScrollView.ScrollTo(0, 0);
 
                     int[] point = new int[2];
-                    model._Title.GetLocationOnScreen(point);
+                    holder._Title.GetLocationOnScreen(point);
                     // The view scrolls to 0 first so that the title's screen Y can serve as an
                     // absolute scroll offset.
                     myScrollView.ScrollTo(0, point[1]);
@@ -247,9 +247,9 @@ namespace FenlaRex.Android.Pages
             ApplicationInformation appInfo = ApplicationInformation.instance();
             var InputItem = viewModel.InputItemList.ElementAt(position);
             string val = (viewModel.ClientInfoDic.ContainsKey(InputItem.Id)) ? viewModel.ClientInfoDic[InputItem.Id] : null;
-            // An optional item (Must == 0) with no value is invalid, except gender, which is
+            // A required item (Must == 0) with no value is invalid, except gender, which is
             // decided by the selected index further down.
-            if (InputItem.Must == 0)
+            if (InputItem.Must == MUST_TRUE)
             {
                 if ((string.IsNullOrEmpty(val)) && (!InputItem.Id.Contains("gender")))
                     return false;
@@ -305,7 +305,7 @@ namespace FenlaRex.Android.Pages
                 }
 
                 string VAL = (viewModel.ClientInfoDic.ContainsKey(InputDetail.Id)) ? viewModel.ClientInfoDic[InputDetail.Id] : null;
-                if (InputItem.Must == 0)
+                if (InputItem.Must == MUST_TRUE)
                 {
                     if (string.IsNullOrEmpty(VAL))
                         return false;
@@ -313,7 +313,7 @@ namespace FenlaRex.Android.Pages
 
                 // Single & evaluates both sides, which is harmless here because both operands are
                 // plain values.
-                if (InputItem.Must != 0 & isFirstDisplay)
+                if (InputItem.Must != MUST_TRUE & isFirstDisplay)
                 {
                     return false;
                 }
@@ -338,7 +338,7 @@ namespace FenlaRex.Android.Pages
                     // Only input types 1, 4 and 5 are re-validated at startup, and only when they
                     // already hold a non-empty value, so prefilled data shows errors and checks
                     // right away.
-                    if ((InputDetail.InputType == 1) || (InputDetail.InputType == 5) || (InputDetail.InputType == 4))
+                    if ((InputDetail.InputType == INPUT_TYPE_TEXT) || (InputDetail.InputType == INPUT_TYPE_ADDRESS) || (InputDetail.InputType == INPUT_TYPE_CALENDER))
                     {
                         string val = (viewModel.ClientInfoDic.ContainsKey(InputDetail.Id)) ? viewModel.ClientInfoDic[InputDetail.Id] : null;
                         if ((val != null) && (val != ""))
@@ -490,7 +490,7 @@ namespace FenlaRex.Android.Pages
             if (EditingSequence < viewModel.InputItemList.Count - 1)
             {
                 int nextEditingSequence = EditingSequence + 1;
-                int nextUnvalidatedIndex = nextEditingSequence, oldNextUnvalidatedIndex = nextUnvalidatedIndex;
+                int nextUnvalidatedIndex = nextEditingSequence;
                 bool stopWorking = false, foundNewUnVerifyZipCode = false;
                 // This scans forward from the item after the last shown one and stops at the first
                 // item that is invalid on first display or still needs a postal-code search. The
@@ -627,7 +627,7 @@ namespace FenlaRex.Android.Pages
                     FindViewById<LinearLayout>(Resource.Id.ButtonField).Visibility = ViewStates.Visible;
                 }
 
-                ((BaseViewModel)viewModel).CheckCanExecute();
+                viewModel.CheckCanExecute();
             }
             else
             {
@@ -763,7 +763,7 @@ namespace FenlaRex.Android.Pages
         private bool InputItemIsValid(int position)
         {
             var InputItem = viewModel.InputItemList.ElementAt(position);
-            if (InputItem.Must == 0)
+            if (InputItem.Must == MUST_TRUE)
             {
                 // This older check reads the visible error labels, not the saved server errors. A
                 // holder that is off screen counts as valid.
@@ -782,7 +782,7 @@ namespace FenlaRex.Android.Pages
             int ItemCount = holder._RecyclerView.GetAdapter().ItemCount;
             for (var i = 0; i < ItemCount; i++)
             {
-                if (InputItem.Must == 0)
+                if (InputItem.Must == MUST_TRUE)
                 {
                     var InputDetail = InputItem.InputDetailList.ElementAt(i);
                     if ((string.IsNullOrEmpty(InputDetail.Id)) || (!viewModel.ClientInfoDic.ContainsKey(InputDetail.Id)) || (string.IsNullOrEmpty(viewModel.ClientInfoDic[InputDetail.Id])))
@@ -832,11 +832,11 @@ namespace FenlaRex.Android.Pages
         #region  RecyclerAdapter
         partial class RecyclerAdapter : RecyclerView.Adapter
         {
-            F010Activity _a; // Original Class
+            F010Activity _activity; // Original Class
 
             public RecyclerAdapter(F010Activity a)
             {
-                _a = a;
+                _activity = a;
             }
 
             public override int ItemCount
@@ -845,7 +845,7 @@ namespace FenlaRex.Android.Pages
                 {
                     // The rows shown are always items 0 through EditingSequence, and the list
                     // grows as items become valid.
-                    return _a.EditingSequence + 1;
+                    return _activity.EditingSequence + 1;
                 }
             }
         }

@@ -70,7 +70,6 @@ namespace FenlaRex.Android.Pages
                         // the user came back from F010.
                         PCL.ApplicationInformation.instance().SetAppMetaData("_android_from_f010", "true");
 
-                        string backView = PCL.ApplicationInformation.instance().GetAppMetaData("_android_previous_screen");
                         PCL.ApplicationInformation appInfo = PCL.ApplicationInformation.instance();
                         appInfo.isSDkDataUsed = false;
                         appInfo.addrsFullValue = "";
@@ -333,7 +332,7 @@ namespace FenlaRex.Android.Pages
                                 RecyclerView recyclerView = FindViewById<RecyclerView>(Resource.Id.lvBankList);
                                 if (recyclerView.FindViewHolderForAdapterPosition(index) is RecyclerAdapter.ViewHolder holder)
                                 {
-                                    if (((RecyclerView)holder._RecyclerView).FindViewHolderForAdapterPosition(0) is RecyclerAdapterDetail.ViewHolderDetail detailHolder)
+                                    if (holder._RecyclerView.FindViewHolderForAdapterPosition(0) is RecyclerAdapterDetail.ViewHolderDetail detailHolder)
                                     {
                                         detailHolder._Ponta1.SetHasErrorState(true);
                                         detailHolder._Ponta2.SetHasErrorState(true);
@@ -417,7 +416,7 @@ namespace FenlaRex.Android.Pages
                                 RecyclerView recyclerView = FindViewById<RecyclerView>(Resource.Id.lvBankList);
                                 if (recyclerView.FindViewHolderForAdapterPosition(index) is RecyclerAdapter.ViewHolder holder)
                                 {
-                                    if (((RecyclerView)holder._RecyclerView).FindViewHolderForAdapterPosition(0) is RecyclerAdapterDetail.ViewHolderDetail detailHolder)
+                                    if (holder._RecyclerView.FindViewHolderForAdapterPosition(0) is RecyclerAdapterDetail.ViewHolderDetail detailHolder)
                                     {
                                         detailHolder._Ponta1.SetHasErrorState(false);
                                         detailHolder._Ponta2.SetHasErrorState(false);
@@ -480,7 +479,6 @@ namespace FenlaRex.Android.Pages
         }
         public void ShowPasswordConfirmationMessage()
         {
-            var actvt = this;
             var displayMessageData = ApplicationInformation.instance().GetMessage("MSGPS01");
 
             var view = LayoutInflater.Inflate(Resource.Layout.modal_for_password, null);
@@ -492,9 +490,9 @@ namespace FenlaRex.Android.Pages
 
             // These fields are kept on the activity because OnShow gets only the dialog and needs
             // the views of the most recent notice.
-            actvt.mainPasswordModalMessage = mainModalMessage;
-            actvt.mainViewPasswordMessage = mainViewMessage;
-            actvt.mainBtnOk = btnOk;
+            this.mainPasswordModalMessage = mainModalMessage;
+            this.mainViewPasswordMessage = mainViewMessage;
+            this.mainBtnOk = btnOk;
 
             var displayMetrics = Resources.DisplayMetrics;
             var widthPixels = displayMetrics.WidthPixels;
@@ -507,11 +505,11 @@ namespace FenlaRex.Android.Pages
             // The message area is three quarters of the dialog height, full width. With a
             // 2280-pixel dialog it is 1710 pixels tall. OnShow compares against this height to
             // decide whether scrolling is needed.
-            var @param = new LinearLayout.LayoutParams(-1, Convert.ToInt32(heightDialog * 0.75));
-            @param.SetMargins(0, 30, 0, 0);
-            mainViewPasswordMessage.LayoutParameters = @param;
+            var param = new LinearLayout.LayoutParams(-1, Convert.ToInt32(heightDialog * 0.75));
+            param.SetMargins(0, 30, 0, 0);
+            mainViewPasswordMessage.LayoutParameters = param;
 
-            actvt.mainPasswordModalMessage.Text = displayMessageData.Message;
+            this.mainPasswordModalMessage.Text = displayMessageData.Message;
 
             ISpannable spannable = new SpannableString(displayMessageData.Message);
 
@@ -522,14 +520,14 @@ namespace FenlaRex.Android.Pages
                 // coloured once. A phrase not found (-1) is skipped, so no span gets a negative
                 // start.
                 var indexBeginsFrom = displayMessageData.Message.IndexOf(item);
-                var coloColor = indexBeginsFrom + item.Length;
+                var indexEndsAt = indexBeginsFrom + item.Length;
                 if (indexBeginsFrom >= 0)
                 {
-                    spannable.SetSpan(new ForegroundColorSpan(Colors.AttentionColor), indexBeginsFrom, coloColor, SpanTypes.ExclusiveExclusive);
+                    spannable.SetSpan(new ForegroundColorSpan(Colors.AttentionColor), indexBeginsFrom, indexEndsAt, SpanTypes.ExclusiveExclusive);
                 }
                 // The spannable is applied again on every pass. The final call carries all the
                 // spans, and an empty highlight list leaves the plain text set earlier.
-                actvt.mainPasswordModalMessage.SetText(spannable, TextView.BufferType.Spannable);
+                this.mainPasswordModalMessage.SetText(spannable, TextView.BufferType.Spannable);
             }
 
             scrollView.ScrollChange += (sender, e) =>
@@ -538,7 +536,7 @@ namespace FenlaRex.Android.Pages
                 // OK unlocks only after the reader reaches the end of the notice.
                 if (!scrollView.CanScrollVertically(1))
                 {
-                    actvt.mainBtnOk.Enabled = true;
+                    this.mainBtnOk.Enabled = true;
                 }
             };
 
@@ -548,13 +546,13 @@ namespace FenlaRex.Android.Pages
             dialog.SetCanceledOnTouchOutside(false);
             // The activity is the show listener, so OnShow runs after layout, when the measured
             // heights it compares are available.
-            dialog.SetOnShowListener(actvt);
+            dialog.SetOnShowListener(this);
             dialog.Show();
             // SetLayout is called after Show because the dialog window takes its final size only
             // once shown. Before that the call would not hold.
             dialog.Window.SetLayout(widthDialog, heightDialog);
 
-            actvt.mainBtnOk.Click += ((a, b) =>
+            this.mainBtnOk.Click += ((a, b) =>
             {
                 dialog.Dismiss();
             });
