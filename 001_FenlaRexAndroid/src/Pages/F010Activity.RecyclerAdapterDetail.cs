@@ -199,7 +199,7 @@ namespace FenlaRex.Android.Pages
                                         // row at position + 1 is null when it is off screen, and
                                         // then focus stays where it is.
                                         dynamic nextVal =
-                                            (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
+                                            (viewHolder._Value.Parent.Parent.Parent as RecyclerView)
                                             .FindViewHolderForAdapterPosition(position + 1);
                                         nextVal?._Value.RequestFocus();
                                     }
@@ -298,7 +298,7 @@ namespace FenlaRex.Android.Pages
                                     if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
                                     {
                                         dynamic nextVal =
-                                            (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
+                                            (viewHolder._Value.Parent.Parent.Parent as RecyclerView)
                                             .FindViewHolderForAdapterPosition(position + 1);
                                         nextVal?._Value.RequestFocus();
                                     }
@@ -308,7 +308,7 @@ namespace FenlaRex.Android.Pages
                                     if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
                                     {
                                         dynamic nextVal =
-                                            (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
+                                            (viewHolder._Value.Parent.Parent.Parent as RecyclerView)
                                             .FindViewHolderForAdapterPosition(position + 1);
                                         nextVal?._Value.RequestFocus();
                                     }
@@ -318,7 +318,7 @@ namespace FenlaRex.Android.Pages
                                     if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
                                     {
                                         dynamic nextVal =
-                                            (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
+                                            (viewHolder._Value.Parent.Parent.Parent as RecyclerView)
                                             .FindViewHolderForAdapterPosition(position + 1);
                                         nextVal?._Value.RequestFocus();
                                     }
@@ -332,7 +332,7 @@ namespace FenlaRex.Android.Pages
                                         try
                                         {
                                             dynamic previousVal =
-                                                (object)(((sender as EditText).Parent.Parent.Parent) as RecyclerView)
+                                                (((sender as EditText).Parent.Parent.Parent) as RecyclerView)
                                                 .FindViewHolderForAdapterPosition(position);
                                             if (previousVal != null)
                                             {
@@ -356,7 +356,7 @@ namespace FenlaRex.Android.Pages
                                         try
                                         {
                                             dynamic previousVal =
-                                                (object)(((sender as EditText).Parent.Parent.Parent) as RecyclerView)
+                                                (((sender as EditText).Parent.Parent.Parent) as RecyclerView)
                                                 .FindViewHolderForAdapterPosition(position);
                                             if (previousVal != null)
                                             {
@@ -377,7 +377,7 @@ namespace FenlaRex.Android.Pages
                                         try
                                         {
                                             dynamic previousVal =
-                                                (object)(((sender as EditText).Parent.Parent.Parent) as RecyclerView)
+                                                (((sender as EditText).Parent.Parent.Parent) as RecyclerView)
                                                 .FindViewHolderForAdapterPosition(position);
                                             if (previousVal != null)
                                             {
@@ -497,7 +497,7 @@ namespace FenlaRex.Android.Pages
                                     if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
                                     {
                                         dynamic nextVal =
-                                            (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
+                                            (viewHolder._Value.Parent.Parent.Parent as RecyclerView)
                                             .FindViewHolderForAdapterPosition(position + 1);
                                         nextVal?._Value.RequestFocus();
                                     }
@@ -507,7 +507,7 @@ namespace FenlaRex.Android.Pages
                                     if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
                                     {
                                         dynamic nextVal =
-                                            (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
+                                            (viewHolder._Value.Parent.Parent.Parent as RecyclerView)
                                             .FindViewHolderForAdapterPosition(position + 1);
                                         nextVal?._Value.RequestFocus();
                                     }
@@ -517,7 +517,7 @@ namespace FenlaRex.Android.Pages
                                     if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
                                     {
                                         dynamic nextVal =
-                                            (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
+                                            (viewHolder._Value.Parent.Parent.Parent as RecyclerView)
                                             .FindViewHolderForAdapterPosition(position + 1);
                                         nextVal?._Value.RequestFocus();
                                     }
@@ -527,7 +527,7 @@ namespace FenlaRex.Android.Pages
                                     if (e.ActionId == global::Android.Views.InputMethods.ImeAction.Next)
                                     {
                                         dynamic nextVal =
-                                            (object)(viewHolder._Value.Parent.Parent.Parent as RecyclerView)
+                                            (viewHolder._Value.Parent.Parent.Parent as RecyclerView)
                                             .FindViewHolderForAdapterPosition(position + 1);
                                         nextVal?._Value.RequestFocus();
                                     }
@@ -647,7 +647,7 @@ namespace FenlaRex.Android.Pages
                                 else
                                 {
                                     var param = viewHolder._LayoutPulldown.LayoutParameters as LinearLayout.LayoutParams;
-                                    param.SetMargins(0, (int)(8), 0, 0);
+                                    param.SetMargins(0, 8, 0, 0);
                                     // Only a literal empty string hides a label here; a null title
                                     // is set as text, not hidden.
                                     if ("".Equals(item.Title))
@@ -691,7 +691,7 @@ namespace FenlaRex.Android.Pages
 
                                 // A new layout manager and adapter are made on every bind.
                                 viewHolder._LayoutCheckboxes.Visibility = ViewStates.Visible;
-                                var checkboxList = (viewHolder._LayoutCheckboxes.FindViewById<RecyclerView>(Resource.Id.checkboxList) as RecyclerView);
+                                var checkboxList = viewHolder._LayoutCheckboxes.FindViewById<RecyclerView>(Resource.Id.checkboxList);
                                 checkboxList.SetLayoutManager(new LinearLayoutManager(f010Activity));
                                 var reasonList = new List<F010ViewModel.ReasonData>();
                                 int radio_index = 0;
@@ -713,7 +713,7 @@ namespace FenlaRex.Android.Pages
                         case (int)F010ViewModel.InputType.Switch:              //radio button
                             {
                                 viewHolder._LayoutGender.Visibility = ViewStates.Visible;
-                                var radiobuttonList = (viewHolder._LayoutGender.FindViewById<RecyclerView>(Resource.Id.radiobuttonList) as RecyclerView);
+                                var radiobuttonList = viewHolder._LayoutGender.FindViewById<RecyclerView>(Resource.Id.radiobuttonList);
                                 // Radio choices are laid out two per row with 16 spacing and no
                                 // edge spacing. The decoration is added once, on the holder's first
                                 // bind.
@@ -819,7 +819,7 @@ namespace FenlaRex.Android.Pages
                                     // find the row for the whole step at _Index; the dynamic
                                     // access to inputItem needs that holder to expose an inputItem
                                     // member.
-                                    dynamic zipCodeAddressFormViewItem = (object)(viewHolder._ZipCode.Parent.Parent.Parent.Parent.Parent.Parent as RecyclerView).FindViewHolderForAdapterPosition(_Index);
+                                    dynamic zipCodeAddressFormViewItem = (viewHolder._ZipCode.Parent.Parent.Parent.Parent.Parent.Parent as RecyclerView).FindViewHolderForAdapterPosition(_Index);
                                     IList<F010ViewModel.InputItem> zipCodeInputItemList = f010Activity.recyclerAdapter.InputItemList;
 
                                     int selectedPosition = -1;
@@ -881,7 +881,7 @@ namespace FenlaRex.Android.Pages
                                 {
                                     var param =
                                         viewHolder._LayoutPulldown.LayoutParameters as LinearLayout.LayoutParams;
-                                    param.SetMargins(0, (int)(8), 0, 0);
+                                    param.SetMargins(0, 8, 0, 0);
                                     if ("".Equals(item.Title))
                                         viewHolder._Title.Visibility = ViewStates.Gone;
                                     else
