@@ -120,8 +120,7 @@ namespace FenlaRex.Android.Pages
                     // A false result means the view model is still working and will report through
                     // NextPageReady or PageError. Progress is shown only then, and not while an
                     // error alert is open.
-                    var dccontinue = ViewModel.PushNextButton();
-                    if (!dccontinue && !isDialogShowing)
+                    if (!ViewModel.PushNextButton() && !isDialogShowing)
                     {
                         ShowProgress();
                     }
@@ -262,11 +261,10 @@ namespace FenlaRex.Android.Pages
                     vh.EditClick = (s, e) =>
                     {
                         // 修正したいページ内でフォーカスするコントロールを指定しておく
-                        var i = ApplicationInformation.instance();
                         // Stores the block's first input ID so the entry form can focus it after
                         // going back. A block with no inputs stores none, as the list below
                         // handles that case.
-                        i.SetAppMetaData("_meta_f020_id_that_should_be_focused", _block.InputItemsList?.FirstOrDefault()?.Id);
+                        ApplicationInformation.instance().SetAppMetaData("_meta_f020_id_that_should_be_focused", _block.InputItemsList?.FirstOrDefault()?.Id);
                         _activity.CommandBack();
                     };
                     vh.ButtonEdit.Click += vh.EditClick;
