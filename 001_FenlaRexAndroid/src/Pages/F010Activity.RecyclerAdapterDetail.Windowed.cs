@@ -456,7 +456,7 @@ namespace FenlaRex.Android.Pages
 														- (calculator.Height + layoutParams.BottomMargin + layoutParams.TopMargin + windowOut.Height) + parentHolder._LayoutParent.Height;
 												var offset = layout_display.Bottom - calculatorHeight;
 												scrollView.ScrollTo(0, layout_display.Bottom - offset - keyboardHeight);
-											}, 300);
+											}, UI_FIELD_FOCUS_DELAY);
 										}
 										// A focused part clears the error only while the value is
 										// a clean prefix of complete groups with the rest empty.
@@ -514,7 +514,7 @@ namespace FenlaRex.Android.Pages
 														- (calculator.Height + layoutParams.BottomMargin + layoutParams.TopMargin + windowOut.Height) + parentHolder._LayoutParent.Height;
 												var offset = layout_display.Bottom - calculatorHeight;
 												scrollView.ScrollTo(0, layout_display.Bottom - offset - keyboardHeight);
-											}, 300);
+											}, UI_FIELD_FOCUS_DELAY);
 										}
 										if (Regex.IsMatch(h._Value.Text.ToString(), @"^\d{4}---$") ||
 											Regex.IsMatch(h._Value.Text.ToString(), @"^\d{4}-\d{4}--$") ||
@@ -568,7 +568,7 @@ namespace FenlaRex.Android.Pages
 														- (calculator.Height + layoutParams.BottomMargin + layoutParams.TopMargin + windowOut.Height) + parentHolder._LayoutParent.Height;
 												var offset = layout_display.Bottom - calculatorHeight;
 												scrollView.ScrollTo(0, layout_display.Bottom - offset - keyboardHeight);
-											}, 300);
+											}, UI_FIELD_FOCUS_DELAY);
 										}
 										// Part 3 only accepts prefixes ending at group two or
 										// three, and its focus-gained path has no explicit return.
@@ -622,7 +622,7 @@ namespace FenlaRex.Android.Pages
 														- (calculator.Height + layoutParams.BottomMargin + layoutParams.TopMargin + windowOut.Height) + parentHolder._LayoutParent.Height;
 												var offset = layout_display.Bottom - calculatorHeight;
 												scrollView.ScrollTo(0, layout_display.Bottom - offset - keyboardHeight);
-											}, 300);
+											}, UI_FIELD_FOCUS_DELAY);
 										}
 										// Part 4 clears the error only when the first three groups
 										// are complete and the last is empty.
