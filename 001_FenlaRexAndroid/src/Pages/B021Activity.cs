@@ -203,9 +203,9 @@ namespace FenlaRex.Android.Pages
 
             var viewGroup = FindViewById<ViewGroup>(Resource.Id.nestedScrollViewContainer);
 
-            SetBarColor(viewGroup, 2131230822);
+            SetBarColor(viewGroup, Resource.Id.button_bar_color);
 
-            SetSpaceColor(viewGroup, 2131231299);
+            SetSpaceColor(viewGroup, Resource.Id.Space3);
 
             // Get diaplay metrics
             DisplayMetrics displayMetrics = Resources.DisplayMetrics;
