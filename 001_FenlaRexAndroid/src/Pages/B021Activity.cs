@@ -220,12 +220,12 @@ namespace FenlaRex.Android.Pages
             TextView text5 = FindViewById<TextView>(Resource.Id.txt_guide5);
             TextView text6 = FindViewById<TextView>(Resource.Id.errorMessage);
 
-            text1.SetTextSize(ComplexUnitType.Dip, System.Convert.ToInt32(14));
-            text2.SetTextSize(ComplexUnitType.Dip, System.Convert.ToInt32(14));
-            text3.SetTextSize(ComplexUnitType.Dip, System.Convert.ToInt32(14));
-            text4.SetTextSize(ComplexUnitType.Dip, System.Convert.ToInt32(14));
-            text5.SetTextSize(ComplexUnitType.Dip, System.Convert.ToInt32(14));
-            text6.SetTextSize(ComplexUnitType.Dip, System.Convert.ToInt32(14));
+            text1.SetTextSize(ComplexUnitType.Dip, 14);
+            text2.SetTextSize(ComplexUnitType.Dip, 14);
+            text3.SetTextSize(ComplexUnitType.Dip, 14);
+            text4.SetTextSize(ComplexUnitType.Dip, 14);
+            text5.SetTextSize(ComplexUnitType.Dip, 14);
+            text6.SetTextSize(ComplexUnitType.Dip, 14);
             text6.SetTextColor(Color.ParseColor("#FFFFFF"));
 
             // Initialize UI
