@@ -213,20 +213,20 @@ namespace FenlaRex.Android.Pages
             height = displayMetrics.HeightPixels; // 高さをpxで取得
 
             // All font size will be 14dp
-            TextView text1 = FindViewById<TextView>(Resource.Id.txt_guide1);
-            TextView text2 = FindViewById<TextView>(Resource.Id.txt_important1);
-            TextView text3 = FindViewById<TextView>(Resource.Id.txt_important3);
-            TextView text4 = FindViewById<TextView>(Resource.Id.txt_guide3);
-            TextView text5 = FindViewById<TextView>(Resource.Id.txt_guide5);
-            TextView text6 = FindViewById<TextView>(Resource.Id.errorMessage);
+            TextView txtGuide1 = FindViewById<TextView>(Resource.Id.txt_guide1);
+            TextView txtImportant1 = FindViewById<TextView>(Resource.Id.txt_important1);
+            TextView txtImportant3 = FindViewById<TextView>(Resource.Id.txt_important3);
+            TextView txtGuide3 = FindViewById<TextView>(Resource.Id.txt_guide3);
+            TextView txtGuide5 = FindViewById<TextView>(Resource.Id.txt_guide5);
+            TextView errorMessage = FindViewById<TextView>(Resource.Id.errorMessage);
 
-            text1.SetTextSize(ComplexUnitType.Dip, 14);
-            text2.SetTextSize(ComplexUnitType.Dip, 14);
-            text3.SetTextSize(ComplexUnitType.Dip, 14);
-            text4.SetTextSize(ComplexUnitType.Dip, 14);
-            text5.SetTextSize(ComplexUnitType.Dip, 14);
-            text6.SetTextSize(ComplexUnitType.Dip, 14);
-            text6.SetTextColor(Color.ParseColor("#FFFFFF"));
+            txtGuide1.SetTextSize(ComplexUnitType.Dip, 14);
+            txtImportant1.SetTextSize(ComplexUnitType.Dip, 14);
+            txtImportant3.SetTextSize(ComplexUnitType.Dip, 14);
+            txtGuide3.SetTextSize(ComplexUnitType.Dip, 14);
+            txtGuide5.SetTextSize(ComplexUnitType.Dip, 14);
+            errorMessage.SetTextSize(ComplexUnitType.Dip, 14);
+            errorMessage.SetTextColor(Color.ParseColor("#FFFFFF"));
 
             // Initialize UI
             InitializeUI();
@@ -355,11 +355,11 @@ namespace FenlaRex.Android.Pages
                 case "1":
                     DismissProgress();
 
-                    Intent intent2 = new Intent(this, typeof(C010LBActivity));
+                    Intent intent = new Intent(this, typeof(C010LBActivity));
                     // ClearTask together with NewTask replaces the whole back stack, so Back
                     // cannot return to the registration screens.
-                    intent2.AddFlags(ActivityFlags.ClearTask | ActivityFlags.NewTask);
-                    StartActivity(intent2);
+                    intent.AddFlags(ActivityFlags.ClearTask | ActivityFlags.NewTask);
+                    StartActivity(intent);
                     break;
                 // ---------------- These end up to go back to the very beginning
                 case "3":
