@@ -452,7 +452,7 @@ namespace FenlaRex.Android.Pages
             {
                 // Only keys that already have a bound row in _Dict are updated; others are skipped
                 // until their row is bound.
-                foreach (KeyValuePair<string, object> pair in (Dictionary<string, object>)args.ChngesDic)
+                foreach (KeyValuePair<string, object> pair in args.ChngesDic)
                 {
                     if (_Dict.ContainsKey(pair.Key))
                     {
