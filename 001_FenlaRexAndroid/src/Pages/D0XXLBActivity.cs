@@ -456,8 +456,8 @@ namespace FenlaRex.Android.Pages
 										var width = origBmp.Bitmap.Width;
 
 										//#4227 対応
-										myLayoutParams1.Width = (int)width - (int)((width / (double)height) * (80 / dm.Density));
-										myLayoutParams1.Height = (int)height - (int)(80 / dm.Density);
+										myLayoutParams1.Width = width - (int)((width / (double)height) * (80 / dm.Density));
+										myLayoutParams1.Height = height - (int)(80 / dm.Density);
 										// Anchored to the bottom-right so the smaller image
 										// overlaps the corner of the first icon. BringToFront
 										// keeps it drawn above.
