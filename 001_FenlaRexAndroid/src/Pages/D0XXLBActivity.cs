@@ -337,10 +337,10 @@ namespace FenlaRex.Android.Pages
 				{
 					ViewHolder vh = holder as ViewHolder;
 
-					var cod = new string[dl[position].Count()];
-					var acquiredDocumentTypes = ApplicationInformation.instance();
-					bool.TryParse(acquiredDocumentTypes.GetClientData("my_number_connect"), out var IsMynumber);
-					var nationality = acquiredDocumentTypes.GetClientData("nationality");
+					var documentNames = new string[dl[position].Count()];
+					var appInfo = ApplicationInformation.instance();
+					bool.TryParse(appInfo.GetClientData("my_number_connect"), out var IsMynumber);
+					var nationality = appInfo.GetClientData("nationality");
 
 					for (int loop = 0; loop < dl[position].Count(); loop++)
 					{
@@ -348,7 +348,7 @@ namespace FenlaRex.Android.Pages
 						// Every document type in a set must have an entry in DocumentSetting,
 						// otherwise the indexer lookup fails for that row.
 						var ds = _a._vm.DocumentSetting[rad];
-						cod[loop] = ds.DocumentName;
+						documentNames[loop] = ds.DocumentName;
 
 						// ラジオボタンに表示するアイコン
 						if (loop == 0)
@@ -473,7 +473,7 @@ namespace FenlaRex.Android.Pages
 					vh._LayoutRadio.SetBackgroundResource(Resource.Drawable.d01x_selectboxb_w_on);
 					// Document names are joined with a full-width plus and a line break, so each
 					// document in the set shows on its own line.
-					vh._RadioButton.Text = String.Join(" ＋\n", cod);
+					vh._RadioButton.Text = String.Join(" ＋\n", documentNames);
 					// Fires on both check and uncheck, so SelectedIndex moves to this row even
 					// when it is being unchecked. The view model gets the checked state under
 					// ScreenType plus "_" plus the 1-based position. For example, position 1 gives
