@@ -738,14 +738,14 @@ namespace FenlaRex.Android.Pages
         private class RecyclerAdapter : RecyclerView.Adapter
         {
             #region - Member
-            private readonly A010Activity _a;
+            private readonly A010Activity _activity;
             private string _email_add;
             #endregion
 
             #region - Constructor
-            public RecyclerAdapter(A010Activity a)
+            public RecyclerAdapter(A010Activity activity)
             {
-                _a = a;
+                _activity = activity;
             }
             #endregion
 
@@ -756,7 +756,7 @@ namespace FenlaRex.Android.Pages
             {
                 // The count is read from the view model each time, so EmailList must already exist
                 // when the adapter is attached.
-                get { return _a._vm.EmailList.Count; }
+                get { return _activity._vm.EmailList.Count; }
             }
 
             /// <summary>
@@ -766,7 +766,7 @@ namespace FenlaRex.Android.Pages
             /// <param name="position"></param>
             public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
             {
-                List<Email> emailList = _a._vm.EmailList;
+                List<Email> emailList = _activity._vm.EmailList;
                 // チェック
                 if (emailList != null && emailList.Count > position && emailList.ElementAt(position) != null)
                 {
@@ -791,9 +791,9 @@ namespace FenlaRex.Android.Pages
                     viewholder._EditText.EditorAction -= viewholder._EditorAction;
                     viewholder._EditText.OnKeyImeBack -= viewholder._OnKeyImeBack;
                     // 編集済みの場合、入力値を編集前の値を表示
-                    if(_a._vm.InputTextDic.ContainsKey(item.Id))
+                    if(_activity._vm.InputTextDic.ContainsKey(item.Id))
                     {
-                        viewholder._EditText.Text = _a._vm.InputTextDic[item.Id];
+                        viewholder._EditText.Text = _activity._vm.InputTextDic[item.Id];
                     }
                     else
                     {
@@ -809,8 +809,8 @@ namespace FenlaRex.Android.Pages
                             _email_add = viewholder._EditText.Text;
                         }
 
-                        _a._vm.InputValue(item.Id, viewholder._EditText.Text);
-                        _a.ValidateCheckIcon(item.Id);
+                        _activity._vm.InputValue(item.Id, viewholder._EditText.Text);
+                        _activity.ValidateCheckIcon(item.Id);
                     };
 
                     viewholder._EditText.FocusChange += viewholder._FocusChange = (s, e) =>
@@ -820,32 +820,32 @@ namespace FenlaRex.Android.Pages
                         if (e.HasFocus == false)
                         {
                             // IMEの全角入力対策
-                            string value = _a._vm.strDelLF(viewholder._EditText.Text);
-                            value = _a._vm.strToHankaku(value);
+                            string value = _activity._vm.strDelLF(viewholder._EditText.Text);
+                            value = _activity._vm.strToHankaku(value);
                             // Setting Text here raises TextChanged, so the view model and check
                             // icon get the changed value before the error display is updated.
-                            viewholder._EditText.Text = _a._vm.strToHankakuKana(value);
+                            viewholder._EditText.Text = _activity._vm.strToHankakuKana(value);
 
                             // IMEを表示していたら閉じる
-                            InputMethodManager imm = _a.GetSystemService(Context.InputMethodService) as InputMethodManager;
+                            InputMethodManager imm = _activity.GetSystemService(Context.InputMethodService) as InputMethodManager;
                             imm.HideSoftInputFromWindow(viewholder._EditText.WindowToken, HideSoftInputFlags.NotAlways);
 
-                            _a._vm.InputValue(item.Id, viewholder._EditText.Text);
-                            _a.DisplayValidateError(item.Id);
+                            _activity._vm.InputValue(item.Id, viewholder._EditText.Text);
+                            _activity.DisplayValidateError(item.Id);
                         }
                     };
                     viewholder._EditText.EditorAction += viewholder._EditorAction = (s, e) =>
                     {
                         // IMEの全角入力対策
-                        string value = _a._vm.strDelLF(viewholder._EditText.Text);
-                        value = _a._vm.strToHankaku(value);
-                        viewholder._EditText.Text = _a._vm.strToHankakuKana(value);
+                        string value = _activity._vm.strDelLF(viewholder._EditText.Text);
+                        value = _activity._vm.strToHankaku(value);
+                        viewholder._EditText.Text = _activity._vm.strToHankakuKana(value);
 
                         // 入力が完了
                         if (e.ActionId == ImeAction.Done || e.ActionId == ImeAction.Next)
                         {
-                            _a._vm.InputValue(item.Id, viewholder._EditText.Text);
-                            _a.DisplayValidateError(item.Id);
+                            _activity._vm.InputValue(item.Id, viewholder._EditText.Text);
+                            _activity.DisplayValidateError(item.Id);
                         }
                         // Leaving Handled false lets the default IME action, such as moving focus,
                         // still run.
@@ -855,22 +855,22 @@ namespace FenlaRex.Android.Pages
                     // half-width change done on focus loss.
                     viewholder._EditText.OnKeyImeBack += viewholder._OnKeyImeBack = (s, e) => 
                     {
-                        _a._vm.InputValue(item.Id, viewholder._EditText.Text);
-                        _a.DisplayValidateError(item.Id);
+                        _activity._vm.InputValue(item.Id, viewholder._EditText.Text);
+                        _activity.DisplayValidateError(item.Id);
                     };
                     // The value shown after binding, stored or empty, is pushed to the view model
                     // at once, so it sees the field content even before any edit.
-                    _a._vm.InputValue(item.Id, viewholder._EditText.Text);
+                    _activity._vm.InputValue(item.Id, viewholder._EditText.Text);
                     // エラー表示削除
                     viewholder._TextViewError.Visibility = ViewStates.Gone;
 
                     // 辞書に追加
-                    if (!_a._Dict.ContainsKey(item.Id))
+                    if (!_activity._Dict.ContainsKey(item.Id))
                     {
                         // Only the first holder bound for an Id is kept; if that Id is later bound
                         // to a different holder, _Dict still points at the old one, and
                         // ChangeValue, ValidateCheckIcon and DisplayValidateError act on it.
-                        _a._Dict.Add(item.Id, viewholder);
+                        _activity._Dict.Add(item.Id, viewholder);
                     }
                 }
             }
@@ -883,7 +883,7 @@ namespace FenlaRex.Android.Pages
             /// <returns></returns>
             public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
             {
-                return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.recycler_x004, parent, false));
+                return new ViewHolder(_activity.LayoutInflater.Inflate(Resource.Layout.recycler_x004, parent, false));
             }
 
             /// <summary>
