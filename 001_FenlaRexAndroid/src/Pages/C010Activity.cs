@@ -173,22 +173,22 @@ namespace FenlaRex.Android.Pages
         /// </summary>
         class RecyclerAdapter : RecyclerView.Adapter
         {
-            private C010Activity _a;
+            private C010Activity _activity;
 
-            public RecyclerAdapter(C010Activity a)
+            public RecyclerAdapter(C010Activity activity)
             {
-                _a = a;
+                _activity = activity;
             }
 
             /// <summary>
             /// The row count comes from the view model's list on each read, so this adapter keeps
             /// no copy of its own.
             /// </summary>
-            public override int ItemCount { get => _a._vm.AgreementCheckList.Count; }
+            public override int ItemCount { get => _activity._vm.AgreementCheckList.Count; }
 
             public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
             {
-                var agreeCheck = _a._vm.AgreementCheckList;
+                var agreeCheck = _activity._vm.AgreementCheckList;
 
                 // Bounds and null checks mean that a missing entry leaves the recycled row showing
                 // whatever it displayed before.
@@ -209,21 +209,21 @@ namespace FenlaRex.Android.Pages
                         view._TextViewMessage.Visibility = ViewStates.Gone;
                     }
                     // レイアウトを作成
-                    view._RecyclerViewAgree.SetLayoutManager(new LinearLayoutManager(_a));
+                    view._RecyclerViewAgree.SetLayoutManager(new LinearLayoutManager(_activity));
                     // Liseに見えるようにadapterを
-                    view._RecyclerViewAgree.SetAdapter(new RecyclerAdapterAgree(_a, position));
+                    view._RecyclerViewAgree.SetAdapter(new RecyclerAdapterAgree(_activity, position));
                     // 確認のcheckbox
                     view._CheckBox.Text = "上記内容を確認し、同意します。";
                     // The handler of an earlier bind is removed and the box is set from the view
                     // model before the handler below is attached, so this initial state is not
                     // echoed back through InputValue.
                     view._CheckBox.CheckedChange -= view._CheckedChange;
-                    view._CheckBox.Checked = _a._vm.CheckList[item.Id];
+                    view._CheckBox.Checked = _activity._vm.CheckList[item.Id];
                     view._CheckedChange = (object s, CompoundButton.CheckedChangeEventArgs e) =>
                     {
                         // Each tick or untick is passed to the view model by item Id, not by row
                         // position; CanNext then decides whether Next is enabled.
-                        _a._vm.InputValue(item.Id, e.IsChecked);
+                        _activity._vm.InputValue(item.Id, e.IsChecked);
                     };
                     view._CheckBox.CheckedChange += view._CheckedChange;
                 }
@@ -233,7 +233,7 @@ namespace FenlaRex.Android.Pages
             public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
             {
                 //レイアウト作成
-                return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.list_item_C010, parent, false));
+                return new ViewHolder(_activity.LayoutInflater.Inflate(Resource.Layout.list_item_C010, parent, false));
             }
 
             private class ViewHolder : RecyclerView.ViewHolder
@@ -259,12 +259,12 @@ namespace FenlaRex.Android.Pages
         /// </summary>
         private class RecyclerAdapterAgree : RecyclerView.Adapter
         {
-            private C010Activity _a;
+            private C010Activity _activity;
             private int _CheckIndex;
 
-            public RecyclerAdapterAgree(C010Activity a, int index)
+            public RecyclerAdapterAgree(C010Activity activity, int index)
             {
-                _a = a;
+                _activity = activity;
                 _CheckIndex = index;
             }
 
@@ -272,11 +272,11 @@ namespace FenlaRex.Android.Pages
             /// The index is fixed when this adapter is created, so it always refers to the same
             /// entry in AgreementCheckList.
             /// </summary>
-            public override int ItemCount { get => _a._vm.AgreementCheckList[_CheckIndex].LinkButtonList.Count; }
+            public override int ItemCount { get => _activity._vm.AgreementCheckList[_CheckIndex].LinkButtonList.Count; }
 
             public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
             {
-                var agreeCheck = _a._vm.AgreementCheckList[_CheckIndex];
+                var agreeCheck = _activity._vm.AgreementCheckList[_CheckIndex];
                 var item = agreeCheck.LinkButtonList.ElementAt(position);
                 var view = holder as ViewHolder;
                 // Labelを作る
@@ -284,12 +284,12 @@ namespace FenlaRex.Android.Pages
                 view._Button.Click -= view._Click;
                 view._Click = (s, e) =>
                 {
-                    if (!_a._IsRunning)
+                    if (!_activity._IsRunning)
                     {
                         return;
                     }
                     //画面遷移
-                    NativeUtility.StartActivityFromUrl(_a, item.Url);
+                    NativeUtility.StartActivityFromUrl(_activity, item.Url);
                 };
                 view._Button.Click += view._Click;
             }
@@ -298,7 +298,7 @@ namespace FenlaRex.Android.Pages
             public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
             {
                 //レイアウト作成
-                return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.list_item_C010_agree, parent, false));
+                return new ViewHolder(_activity.LayoutInflater.Inflate(Resource.Layout.list_item_C010_agree, parent, false));
             }
 
             private class ViewHolder : RecyclerView.ViewHolder
