@@ -175,18 +175,18 @@ namespace FenlaRex.Android.Pages
 
 		private class RecyclerAdapterBlock : RecyclerView.Adapter
 		{
-			private C010LBActivity _a;
+			private C010LBActivity _activity;
 
-			public RecyclerAdapterBlock(C010LBActivity a)
+			public RecyclerAdapterBlock(C010LBActivity activity)
 			{
-				_a = a;
+				_activity = activity;
 			}
 
-			public override int ItemCount { get => _a._blocks.Count; }
+			public override int ItemCount { get => _activity._blocks.Count; }
 
 			public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
 			{
-				var item = _a._blocks[position];
+				var item = _activity._blocks[position];
 				var view = holder as ViewHolder;
 				view._TextHeader.Text = item.Header;
 				SetText(view._TextContent1, item.Content1);
@@ -194,26 +194,26 @@ namespace FenlaRex.Android.Pages
 				SetText(view._TextContent2, item.Content2);
 
 				// リンクのボタン
-				view._RecyclerLink.SetLayoutManager(new LinearLayoutManager(_a));
-				view._RecyclerLink.SetAdapter(new RecyclerAdapterLink(_a, item.UrlList));
+				view._RecyclerLink.SetLayoutManager(new LinearLayoutManager(_activity));
+				view._RecyclerLink.SetAdapter(new RecyclerAdapterLink(_activity, item.UrlList));
 
 				view._CheckBox.Text = item.CheckBox.Title;
-				view._CheckBox.Checked = _a._vm.Checks[item.CheckBox.Id];
+				view._CheckBox.Checked = _activity._vm.Checks[item.CheckBox.Id];
 				view._CheckBox.CheckedChange += (s, e) =>
 				{
-					_a._vm.InputValue(item.CheckBox.Id, e.IsChecked);
+					_activity._vm.InputValue(item.CheckBox.Id, e.IsChecked);
 					// モーダルのあるブロックはチェックしたときに開く（一度だけのものは最初の一回）
 					var modal = item.ModalDetails;
 					if (e.IsChecked && modal != null && !(modal.OpenOnlyOnce && modal.HasBeenOpen))
 					{
-						_a.ShowModal(modal);
+						_activity.ShowModal(modal);
 					}
 				};
 			}
 
 			public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 			{
-				return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.list_item_c010_lb_block, parent, false));
+				return new ViewHolder(_activity.LayoutInflater.Inflate(Resource.Layout.list_item_c010_lb_block, parent, false));
 			}
 
 			public class ViewHolder : RecyclerView.ViewHolder
@@ -241,12 +241,12 @@ namespace FenlaRex.Android.Pages
 
 		private class RecyclerAdapterLink : RecyclerView.Adapter
 		{
-			private C010LBActivity _a;
+			private C010LBActivity _activity;
 			private List<C010LBViewModel.URLData> _urlList;
 
-			public RecyclerAdapterLink(C010LBActivity a, List<C010LBViewModel.URLData> urlList)
+			public RecyclerAdapterLink(C010LBActivity activity, List<C010LBViewModel.URLData> urlList)
 			{
-				_a = a;
+				_activity = activity;
 				_urlList = urlList;
 			}
 
@@ -259,17 +259,17 @@ namespace FenlaRex.Android.Pages
 				view._Button.Text = item.Display;
 				view._Button.Click += (s, e) =>
 				{
-					if (!_a._IsRunning)
+					if (!_activity._IsRunning)
 					{
 						return;
 					}
-					NativeUtility.StartActivityFromUrl(_a, item.Url);
+					NativeUtility.StartActivityFromUrl(_activity, item.Url);
 				};
 			}
 
 			public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 			{
-				return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.list_item_C010_agree, parent, false));
+				return new ViewHolder(_activity.LayoutInflater.Inflate(Resource.Layout.list_item_C010_agree, parent, false));
 			}
 
 			private class ViewHolder : RecyclerView.ViewHolder
@@ -288,14 +288,14 @@ namespace FenlaRex.Android.Pages
 		/// </summary>
 		internal class RecyclerAdapterRadio : RecyclerView.Adapter
 		{
-			private BaseActivity _a;
+			private BaseActivity _activity;
 			private BaseViewModel _vm;
 			private Dictionary<string, bool> _radios;
 			private List<(string Id, string Title, string SubText)> _items;
 
-			public RecyclerAdapterRadio(BaseActivity a, BaseViewModel vm, Dictionary<string, bool> radios, List<(string Id, string Title, string SubText)> items)
+			public RecyclerAdapterRadio(BaseActivity activity, BaseViewModel vm, Dictionary<string, bool> radios, List<(string Id, string Title, string SubText)> items)
 			{
-				_a = a;
+				_activity = activity;
 				_vm = vm;
 				_radios = radios;
 				_items = items;
@@ -316,7 +316,7 @@ namespace FenlaRex.Android.Pages
 					// 行ごとのラジオボタンなので、ほかの行は自分で外す
 					if (e.IsChecked)
 					{
-						var rc = _a.FindViewById<RecyclerView>(Resource.Id.recycler_radio);
+						var rc = _activity.FindViewById<RecyclerView>(Resource.Id.recycler_radio);
 						for (int i = 0; i < ItemCount; i++)
 						{
 							if (i != position && rc.FindViewHolderForAdapterPosition(i) is ViewHolder other)
@@ -330,7 +330,7 @@ namespace FenlaRex.Android.Pages
 
 			public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 			{
-				return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.list_item_lb_radio, parent, false));
+				return new ViewHolder(_activity.LayoutInflater.Inflate(Resource.Layout.list_item_lb_radio, parent, false));
 			}
 
 			private class ViewHolder : RecyclerView.ViewHolder
