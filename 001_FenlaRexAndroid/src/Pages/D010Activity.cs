@@ -164,36 +164,36 @@ namespace FenlaRex.Android.Pages
 		/// </summary>
 		private class RecyclerAdapterMain : RecyclerView.Adapter
 		{
-			private D010Activity _a;
+			private D010Activity _activity;
 
-			public RecyclerAdapterMain(D010Activity a)
+			public RecyclerAdapterMain(D010Activity activity)
 			{
-				_a = a;
+				_activity = activity;
 			}
 
-			public override int ItemCount { get => _a._vm.ShootingDocumentList.Count; }
+			public override int ItemCount { get => _activity._vm.ShootingDocumentList.Count; }
 
 			public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
 			{
-				var document = _a._vm.ShootingDocumentList[position];
+				var document = _activity._vm.ShootingDocumentList[position];
 				var view = holder as ViewHolder;
 				view._RadioButton.Text = document.Name;
-				view._RadioButton.Checked = _a._vm.SelectDocument.Count > 0 && _a._vm.SelectDocument[0].Id == document.Id;
+				view._RadioButton.Checked = _activity._vm.SelectDocument.Count > 0 && _activity._vm.SelectDocument[0].Id == document.Id;
 			}
 
 			public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 			{
-				return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.list_item_D010_main, parent, false), Resource.Id.RadioButtonMain, position =>
+				return new ViewHolder(_activity.LayoutInflater.Inflate(Resource.Layout.list_item_D010_main, parent, false), Resource.Id.RadioButtonMain, position =>
 				{
-					if (!_a._IsRunning)
+					if (!_activity._IsRunning)
 					{
 						return;
 					}
-					var document = _a._vm.ShootingDocumentList[position];
-					_a._vm.InputValue(document.Id, new D010ViewModel.SelectData(true, document.Id, document.DocumentType));
+					var document = _activity._vm.ShootingDocumentList[position];
+					_activity._vm.InputValue(document.Id, new D010ViewModel.SelectData(true, document.Id, document.DocumentType));
 					// 選択を表示し直す
 					((RecyclerView)parent).SetAdapter(this);
-					_a.ShowSelected();
+					_activity.ShowSelected();
 				});
 			}
 		}
@@ -203,13 +203,13 @@ namespace FenlaRex.Android.Pages
 		/// </summary>
 		private class RecyclerAdapterOther : RecyclerView.Adapter
 		{
-			private D010Activity _a;
+			private D010Activity _activity;
 			private List<int> _slots = new List<int>();
 			private List<D010ViewModel.ShootingDocument.OtherDocument> _documents = new List<D010ViewModel.ShootingDocument.OtherDocument>();
 
-			public RecyclerAdapterOther(D010Activity a, D010ViewModel.ShootingDocument main)
+			public RecyclerAdapterOther(D010Activity activity, D010ViewModel.ShootingDocument main)
 			{
-				_a = a;
+				_activity = activity;
 				for (int slot = 0; main != null && slot < main.OtherDocumentList.Count; slot++)
 				{
 					foreach (var document in main.OtherDocumentList[slot])
@@ -230,19 +230,19 @@ namespace FenlaRex.Android.Pages
 				view._TextViewSlot.Text = string.Format("追加書類{0}", _slots[position] + 1);
 				view._TextViewSlot.Visibility = position == 0 || _slots[position - 1] != _slots[position] ? ViewStates.Visible : ViewStates.Gone;
 				view._RadioButton.Text = document.Name;
-				view._RadioButton.Checked = _a._vm.SelectDocument.Skip(1).Any(m => m.Id == document.Id);
+				view._RadioButton.Checked = _activity._vm.SelectDocument.Skip(1).Any(m => m.Id == document.Id);
 			}
 
 			public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 			{
-				return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.list_item_D010_other, parent, false), Resource.Id.RadioButtonOther, position =>
+				return new ViewHolder(_activity.LayoutInflater.Inflate(Resource.Layout.list_item_D010_other, parent, false), Resource.Id.RadioButtonOther, position =>
 				{
-					if (!_a._IsRunning)
+					if (!_activity._IsRunning)
 					{
 						return;
 					}
 					var document = _documents[position];
-					_a._vm.InputValue(document.Id, new D010ViewModel.SelectData(false, document.Id, document.DocumentType));
+					_activity._vm.InputValue(document.Id, new D010ViewModel.SelectData(false, document.Id, document.DocumentType));
 					((RecyclerView)parent).SetAdapter(this);
 				});
 			}
