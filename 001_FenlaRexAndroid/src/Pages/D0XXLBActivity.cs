@@ -314,13 +314,13 @@ namespace FenlaRex.Android.Pages
 
 		private class RecyclerAdapterRadio : RecyclerView.Adapter
 		{
-			private D0XXLBActivity _a;
+			private D0XXLBActivity _activity;
 			private D0XXLBViewModel.ScreenDisplay _screenDisp;
 			private bool _oneRadio;
-			public RecyclerAdapterRadio(D0XXLBActivity a, bool oneRadio = false)
+			public RecyclerAdapterRadio(D0XXLBActivity activity, bool oneRadio = false)
 			{
-				_a = a;
-				_screenDisp = _a._vm.ScreenDisp;
+				_activity = activity;
+				_screenDisp = _activity._vm.ScreenDisp;
 				_oneRadio = oneRadio;
 			}
 
@@ -347,7 +347,7 @@ namespace FenlaRex.Android.Pages
 						string rad = dl[position][loop];
 						// Every document type in a set must have an entry in DocumentSetting,
 						// otherwise the indexer lookup fails for that row.
-						var ds = _a._vm.DocumentSetting[rad];
+						var ds = _activity._vm.DocumentSetting[rad];
 						documentNames[loop] = ds.DocumentName;
 
 						// ラジオボタンに表示するアイコン
@@ -395,7 +395,7 @@ namespace FenlaRex.Android.Pages
 								var par = vh._ImageView1.LayoutParameters;
 								var myLayoutParams = (FrameLayout.LayoutParams)par;
 								//#3762 対応
-								DisplayMetrics displaymetrics = _a.Resources.DisplayMetrics;
+								DisplayMetrics displaymetrics = _activity.Resources.DisplayMetrics;
 								// Order matters: the top margin takes half of the original bottom
 								// margin before the bottom is halved. For example, a bottom of 20
 								// gives top 10 and bottom 10, so the single image is centred once
@@ -448,10 +448,10 @@ namespace FenlaRex.Android.Pages
 									image2Id = Resource.Drawable.bt_031number_btn;
 									var par2 = vh._ImageView2.LayoutParameters;
 									var myLayoutParams1 = (FrameLayout.LayoutParams)par2;
-									DisplayMetrics dm = _a.Resources.DisplayMetrics;
+									DisplayMetrics dm = _activity.Resources.DisplayMetrics;
 
 									{
-										BitmapDrawable origBmp = (BitmapDrawable)_a.GetDrawable(image2Id);
+										BitmapDrawable origBmp = (BitmapDrawable)_activity.GetDrawable(image2Id);
 										var height = origBmp.Bitmap.Height;
 										var width = origBmp.Bitmap.Width;
 
@@ -481,8 +481,8 @@ namespace FenlaRex.Android.Pages
 					vh._RadioButton.CheckedChange -= vh._CheckedChange;
 					vh._CheckedChange = (s, e) =>
 					{
-						_a.SelectedIndex = position;
-						_a._vm.InputValue(_a._vm.ScreenType + "_" + (position + 1).ToString(), e.IsChecked);
+						_activity.SelectedIndex = position;
+						_activity._vm.InputValue(_activity._vm.ScreenType + "_" + (position + 1).ToString(), e.IsChecked);
 
 						if (e.IsChecked)
 						{
@@ -503,7 +503,7 @@ namespace FenlaRex.Android.Pages
 					if (_oneRadio)
 					{
 						vh._RadioButton.Checked = _oneRadio;
-						_a._vm.InputValue(_a._vm.ScreenType + "_" + (position + 1).ToString(), _oneRadio);
+						_activity._vm.InputValue(_activity._vm.ScreenType + "_" + (position + 1).ToString(), _oneRadio);
 						ApplicationInformation.instance().SetAppMetaData("_meta_d010_selected_index", "0");
 					}
 				}
@@ -511,7 +511,7 @@ namespace FenlaRex.Android.Pages
 
 			public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 			{
-				return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.recycler_horizontal_type02, parent, false));
+				return new ViewHolder(_activity.LayoutInflater.Inflate(Resource.Layout.recycler_horizontal_type02, parent, false));
 			}
 
 			public class ViewHolder : RecyclerView.ViewHolder
@@ -537,17 +537,17 @@ namespace FenlaRex.Android.Pages
 
 			private class RecyclerAdapterDescription : RecyclerView.Adapter
 			{
-				private D0XXLBActivity _a;
+				private D0XXLBActivity _activity;
 				private string[] _documentType;
 
 				FirebaseAnalytics mFirebaseAnalytics;
 
-				public RecyclerAdapterDescription(D0XXLBActivity a, string[] documentType)
+				public RecyclerAdapterDescription(D0XXLBActivity activity, string[] documentType)
 				{
-					_a = a;
+					_activity = activity;
 					_documentType = documentType;
 					// Firebase
-					mFirebaseAnalytics = FirebaseAnalytics.GetInstance(a);
+					mFirebaseAnalytics = FirebaseAnalytics.GetInstance(activity);
 				}
 
 				public override int ItemCount
@@ -560,13 +560,13 @@ namespace FenlaRex.Android.Pages
 					ViewHolder vh = holder as ViewHolder;
 					if (_documentType != null && _documentType.Count() > position && _documentType.ElementAt(position) != null)
 					{
-						var ds = _a._vm.DocumentSetting[_documentType[position]];
+						var ds = _activity._vm.DocumentSetting[_documentType[position]];
 
 						vh._TextHeader.Text = ds.NoteHeader;
 						// NoteText must have at least two lines, each two or more characters long.
 						// The first two characters of each line go into the bullet view and the
 						// rest into the text.
-						var str = _a._vm.NoteText.Split('\n');
+						var str = _activity._vm.NoteText.Split('\n');
 
 						vh._BulletNote1.Text = str[0].Substring(0, 2);
 						vh._TextNote1.Text = str[0].Substring(2);
@@ -578,8 +578,8 @@ namespace FenlaRex.Android.Pages
 						{
 							// Description3 follows the same split: its first two characters are
 							// the bullet and the rest is the text.
-							vh._BulletNote3.Text = _a._vm.Description3.Substring(0, 2);
-							vh._TextNote3.Text = _a._vm.Description3.Substring(2);
+							vh._BulletNote3.Text = _activity._vm.Description3.Substring(0, 2);
+							vh._TextNote3.Text = _activity._vm.Description3.Substring(2);
 						}
 						else
 						{
@@ -600,16 +600,16 @@ namespace FenlaRex.Android.Pages
 								imageId = Resource.Drawable.bt_013license_cap;
 								if ("japanese" == nationality && isMyNumber)
 								{
-									mFirebaseAnalytics.SetCurrentScreen(_a, "D020", null);
+									mFirebaseAnalytics.SetCurrentScreen(_activity, "D020", null);
 								}
 								else if ("japanese" == nationality && !isMyNumber)
 								{
-									mFirebaseAnalytics.SetCurrentScreen(_a, "D030", null);
+									mFirebaseAnalytics.SetCurrentScreen(_activity, "D030", null);
 								}
 								break;
 							case "my_number_card":
 								imageId = Resource.Drawable.bt_024mynumberkado_cap;
-								mFirebaseAnalytics.SetCurrentScreen(_a, "D024", null);
+								mFirebaseAnalytics.SetCurrentScreen(_activity, "D024", null);
 								break;
 							case "my_number_notification":
 								imageId = Resource.Drawable.bt_036number_cap;
@@ -618,11 +618,11 @@ namespace FenlaRex.Android.Pages
 								imageId = Resource.Drawable.bt_053safesky_cap;
 								if ("japanese" != nationality && isMyNumber)
 								{
-									mFirebaseAnalytics.SetCurrentScreen(_a, "D023", null);
+									mFirebaseAnalytics.SetCurrentScreen(_activity, "D023", null);
 								}
 								else if ("japanese" != nationality && !isMyNumber)
 								{
-									mFirebaseAnalytics.SetCurrentScreen(_a, "D032", null);
+									mFirebaseAnalytics.SetCurrentScreen(_activity, "D032", null);
 								}
 								break;
 							case "special_permanent_residence_certificate":
@@ -635,7 +635,7 @@ namespace FenlaRex.Android.Pages
 
 				public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 				{
-					return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.recycler_horizontal_type01, parent, false));
+					return new ViewHolder(_activity.LayoutInflater.Inflate(Resource.Layout.recycler_horizontal_type01, parent, false));
 				}
 
 				public class ViewHolder : RecyclerView.ViewHolder
