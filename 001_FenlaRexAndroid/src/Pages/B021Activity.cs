@@ -476,7 +476,7 @@ namespace FenlaRex.Android.Pages
         {
             InputMethodManager inputMethodManager = (InputMethodManager)GetSystemService(Context.InputMethodService)!;
 
-            inputMethodManager.HideSoftInputFromWindow(editText.WindowToken, 0);
+            inputMethodManager.HideSoftInputFromWindow(editText.WindowToken, HideSoftInputFlags.None);
         }
 
         void ShowEditTextError()
