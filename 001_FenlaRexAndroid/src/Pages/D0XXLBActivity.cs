@@ -344,10 +344,10 @@ namespace FenlaRex.Android.Pages
 
 					for (int loop = 0; loop < dl[position].Count(); loop++)
 					{
-						string rad = dl[position][loop];
+						string documentType = dl[position][loop];
 						// Every document type in a set must have an entry in DocumentSetting,
 						// otherwise the indexer lookup fails for that row.
-						var ds = _activity._vm.DocumentSetting[rad];
+						var ds = _activity._vm.DocumentSetting[documentType];
 						documentNames[loop] = ds.DocumentName;
 
 						// ラジオボタンに表示するアイコン
@@ -360,9 +360,9 @@ namespace FenlaRex.Android.Pages
 							// type leaves the id at 0.
 							if (pdfd?.Length > 0)
 							{
-								rad = pdfd[position];
+								documentType = pdfd[position];
 							}
-							switch (rad)
+							switch (documentType)
 							{
 								case "drivers_license":
 									imageId = Resource.Drawable.bt_011license_btn_w;
@@ -389,7 +389,7 @@ namespace FenlaRex.Android.Pages
 
 							//#4227 対応 nationality(日本国籍) my_number_connect(マイナンバー通知カードを表示する) かつ マイナンバーの場合 
 							//マイナンバーカードのみの画像に切り替える　やり方が通常と異なる
-							if (rad.Equals("my_number_card", StringComparison.OrdinalIgnoreCase) && "japanese".Equals(nationality, StringComparison.OrdinalIgnoreCase) && !IsMynumber)
+							if (documentType.Equals("my_number_card", StringComparison.OrdinalIgnoreCase) && "japanese".Equals(nationality, StringComparison.OrdinalIgnoreCase) && !IsMynumber)
 							{
 								//マイナンバー表
 								var par = vh._ImageView1.LayoutParameters;
@@ -416,9 +416,9 @@ namespace FenlaRex.Android.Pages
 							var image2Id = 0;
 							if (pdfd?.Length > 0)
 							{
-								rad = pdfd[position];
+								documentType = pdfd[position];
 							}
-							switch (rad)
+							switch (documentType)
 							{
 								case "drivers_license":
 									image2Id = Resource.Drawable.bt_011license_btn_w;
@@ -440,7 +440,7 @@ namespace FenlaRex.Android.Pages
 
 							//#4227 対応 nationality(日本国籍) my_number_connect(マイナンバー通知カードを表示する) かつ マイナンバー通知カードの場合 
 							//マイナンバー表面
-							if ("my_number_notification".Equals(rad, StringComparison.OrdinalIgnoreCase) && dl[position][0].Equals("passport", StringComparison.OrdinalIgnoreCase) && nationality == "japanese")
+							if ("my_number_notification".Equals(documentType, StringComparison.OrdinalIgnoreCase) && dl[position][0].Equals("passport", StringComparison.OrdinalIgnoreCase) && nationality == "japanese")
 							{
 								if (IsMynumber)
 								{
