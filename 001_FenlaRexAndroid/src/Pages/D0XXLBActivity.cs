@@ -392,8 +392,7 @@ namespace FenlaRex.Android.Pages
 							if (documentType.Equals("my_number_card", StringComparison.OrdinalIgnoreCase) && "japanese".Equals(nationality, StringComparison.OrdinalIgnoreCase) && !IsMynumber)
 							{
 								//マイナンバー表
-								var par = vh._ImageView1.LayoutParameters;
-								var myLayoutParams = (FrameLayout.LayoutParams)par;
+								var myLayoutParams = (FrameLayout.LayoutParams)vh._ImageView1.LayoutParameters;
 								//#3762 対応
 								DisplayMetrics displaymetrics = _activity.Resources.DisplayMetrics;
 								// Order matters: the top margin takes half of the original bottom
@@ -446,8 +445,7 @@ namespace FenlaRex.Android.Pages
 								{
 									//マイナンバー表
 									image2Id = Resource.Drawable.bt_031number_btn;
-									var par2 = vh._ImageView2.LayoutParameters;
-									var myLayoutParams1 = (FrameLayout.LayoutParams)par2;
+									var myLayoutParams1 = (FrameLayout.LayoutParams)vh._ImageView2.LayoutParameters;
 									DisplayMetrics dm = _activity.Resources.DisplayMetrics;
 
 									{
