@@ -314,13 +314,13 @@ namespace FenlaRex.Android.Pages
 
 		private class RecyclerAdapterRadio : RecyclerView.Adapter
 		{
-			private D0XXLBActivity _a;
+			private D0XXLBActivity _activity;
 			private D0XXLBViewModel.ScreenDisplay _screenDisp;
 			private bool _oneRadio;
-			public RecyclerAdapterRadio(D0XXLBActivity a, bool oneRadio = false)
+			public RecyclerAdapterRadio(D0XXLBActivity activity, bool oneRadio = false)
 			{
-				_a = a;
-				_screenDisp = _a._vm.ScreenDisp;
+				_activity = activity;
+				_screenDisp = _activity._vm.ScreenDisp;
 				_oneRadio = oneRadio;
 			}
 
@@ -337,18 +337,18 @@ namespace FenlaRex.Android.Pages
 				{
 					ViewHolder vh = holder as ViewHolder;
 
-					var cod = new string[dl[position].Count()];
-					var acquiredDocumentTypes = ApplicationInformation.instance();
-					bool.TryParse(acquiredDocumentTypes.GetClientData("my_number_connect"), out var IsMynumber);
-					var nationality = acquiredDocumentTypes.GetClientData("nationality");
+					var documentNames = new string[dl[position].Count()];
+					var appInfo = ApplicationInformation.instance();
+					bool.TryParse(appInfo.GetClientData("my_number_connect"), out var IsMynumber);
+					var nationality = appInfo.GetClientData("nationality");
 
 					for (int loop = 0; loop < dl[position].Count(); loop++)
 					{
-						string rad = dl[position][loop];
+						string documentType = dl[position][loop];
 						// Every document type in a set must have an entry in DocumentSetting,
 						// otherwise the indexer lookup fails for that row.
-						var ds = _a._vm.DocumentSetting[rad];
-						cod[loop] = ds.DocumentName;
+						var ds = _activity._vm.DocumentSetting[documentType];
+						documentNames[loop] = ds.DocumentName;
 
 						// ラジオボタンに表示するアイコン
 						if (loop == 0)
@@ -360,9 +360,9 @@ namespace FenlaRex.Android.Pages
 							// type leaves the id at 0.
 							if (pdfd?.Length > 0)
 							{
-								rad = pdfd[position];
+								documentType = pdfd[position];
 							}
-							switch (rad)
+							switch (documentType)
 							{
 								case "drivers_license":
 									imageId = Resource.Drawable.bt_011license_btn_w;
@@ -389,13 +389,12 @@ namespace FenlaRex.Android.Pages
 
 							//#4227 対応 nationality(日本国籍) my_number_connect(マイナンバー通知カードを表示する) かつ マイナンバーの場合 
 							//マイナンバーカードのみの画像に切り替える　やり方が通常と異なる
-							if (rad.Equals("my_number_card", StringComparison.OrdinalIgnoreCase) && "japanese".Equals(nationality, StringComparison.OrdinalIgnoreCase) && !IsMynumber)
+							if (documentType.Equals("my_number_card", StringComparison.OrdinalIgnoreCase) && "japanese".Equals(nationality, StringComparison.OrdinalIgnoreCase) && !IsMynumber)
 							{
 								//マイナンバー表
-								var par = vh._ImageView1.LayoutParameters;
-								var myLayoutParams = (FrameLayout.LayoutParams)par;
+								var myLayoutParams = (FrameLayout.LayoutParams)vh._ImageView1.LayoutParameters;
 								//#3762 対応
-								DisplayMetrics displaymetrics = _a.Resources.DisplayMetrics;
+								DisplayMetrics displaymetrics = _activity.Resources.DisplayMetrics;
 								// Order matters: the top margin takes half of the original bottom
 								// margin before the bottom is halved. For example, a bottom of 20
 								// gives top 10 and bottom 10, so the single image is centred once
@@ -416,9 +415,9 @@ namespace FenlaRex.Android.Pages
 							var image2Id = 0;
 							if (pdfd?.Length > 0)
 							{
-								rad = pdfd[position];
+								documentType = pdfd[position];
 							}
-							switch (rad)
+							switch (documentType)
 							{
 								case "drivers_license":
 									image2Id = Resource.Drawable.bt_011license_btn_w;
@@ -440,24 +439,23 @@ namespace FenlaRex.Android.Pages
 
 							//#4227 対応 nationality(日本国籍) my_number_connect(マイナンバー通知カードを表示する) かつ マイナンバー通知カードの場合 
 							//マイナンバー表面
-							if ("my_number_notification".Equals(rad, StringComparison.OrdinalIgnoreCase) && dl[position][0].Equals("passport", StringComparison.OrdinalIgnoreCase) && nationality == "japanese")
+							if ("my_number_notification".Equals(documentType, StringComparison.OrdinalIgnoreCase) && dl[position][0].Equals("passport", StringComparison.OrdinalIgnoreCase) && nationality == "japanese")
 							{
 								if (IsMynumber)
 								{
 									//マイナンバー表
 									image2Id = Resource.Drawable.bt_031number_btn;
-									var par2 = vh._ImageView2.LayoutParameters;
-									var myLayoutParams1 = (FrameLayout.LayoutParams)par2;
-									DisplayMetrics dm = _a.Resources.DisplayMetrics;
+									var myLayoutParams1 = (FrameLayout.LayoutParams)vh._ImageView2.LayoutParameters;
+									DisplayMetrics dm = _activity.Resources.DisplayMetrics;
 
 									{
-										BitmapDrawable origBmp = (BitmapDrawable)_a.GetDrawable(image2Id);
+										BitmapDrawable origBmp = (BitmapDrawable)_activity.GetDrawable(image2Id);
 										var height = origBmp.Bitmap.Height;
 										var width = origBmp.Bitmap.Width;
 
 										//#4227 対応
-										myLayoutParams1.Width = (int)width - (int)((width / (double)height) * (80 / dm.Density));
-										myLayoutParams1.Height = (int)height - (int)(80 / dm.Density);
+										myLayoutParams1.Width = width - (int)((width / (double)height) * (80 / dm.Density));
+										myLayoutParams1.Height = height - (int)(80 / dm.Density);
 										// Anchored to the bottom-right so the smaller image
 										// overlaps the corner of the first icon. BringToFront
 										// keeps it drawn above.
@@ -473,7 +471,7 @@ namespace FenlaRex.Android.Pages
 					vh._LayoutRadio.SetBackgroundResource(Resource.Drawable.d01x_selectboxb_w_on);
 					// Document names are joined with a full-width plus and a line break, so each
 					// document in the set shows on its own line.
-					vh._RadioButton.Text = String.Join(" ＋\n", cod);
+					vh._RadioButton.Text = String.Join(" ＋\n", documentNames);
 					// Fires on both check and uncheck, so SelectedIndex moves to this row even
 					// when it is being unchecked. The view model gets the checked state under
 					// ScreenType plus "_" plus the 1-based position. For example, position 1 gives
@@ -481,8 +479,8 @@ namespace FenlaRex.Android.Pages
 					vh._RadioButton.CheckedChange -= vh._CheckedChange;
 					vh._CheckedChange = (s, e) =>
 					{
-						_a.SelectedIndex = position;
-						_a._vm.InputValue(_a._vm.ScreenType + "_" + (position + 1).ToString(), e.IsChecked);
+						_activity.SelectedIndex = position;
+						_activity._vm.InputValue(_activity._vm.ScreenType + "_" + (position + 1).ToString(), e.IsChecked);
 
 						if (e.IsChecked)
 						{
@@ -503,7 +501,7 @@ namespace FenlaRex.Android.Pages
 					if (_oneRadio)
 					{
 						vh._RadioButton.Checked = _oneRadio;
-						_a._vm.InputValue(_a._vm.ScreenType + "_" + (position + 1).ToString(), _oneRadio);
+						_activity._vm.InputValue(_activity._vm.ScreenType + "_" + (position + 1).ToString(), _oneRadio);
 						ApplicationInformation.instance().SetAppMetaData("_meta_d010_selected_index", "0");
 					}
 				}
@@ -511,7 +509,7 @@ namespace FenlaRex.Android.Pages
 
 			public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 			{
-				return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.recycler_horizontal_type02, parent, false));
+				return new ViewHolder(_activity.LayoutInflater.Inflate(Resource.Layout.recycler_horizontal_type02, parent, false));
 			}
 
 			public class ViewHolder : RecyclerView.ViewHolder
@@ -537,17 +535,17 @@ namespace FenlaRex.Android.Pages
 
 			private class RecyclerAdapterDescription : RecyclerView.Adapter
 			{
-				private D0XXLBActivity _a;
+				private D0XXLBActivity _activity;
 				private string[] _documentType;
 
 				FirebaseAnalytics mFirebaseAnalytics;
 
-				public RecyclerAdapterDescription(D0XXLBActivity a, string[] documentType)
+				public RecyclerAdapterDescription(D0XXLBActivity activity, string[] documentType)
 				{
-					_a = a;
+					_activity = activity;
 					_documentType = documentType;
 					// Firebase
-					mFirebaseAnalytics = FirebaseAnalytics.GetInstance(a);
+					mFirebaseAnalytics = FirebaseAnalytics.GetInstance(activity);
 				}
 
 				public override int ItemCount
@@ -560,13 +558,13 @@ namespace FenlaRex.Android.Pages
 					ViewHolder vh = holder as ViewHolder;
 					if (_documentType != null && _documentType.Count() > position && _documentType.ElementAt(position) != null)
 					{
-						var ds = _a._vm.DocumentSetting[_documentType[position]];
+						var ds = _activity._vm.DocumentSetting[_documentType[position]];
 
 						vh._TextHeader.Text = ds.NoteHeader;
 						// NoteText must have at least two lines, each two or more characters long.
 						// The first two characters of each line go into the bullet view and the
 						// rest into the text.
-						var str = _a._vm.NoteText.Split('\n');
+						var str = _activity._vm.NoteText.Split('\n');
 
 						vh._BulletNote1.Text = str[0].Substring(0, 2);
 						vh._TextNote1.Text = str[0].Substring(2);
@@ -578,8 +576,8 @@ namespace FenlaRex.Android.Pages
 						{
 							// Description3 follows the same split: its first two characters are
 							// the bullet and the rest is the text.
-							vh._BulletNote3.Text = _a._vm.Description3.Substring(0, 2);
-							vh._TextNote3.Text = _a._vm.Description3.Substring(2);
+							vh._BulletNote3.Text = _activity._vm.Description3.Substring(0, 2);
+							vh._TextNote3.Text = _activity._vm.Description3.Substring(2);
 						}
 						else
 						{
@@ -600,16 +598,16 @@ namespace FenlaRex.Android.Pages
 								imageId = Resource.Drawable.bt_013license_cap;
 								if ("japanese" == nationality && isMyNumber)
 								{
-									mFirebaseAnalytics.SetCurrentScreen(_a, "D020", null);
+									mFirebaseAnalytics.SetCurrentScreen(_activity, "D020", null);
 								}
 								else if ("japanese" == nationality && !isMyNumber)
 								{
-									mFirebaseAnalytics.SetCurrentScreen(_a, "D030", null);
+									mFirebaseAnalytics.SetCurrentScreen(_activity, "D030", null);
 								}
 								break;
 							case "my_number_card":
 								imageId = Resource.Drawable.bt_024mynumberkado_cap;
-								mFirebaseAnalytics.SetCurrentScreen(_a, "D024", null);
+								mFirebaseAnalytics.SetCurrentScreen(_activity, "D024", null);
 								break;
 							case "my_number_notification":
 								imageId = Resource.Drawable.bt_036number_cap;
@@ -618,11 +616,11 @@ namespace FenlaRex.Android.Pages
 								imageId = Resource.Drawable.bt_053safesky_cap;
 								if ("japanese" != nationality && isMyNumber)
 								{
-									mFirebaseAnalytics.SetCurrentScreen(_a, "D023", null);
+									mFirebaseAnalytics.SetCurrentScreen(_activity, "D023", null);
 								}
 								else if ("japanese" != nationality && !isMyNumber)
 								{
-									mFirebaseAnalytics.SetCurrentScreen(_a, "D032", null);
+									mFirebaseAnalytics.SetCurrentScreen(_activity, "D032", null);
 								}
 								break;
 							case "special_permanent_residence_certificate":
@@ -635,7 +633,7 @@ namespace FenlaRex.Android.Pages
 
 				public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 				{
-					return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.recycler_horizontal_type01, parent, false));
+					return new ViewHolder(_activity.LayoutInflater.Inflate(Resource.Layout.recycler_horizontal_type01, parent, false));
 				}
 
 				public class ViewHolder : RecyclerView.ViewHolder
