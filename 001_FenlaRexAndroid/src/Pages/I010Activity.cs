@@ -139,18 +139,18 @@ namespace FenlaRex.Android.Pages
 		/// </summary>
 		private class RecyclerAdapter : RecyclerView.Adapter
 		{
-			private I010Activity _a;
+			private I010Activity _activity;
 
-			public RecyclerAdapter(I010Activity a)
+			public RecyclerAdapter(I010Activity activity)
 			{
-				_a = a;
+				_activity = activity;
 			}
 
-			public override int ItemCount { get => _a._vm.InputItemList.Count; }
+			public override int ItemCount { get => _activity._vm.InputItemList.Count; }
 
 			public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
 			{
-				var item = _a._vm.InputItemList[position];
+				var item = _activity._vm.InputItemList[position];
 				var view = holder as ViewHolder;
 				view._TextViewTitle.Text = item.Title;
 				view._TextViewData.Text = item.Data;
@@ -158,7 +158,7 @@ namespace FenlaRex.Android.Pages
 
 			public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 			{
-				return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.list_item_I010, parent, false));
+				return new ViewHolder(_activity.LayoutInflater.Inflate(Resource.Layout.list_item_I010, parent, false));
 			}
 
 			private class ViewHolder : RecyclerView.ViewHolder

@@ -159,18 +159,18 @@ namespace FenlaRex.Android.Pages
 		/// </summary>
 		private class RecyclerAdapter : RecyclerView.Adapter
 		{
-			private J010Activity _a;
+			private J010Activity _activity;
 
-			public RecyclerAdapter(J010Activity a)
+			public RecyclerAdapter(J010Activity activity)
 			{
-				_a = a;
+				_activity = activity;
 			}
 
-			public override int ItemCount { get => _a._vm.QAItemList.Count; }
+			public override int ItemCount { get => _activity._vm.QAItemList.Count; }
 
 			public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
 			{
-				var item = _a._vm.QAItemList[position];
+				var item = _activity._vm.QAItemList[position];
 				var view = holder as ViewHolder;
 				view._TextViewQuestion.Text = item.Title;
 				view._TextViewAnswer.Text = string.Join("\n", item.AnswerList);
@@ -178,7 +178,7 @@ namespace FenlaRex.Android.Pages
 
 			public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 			{
-				return new ViewHolder(_a.LayoutInflater.Inflate(Resource.Layout.list_item_J010, parent, false));
+				return new ViewHolder(_activity.LayoutInflater.Inflate(Resource.Layout.list_item_J010, parent, false));
 			}
 
 			private class ViewHolder : RecyclerView.ViewHolder
