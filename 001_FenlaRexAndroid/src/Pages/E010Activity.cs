@@ -747,12 +747,12 @@ namespace FenlaRex.Android.Pages
                     {
                         if (ea.Ignore)
                         {
-                            var result = await NativeUtility.ShowAlert(this, ea.Message, "");
+                            await NativeUtility.ShowAlert(this, ea.Message, "");
                             NativeUtility.NavigateTo(this, "E011", NativeUtility.DIRECTION.FORWARD, 0);
                         }
                         else
                         {
-                            var result = await NativeUtility.ShowAlert(this, ea.Message, "");
+                            await NativeUtility.ShowAlert(this, ea.Message, "");
                             RunOnUiThread(() =>
                             {
                                 // stopPreview goes first so that startPreview finds the running
