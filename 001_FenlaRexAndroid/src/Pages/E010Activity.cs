@@ -386,8 +386,8 @@ namespace FenlaRex.Android.Pages
                         // A false rationale after a denial means the user has chosen not to be
                         // asked again. MSG921 is shown, and the screen closes once the alert is
                         // answered.
-                        bool audioRationale = ShouldShowRequestPermissionRationale(Manifest.Permission.Camera);
-                        if (!audioRationale)
+                        bool cameraRationale = ShouldShowRequestPermissionRationale(Manifest.Permission.Camera);
+                        if (!cameraRationale)
                         {
                             MessageData message = ApplicationInformation.instance().GetMessage("MSG921");
                             NativeUtility.ShowAlert(this, message, "").ContinueWith(result =>
@@ -569,16 +569,16 @@ namespace FenlaRex.Android.Pages
             {
             }
 
-            var arry1 = sizes.Where(i => (i.Width * _SelectedPictureHeight) == (i.Height * _SelectedPictureWidth));
-            foreach(var i in arry1)
+            var sameRatioSizes = sizes.Where(i => (i.Width * _SelectedPictureHeight) == (i.Height * _SelectedPictureWidth));
+            foreach(var i in sameRatioSizes)
             {
             }
-            if(arry1.Count() > 0)
+            if(sameRatioSizes.Count() > 0)
             {
                 // Width and height are maximised separately, so the pair only matches a listed
                 // size when the largest width and largest height belong to the same entry.
-                int w = arry1.Select(i => i.Width).Max();
-                int h = arry1.Select(i => i.Height).Max();
+                int w = sameRatioSizes.Select(i => i.Width).Max();
+                int h = sameRatioSizes.Select(i => i.Height).Max();
                 parameters.SetPreviewSize(w, h);
             }
             else
