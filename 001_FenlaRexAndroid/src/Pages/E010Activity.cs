@@ -494,7 +494,6 @@ namespace FenlaRex.Android.Pages
 
             foreach (var i in sizes)
             {
-                var ratio = Convert.ToDouble(i.Width) / Convert.ToDouble(i.Height);
                 var gcd = ComputeGCD(i.Width, i.Height);
                 int width = Convert.ToInt32(i.Width / gcd);
                 int height = Convert.ToInt32(i.Height / gcd);
@@ -508,10 +507,6 @@ namespace FenlaRex.Android.Pages
             // same pixel limit.
             foreach (var i in sizes)
             {
-                var ratio = Convert.ToDouble(i.Width) / Convert.ToDouble(i.Height);
-                var gcd = ComputeGCD(i.Width, i.Height);
-                int width = Convert.ToInt32(i.Width / gcd);
-                int height = Convert.ToInt32(i.Height / gcd);
                 if (i.Width * i.Height < 5242880)
                 {
                     return i;
