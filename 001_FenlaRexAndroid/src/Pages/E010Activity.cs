@@ -495,8 +495,8 @@ namespace FenlaRex.Android.Pages
             foreach (var i in sizes)
             {
                 var gcd = ComputeGCD(i.Width, i.Height);
-                int width = Convert.ToInt32(i.Width / gcd);
-                int height = Convert.ToInt32(i.Height / gcd);
+                int width = i.Width / gcd;
+                int height = i.Height / gcd;
                 if (width == 16 && height == 9 && i.Width * i.Height < 5242880)
                 {
                     return i;
@@ -603,7 +603,7 @@ namespace FenlaRex.Android.Pages
                 var surfaceView = FindViewById<SurfaceView>(Resource.Id.cameraPreview);
                 var layoutParams = surfaceView.LayoutParameters;
 
-                var width = (Convert.ToInt32(_FrameLayoutPreviewHeight * _SelectedPictureWidth) / _SelectedPictureHeight);
+                var width = _FrameLayoutPreviewHeight * _SelectedPictureWidth / _SelectedPictureHeight;
                 layoutParams.Width = width;
                 layoutParams.Height = _FrameLayoutPreviewHeight;
                 surfaceView.LayoutParameters = layoutParams;
