@@ -560,14 +560,7 @@ namespace FenlaRex.Android.Pages
             var parameters = _Camera.GetParameters();
             IList<Camera.Size> sizes = parameters.SupportedPreviewSizes;
 
-            foreach (var i in sizes)
-            {
-            }
-
             var sameRatioSizes = sizes.Where(i => (i.Width * _SelectedPictureHeight) == (i.Height * _SelectedPictureWidth));
-            foreach(var i in sameRatioSizes)
-            {
-            }
             if(sameRatioSizes.Count() > 0)
             {
                 // Width and height are maximised separately, so the pair only matches a listed
