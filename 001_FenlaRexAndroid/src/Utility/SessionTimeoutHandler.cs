@@ -43,7 +43,7 @@ namespace FenlaRex.Android.Utility
                 // clearing.
                 if (excludedActivities.Contains(activityName))
                 {
-                    getCurrentDateTime();
+                    updateOperatedDateTime();
                     return false;
                 }
                 ApplicationInformation.instance().ClearClientSaveData();
@@ -54,15 +54,15 @@ namespace FenlaRex.Android.Utility
                 NativeUtility.ShowAlert(currentActivity,messageData,"A010");
 
                 // Every path updates the timestamp, so each call also counts as user activity.
-                getCurrentDateTime();
+                updateOperatedDateTime();
                 return true;
             }
-            getCurrentDateTime();
+            updateOperatedDateTime();
             return false;
         }
 
 
-        public static void getCurrentDateTime()
+        public static void updateOperatedDateTime()
         {
             ApplicationInformation.instance().getOperatedDateTime = DateTime.Now;
         }
