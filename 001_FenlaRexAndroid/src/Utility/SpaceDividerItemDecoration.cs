@@ -43,10 +43,9 @@ namespace FenlaRex.Android.Utility
             for (int i = 0; i < childCount; i++)
             {
                 View child = parent.GetChildAt(i);
-                var parms = child.LayoutParameters;
                 // The cast assumes the children use RecyclerView.LayoutParams, which is the case
                 // for views attached by a RecyclerView.
-                var param = (RecyclerView.LayoutParams) parms;
+                var param = (RecyclerView.LayoutParams) child.LayoutParameters;
                 var top = child.Bottom + param.BottomMargin;
                 var bottom = top + _BorderHeight;
                 _Border.SetBounds(left, top, right, bottom);
