@@ -726,7 +726,6 @@ namespace FenlaRex.Android.Pages
                 {
                     DismissProgress();
 
-                    var info = ApplicationInformation.instance();
                     if (ea.Success)
                     {
                         NativeUtility.NavigateTo(this, "E011", NativeUtility.DIRECTION.FORWARD, 0);
