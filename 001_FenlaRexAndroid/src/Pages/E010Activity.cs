@@ -108,7 +108,6 @@ namespace FenlaRex.Android.Pages
             // The guide text is indented by 15% of the display height. For example, 1080 pixels
             // gives 162.
             txtGuide.SetPadding(Convert.ToInt32(height * 0.15), 0, 0, 0);
-            bool fBalloon = false;
 
             // Chooses the header, sample picture, texts and analytics screen name from the guide
             // type. The thickness and special permanent resident cases set no screen name.
@@ -122,7 +121,6 @@ namespace FenlaRex.Android.Pages
                     txtGuide.Text = "● マイナンバーカードの表面を、青枠内に収めて撮影してください。";
                     txtGuide.Text += "\n● ピントが合わない場合は、スマートフォンを券面より少し離して、ピントが合う位置で撮影ください。";
                     mFirebaseAnalytics.SetCurrentScreen(this, "E020", null);
-                    fBalloon = true;
                     break;
                 case ShootingDetail.GuideType.MNBack:
                     imgHead.SetImageResource(Resource.Drawable.head_my_ura);
@@ -132,7 +130,6 @@ namespace FenlaRex.Android.Pages
                     txtGuide.Text = "● マイナンバーカードの裏面を、青枠内に収めて撮影してください。";
                     txtGuide.Text += "\n● ピントが合わない場合は、スマートフォンを券面より少し離して、ピントが合う位置で撮影ください。";
                     mFirebaseAnalytics.SetCurrentScreen(this, "E022", null);
-                    fBalloon = true;
                     break;
                 case ShootingDetail.GuideType.MNTrapezoid:
                     imgHead.SetImageResource(Resource.Drawable.head_thic_my);
@@ -141,7 +138,6 @@ namespace FenlaRex.Android.Pages
                     txtTitlte.Text = "を撮影します。";
                     txtGuide.Text = "● 表面が見えるようにマイナンバーカードを傾け、青色の枠内に収まるようにまっすぐ撮影してください。";
                     txtGuide.Text += "\n● ピントが合わない場合は、スマートフォンを券面より少し離して、ピントが合う位置で撮影ください。";
-                    fBalloon = true;
                     break;
                 case ShootingDetail.GuideType.NotifFront:
                     imgHead.SetImageResource(Resource.Drawable.head_tsuchi_aa);
