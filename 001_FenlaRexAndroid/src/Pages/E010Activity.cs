@@ -108,7 +108,6 @@ namespace FenlaRex.Android.Pages
             // The guide text is indented by 15% of the display height. For example, 1080 pixels
             // gives 162.
             txtGuide.SetPadding(Convert.ToInt32(height * 0.15), 0, 0, 0);
-            bool fBalloon = false;
 
             // Chooses the header, sample picture, texts and analytics screen name from the guide
             // type. The thickness and special permanent resident cases set no screen name.
@@ -122,7 +121,6 @@ namespace FenlaRex.Android.Pages
                     txtGuide.Text = "● マイナンバーカードの表面を、青枠内に収めて撮影してください。";
                     txtGuide.Text += "\n● ピントが合わない場合は、スマートフォンを券面より少し離して、ピントが合う位置で撮影ください。";
                     mFirebaseAnalytics.SetCurrentScreen(this, "E020", null);
-                    fBalloon = true;
                     break;
                 case ShootingDetail.GuideType.MNBack:
                     imgHead.SetImageResource(Resource.Drawable.head_my_ura);
@@ -132,7 +130,6 @@ namespace FenlaRex.Android.Pages
                     txtGuide.Text = "● マイナンバーカードの裏面を、青枠内に収めて撮影してください。";
                     txtGuide.Text += "\n● ピントが合わない場合は、スマートフォンを券面より少し離して、ピントが合う位置で撮影ください。";
                     mFirebaseAnalytics.SetCurrentScreen(this, "E022", null);
-                    fBalloon = true;
                     break;
                 case ShootingDetail.GuideType.MNTrapezoid:
                     imgHead.SetImageResource(Resource.Drawable.head_thic_my);
@@ -141,7 +138,6 @@ namespace FenlaRex.Android.Pages
                     txtTitlte.Text = "を撮影します。";
                     txtGuide.Text = "● 表面が見えるようにマイナンバーカードを傾け、青色の枠内に収まるようにまっすぐ撮影してください。";
                     txtGuide.Text += "\n● ピントが合わない場合は、スマートフォンを券面より少し離して、ピントが合う位置で撮影ください。";
-                    fBalloon = true;
                     break;
                 case ShootingDetail.GuideType.NotifFront:
                     imgHead.SetImageResource(Resource.Drawable.head_tsuchi_aa);
@@ -386,8 +382,8 @@ namespace FenlaRex.Android.Pages
                         // A false rationale after a denial means the user has chosen not to be
                         // asked again. MSG921 is shown, and the screen closes once the alert is
                         // answered.
-                        bool audioRationale = ShouldShowRequestPermissionRationale(Manifest.Permission.Camera);
-                        if (!audioRationale)
+                        bool cameraRationale = ShouldShowRequestPermissionRationale(Manifest.Permission.Camera);
+                        if (!cameraRationale)
                         {
                             MessageData message = ApplicationInformation.instance().GetMessage("MSG921");
                             NativeUtility.ShowAlert(this, message, "").ContinueWith(result =>
@@ -494,10 +490,9 @@ namespace FenlaRex.Android.Pages
 
             foreach (var i in sizes)
             {
-                var ratio = Convert.ToDouble(i.Width) / Convert.ToDouble(i.Height);
                 var gcd = ComputeGCD(i.Width, i.Height);
-                int width = Convert.ToInt32(i.Width / gcd);
-                int height = Convert.ToInt32(i.Height / gcd);
+                int width = i.Width / gcd;
+                int height = i.Height / gcd;
                 if (width == 16 && height == 9 && i.Width * i.Height < 5242880)
                 {
                     return i;
@@ -508,10 +503,6 @@ namespace FenlaRex.Android.Pages
             // same pixel limit.
             foreach (var i in sizes)
             {
-                var ratio = Convert.ToDouble(i.Width) / Convert.ToDouble(i.Height);
-                var gcd = ComputeGCD(i.Width, i.Height);
-                int width = Convert.ToInt32(i.Width / gcd);
-                int height = Convert.ToInt32(i.Height / gcd);
                 if (i.Width * i.Height < 5242880)
                 {
                     return i;
@@ -565,20 +556,13 @@ namespace FenlaRex.Android.Pages
             var parameters = _Camera.GetParameters();
             IList<Camera.Size> sizes = parameters.SupportedPreviewSizes;
 
-            foreach (var i in sizes)
-            {
-            }
-
-            var arry1 = sizes.Where(i => (i.Width * _SelectedPictureHeight) == (i.Height * _SelectedPictureWidth));
-            foreach(var i in arry1)
-            {
-            }
-            if(arry1.Count() > 0)
+            var sameRatioSizes = sizes.Where(i => (i.Width * _SelectedPictureHeight) == (i.Height * _SelectedPictureWidth));
+            if(sameRatioSizes.Count() > 0)
             {
                 // Width and height are maximised separately, so the pair only matches a listed
                 // size when the largest width and largest height belong to the same entry.
-                int w = arry1.Select(i => i.Width).Max();
-                int h = arry1.Select(i => i.Height).Max();
+                int w = sameRatioSizes.Select(i => i.Width).Max();
+                int h = sameRatioSizes.Select(i => i.Height).Max();
                 parameters.SetPreviewSize(w, h);
             }
             else
@@ -608,7 +592,7 @@ namespace FenlaRex.Android.Pages
                 var surfaceView = FindViewById<SurfaceView>(Resource.Id.cameraPreview);
                 var layoutParams = surfaceView.LayoutParameters;
 
-                var width = (Convert.ToInt32(_FrameLayoutPreviewHeight * _SelectedPictureWidth) / _SelectedPictureHeight);
+                var width = _FrameLayoutPreviewHeight * _SelectedPictureWidth / _SelectedPictureHeight;
                 layoutParams.Width = width;
                 layoutParams.Height = _FrameLayoutPreviewHeight;
                 surfaceView.LayoutParameters = layoutParams;
@@ -738,7 +722,6 @@ namespace FenlaRex.Android.Pages
                 {
                     DismissProgress();
 
-                    var info = ApplicationInformation.instance();
                     if (ea.Success)
                     {
                         NativeUtility.NavigateTo(this, "E011", NativeUtility.DIRECTION.FORWARD, 0);
@@ -747,12 +730,12 @@ namespace FenlaRex.Android.Pages
                     {
                         if (ea.Ignore)
                         {
-                            var result = await NativeUtility.ShowAlert(this, ea.Message, "");
+                            await NativeUtility.ShowAlert(this, ea.Message, "");
                             NativeUtility.NavigateTo(this, "E011", NativeUtility.DIRECTION.FORWARD, 0);
                         }
                         else
                         {
-                            var result = await NativeUtility.ShowAlert(this, ea.Message, "");
+                            await NativeUtility.ShowAlert(this, ea.Message, "");
                             RunOnUiThread(() =>
                             {
                                 // stopPreview goes first so that startPreview finds the running
