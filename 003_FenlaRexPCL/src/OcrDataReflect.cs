@@ -516,8 +516,7 @@ namespace FenlaRex.PCL
             dic.Keys.CopyTo(keys, 0);
             foreach (var key in keys)
             {
-                string tmp = prefix + "_" + key;
-                inputOcrData[tmp] = FBEncryptorAES.GetInstance().EncryptData(adminNo, dic[key]);
+                inputOcrData[prefix + "_" + key] = FBEncryptorAES.GetInstance().EncryptData(adminNo, dic[key]);
             }
         }
 
