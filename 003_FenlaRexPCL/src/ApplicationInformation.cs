@@ -148,8 +148,8 @@ namespace FenlaRex.PCL
 			appVersion = nowVersion;
 			this.phoneName = phoneName;
 
-			var platform = type == TYPE_IOS ? setting.app_settings.ios_setting?.must_version : setting.app_settings.android_setting?.must_version;
-			if (IsNewerVersion(platform, nowVersion))
+			var mustVersion = type == TYPE_IOS ? setting.app_settings.ios_setting?.must_version : setting.app_settings.android_setting?.must_version;
+			if (IsNewerVersion(mustVersion, nowVersion))
 			{
 				var url = type == TYPE_IOS ? setting.app_settings.ios_setting.market_url : setting.app_settings.android_setting.market_url;
 				VersionError?.Invoke(this, new VersionErrorEventArgs(url, GetMessage("MSG900")));
