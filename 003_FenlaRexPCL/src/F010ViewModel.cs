@@ -24,7 +24,7 @@ namespace FenlaRex.PCL
         /// Maps each input detail id to the id of the InputItem that owns it, so a change to one
         /// detail can refresh its parent item's value.
         /// </summary>
-        private Dictionary<string, string> chine;
+        private Dictionary<string, string> itemIdOfDetail;
 
         /// <summary>
         /// Builds the visible items from settingJson.f010. It edits the shared setting objects in
@@ -34,7 +34,7 @@ namespace FenlaRex.PCL
 		{
 			InputItemList = new List<InputItem>();
 			ClientInfoDic = new Dictionary<string, string>();
-            chine = new Dictionary<string, string>();
+            itemIdOfDetail = new Dictionary<string, string>();
             // 画面設定、メッセージ取得
 			ApplicationInformation info = ApplicationInformation.instance();
 
@@ -118,7 +118,7 @@ namespace FenlaRex.PCL
 						inputDetailList.input_total_length_min,inputDetailList.input_total_length_max);
                     // Dictionary.Add throws if the same detail id appears in two items, or twice
                     // in one item.
-                    chine.Add(inputDetailList.id, inputList.id);
+                    itemIdOfDetail.Add(inputDetailList.id, inputList.id);
 
                     item.InputDetailList.Add(detail);
 				}
@@ -191,9 +191,9 @@ namespace FenlaRex.PCL
                     // After a detail changes, the parent item's value is read again from stored
                     // client data. It is written back into change so the caller also sees the
                     // parent's new value.
-                    if (chine.ContainsKey(key))
+                    if (itemIdOfDetail.ContainsKey(key))
                     {
-                        string fatherKey = chine[key];
+                        string fatherKey = itemIdOfDetail[key];
                         ClientInfoDic[fatherKey] = ApplicationInformation.instance().GetClientData(fatherKey);
                         change[fatherKey] = ClientInfoDic[fatherKey];
                     }
@@ -322,10 +322,10 @@ namespace FenlaRex.PCL
 						OnValidate(this, new ErrorEventArgs(lastError));
 						OnChangeValue(this, new ChangeValueEventArgs(dic));
 
-						var args2 = new PageErrorEventArgs(args.Message, false, null, false, true);
+						var pageErrorArgs = new PageErrorEventArgs(args.Message, false, null, false, true);
 						// Tags the page error with the same invoker id as the change data.
-						args2.MetaSet("_meta_f010_invoker_id", id);
-						OnPageError(this,args2);
+						pageErrorArgs.MetaSet("_meta_f010_invoker_id", id);
+						OnPageError(this,pageErrorArgs);
 						return;
 					}
 					else if(args.underMaintenance)
