@@ -145,7 +145,7 @@ namespace FenlaRex.PCL
 		/// </summary>
 		/// <returns>The help link.</returns>
 		/// <param name="helpLink">Help link.</param>
-		public static InputItem.HelpLinkDetails convertHelpLink(global::FenlaRex.PCL.SettingJSON.F010.InputList.HelpLinkDetails helpLink)
+		public static InputItem.HelpLinkDetails convertHelpLink(SettingJSON.F010.InputList.HelpLinkDetails helpLink)
 		{
 			if (helpLink == null)
 			{
@@ -297,7 +297,7 @@ namespace FenlaRex.PCL
 				
 				onStartAction?.Invoke (this, new EventArgs ());
 
-				appInfo.ReadAddressAPI(id, postcode, (object sender, global::FenlaRex.PCL.ApplicationInformation.AddressEventArgs args) =>
+				appInfo.ReadAddressAPI(id, postcode, (object sender, ApplicationInformation.AddressEventArgs args) =>
 				{
 					if(!args.Success)
 					{
@@ -355,7 +355,7 @@ namespace FenlaRex.PCL
 			// 入力結果格納
 			ApplicationInformation appInfo = ApplicationInformation.instance();
 			ApplicationInformation.InputSetting setting = appInfo.GetValidate(id);
-			Dictionary<string,string> extInfo = new System.Collections.Generic.Dictionary<string,string>();
+			Dictionary<string,string> extInfo = new Dictionary<string,string>();
 
             // Only the home postal code resets the stored full address. Work address lookups leave
             // it alone.
@@ -697,10 +697,10 @@ namespace FenlaRex.PCL
 		public class MultipleHitsArgs : EventArgs
 		{
 			public string InvokerId;
-			public global::FenlaRex.PCL.ReceiveAddress.Response.AddressList[] Addresses;
+			public ReceiveAddress.Response.AddressList[] Addresses;
 			public EventHandler<PostcodeEventArgs> EndAction;
 
-			public MultipleHitsArgs(string invokerId, global::FenlaRex.PCL.ReceiveAddress.Response.AddressList[] addresses, EventHandler<PostcodeEventArgs> endAction)
+			public MultipleHitsArgs(string invokerId, ReceiveAddress.Response.AddressList[] addresses, EventHandler<PostcodeEventArgs> endAction)
 			{
 				this.InvokerId = invokerId;
 				this.Addresses = addresses;
