@@ -113,16 +113,16 @@ namespace FenlaRex.PCL
 			while (saveData.Length > 0) {
 				// Each pair is parsed as a whole number; a saved string of odd length or a
 				// non-digit pair fails here.
-				int temp = Convert.ToInt32 (saveData.Substring (0, 2));
+				int index = Convert.ToInt32 (saveData.Substring (0, 2));
 				saveData = saveData.Substring (2);
 
 				if (count == 0) {
-					SelectData newData = new SelectData (true, ShootingDocumentList [temp].Id, ShootingDocumentList [temp].DocumentType);
+					SelectData newData = new SelectData (true, ShootingDocumentList [index].Id, ShootingDocumentList [index].DocumentType);
 
 					SelectDocument.Add(newData);
-					selectedDocument = ShootingDocumentList [temp];
+					selectedDocument = ShootingDocumentList [index];
 				} else {
-					SelectData newData = new SelectData (false, selectedDocument.OtherDocumentList[count-1][temp].Id, selectedDocument.OtherDocumentList[count-1][temp].DocumentType);
+					SelectData newData = new SelectData (false, selectedDocument.OtherDocumentList[count-1][index].Id, selectedDocument.OtherDocumentList[count-1][index].DocumentType);
 
 					SelectDocument.Add(newData);
 				}
@@ -225,13 +225,13 @@ namespace FenlaRex.PCL
 			if (SelectDocument.Count <= 0)
 				return (false);
 
-			foreach (ShootingDocument DocumentList in ShootingDocumentList) {
-				if (DocumentList.Id == SelectDocument [0].Id) {
+			foreach (ShootingDocument document in ShootingDocumentList) {
+				if (document.Id == SelectDocument [0].Id) {
 					// IDが同じ場合
 					int SelectedCount = SelectDocument.Count - 1;
 
 					// Ready only when every slot of the main document has exactly one pick.
-					if (SelectedCount == DocumentList.OtherDocumentList.Count)
+					if (SelectedCount == document.OtherDocumentList.Count)
 						return(true);					// 選択数と追加書類の数が同じ場合true
 				}
 			}
@@ -242,7 +242,7 @@ namespace FenlaRex.PCL
 		/// Returns null with no main document or an index past the last slot; otherwise an empty
 		/// list.
 		/// </summary>
-		public List<string> GetCanSelecSubDocumenttId(int index) {
+		public List<string> GetCanSelectSubDocumentId(int index) {
 			// システム的な制約です
 			// この関数は特定の追加書類がどの書類と紐付いているかを返す。
 			// ただ現在はシステム的にコンボで重み付けされているため、紐付けされていないデータは送らないようになっている。
