@@ -96,10 +96,10 @@ namespace FenlaRex.PCL
 		{
             foreach (string key in ApplicationInformation.instance().getC010Item)
             {
-                string CheckKey = ApplicationInformation.instance().GetClientData( key );
+                string checkValue = ApplicationInformation.instance().GetClientData( key );
 				// Every item must hold a non-empty value that parses as true, and the first
 				// failure blocks the next button.
-				if(CheckKey.Length <= 0 || !Convert.ToBoolean(CheckKey))
+				if(checkValue.Length <= 0 || !Convert.ToBoolean(checkValue))
                 {
 					return false;
 				}
