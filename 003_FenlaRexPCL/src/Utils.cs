@@ -237,15 +237,15 @@ namespace FenlaRex.PCL
             {
                 if (c >= 'A' && c <= 'Z')
                 {
-                    sb.Append((char)((int)'Ａ' + (int)(c - 'A')));
+                    sb.Append((char)('Ａ' + (c - 'A')));
                 }
                 else if (c >= 'a' && c <= 'z')
                 {
-                    sb.Append((char)((int)'ａ' + (int)(c - 'a')));
+                    sb.Append((char)('ａ' + (c - 'a')));
                 }
                 else if (c >= '0' && c <= '9')
                 {
-                    sb.Append((char)((int)'０' + (int)(c - '0')));
+                    sb.Append((char)('０' + (c - '0')));
                 }
                 else if (c == '-')
                 {
