@@ -21,7 +21,6 @@ namespace FenlaRex.PCL
 
 		public override void SyncClientData ()
 		{
-			ApplicationInformation info = ApplicationInformation.instance ();
 		}
 
 		protected override bool ValidateCanExecute (Dictionary<string, string> error)
