@@ -276,19 +276,19 @@ namespace FenlaRex.PCL
 
 			foreach (SelectData data in SelectDocument){
 				if (data.Main) {																// メイン文章だった場合
-					foreach (var a in ShootingDocumentList.ToArray().Select((val, idx) => new {val = val, idx = idx})) {
-						if (a.val.Id == data.Id) {
-							saveStr.Append (String.Format ("{0:D2}", a.idx));
-							main = a.val;
+					foreach (var entry in ShootingDocumentList.ToArray().Select((val, idx) => new {val = val, idx = idx})) {
+						if (entry.val.Id == data.Id) {
+							saveStr.Append (String.Format ("{0:D2}", entry.idx));
+							main = entry.val;
 							break;
 						}
 					}
 				} else {
 					// Additional picks are taken in slot order, so SelectDocument must hold them
 					// by slot with the main document first.
-					foreach (var a in main.OtherDocumentList[start++].ToArray().Select((val, idx) => new {val = val, idx = idx})) {
-						if (a.val.Id == data.Id) {
-							saveStr.Append (String.Format ("{0:D2}", a.idx));
+					foreach (var entry in main.OtherDocumentList[start++].ToArray().Select((val, idx) => new {val = val, idx = idx})) {
+						if (entry.val.Id == data.Id) {
+							saveStr.Append (String.Format ("{0:D2}", entry.idx));
 							break;
 						}
 					}
