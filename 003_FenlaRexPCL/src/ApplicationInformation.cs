@@ -98,7 +98,7 @@ namespace FenlaRex.PCL
 		public bool isError;
 		public bool isCheckEmail;
 		public List<string> highLightedString = new List<string>();
-		public DateTime getOperatedDateTime = DateTime.Now;
+		public DateTime operatedDateTime = DateTime.Now;
 
 		public Dictionary<string, object> SDKResult = new Dictionary<string, object>();
 		public Dictionary<string, string> ParsedSDKResultData = new Dictionary<string, string>();

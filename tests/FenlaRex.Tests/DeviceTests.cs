@@ -214,7 +214,7 @@ namespace FenlaRex.Tests
             var info = ApplicationInformation.instance();
             AskForCode("kenji@example.jp");
             Assert.Equal("kenji@example.jp", info.emailAddress);
-            info.getOperatedDateTime = DateTime.Now.AddMinutes(-31);
+            info.operatedDateTime = DateTime.Now.AddMinutes(-31);
 
             Host.Tap("editText1");
             Host.Settle();

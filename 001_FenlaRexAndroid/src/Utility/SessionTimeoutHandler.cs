@@ -36,7 +36,7 @@ namespace FenlaRex.Android.Utility
         {
 
             ApplicationInformation appInfo = ApplicationInformation.instance();
-            double minutes = DateTime.Now.Subtract(appInfo.getOperatedDateTime).TotalMinutes;
+            double minutes = DateTime.Now.Subtract(appInfo.operatedDateTime).TotalMinutes;
             if (minutes > TimeSpan.FromMinutes(30).TotalMinutes)
             {
                 // On the start and G010 screens the timeout is only reset, with no alert or
@@ -64,7 +64,7 @@ namespace FenlaRex.Android.Utility
 
         public static void updateOperatedDateTime()
         {
-            ApplicationInformation.instance().getOperatedDateTime = DateTime.Now;
+            ApplicationInformation.instance().operatedDateTime = DateTime.Now;
         }
 
         static List<String> excludedActivities = new List<string>{ "A010", "G010" };
